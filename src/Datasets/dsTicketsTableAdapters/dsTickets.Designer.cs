@@ -1,0 +1,7 @@
+namespace SistemaTeleventas.Datasets.dsTicketsTableAdapters {
+
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    public class dsTickets : object {
+    }
+}
