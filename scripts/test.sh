@@ -1,0 +1,9 @@
+#!/bin/bash
+# Builds everything and runs the tests against televentas_test, from a clean checkout on a new machine.
+set -e
+cd "$(dirname "$0")/.."
+bash scripts/setup.sh
+dotnet build SistemaTeleventas.sln -c Release -nologo -v q
+export MONO_IOMAP=all
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+    tests/SistemaTeleventas.Tests/bin/Release/net48/SistemaTeleventas.Tests.dll -noshadow
