@@ -4,6 +4,7 @@ using Devart.Data.PostgreSql;
 using System.Windows.Forms;
 
 using Galnelin.Core.Televentas;
+using SistemaTeleventas.Clases;
 
 namespace SistemaTeleventas
 {
@@ -20,8 +21,8 @@ namespace SistemaTeleventas
             oRutero.RecuperarRegistro(pRuteroID);
 
             txtRuteroID.Value = oRutero.RuteroID;
-            txtNombreRutero.Value = oRutero.Nombre_Rutero;
-            txtTelefono.Value = oRutero.Telefono_Rutero;
+            txtNombreRutero.Value = oRutero.NombreRutero;
+            txtTelefono.Value = oRutero.TelefonoRutero;
             txtCodigoEmpleado.Value = oRutero.CodigoEmpleado;
             opHabilitado.Value = oRutero.Habilitado;
         }

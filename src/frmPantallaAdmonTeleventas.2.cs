@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinTabControl;
-using SistemaLealtad.Clases;
 using SistemaTeleventas.Clases;
 using System;
 using System.Collections;

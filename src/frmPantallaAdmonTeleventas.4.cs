@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Galnelin.Core;
 using Infragistics.Win.UltraWinGrid;
-using Helper = SistemaTeleventas.Clases.Helper;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using System.Linq;

@@ -7,7 +7,6 @@ using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Galnelin.CuentasxCobrar.Reportes;
 using Galnelin.Core;
 using SistemaTeleventas.Clases;
 

@@ -16,13 +16,10 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinDock;
 using Galnelin.Core.Televentas;
 using SistemaLealtad;
-using Core.Tools;
 using SistemaTeleventas.Clases;
 using Galnelin.Core;
 using Core.Clases.CajaDialogo;
 using SistemaTeleventas.Componente;
-using SistemaTeleventas.Tools;
-using SistemaLealtad.Clases;
 using Galnelin.Core.Users_Login;
 
 namespace SistemaTeleventas

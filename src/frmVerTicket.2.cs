@@ -8,11 +8,7 @@ using Galnelin.Core.Televentas;
 using SistemaLealtad.Formas;
 using Core.Clases.CajaDialogo;
 using Galnelin.Core;
-using Core.Clases.Funciones;
-using SistemaTeleventas.Formas.Cotizaciones_y_Facturaci_n;
-using SistemaLealtad.Reportes.RV;
 using Galnelin.Bodega.V2.Facturacion.Forms;
-using Galnelin.Bodega.V2.Facturacion.Clases;
 
 
 namespace SistemaTeleventas
@@ -61,7 +57,7 @@ namespace SistemaTeleventas
                 }
                 Rutero rutero = new Rutero(this.psConnection);
                 if (rutero.RecuperarRegistro(this.ticket.RuteroID))
-                    this.lblRutero.Text = rutero.Nombre_Rutero.Trim();
+                    this.lblRutero.Text = rutero.NombreRutero.Trim();
                 SistemaTeleventas.Clases.Ruta ruta = new SistemaTeleventas.Clases.Ruta(this.psConnection);
                 if (ruta.RecuperarRegistro(this.ticket.RutaID))
                     this.lblRuta.Text = ruta.DescripcionRuta.Trim();

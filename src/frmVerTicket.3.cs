@@ -542,7 +542,7 @@ namespace SistemaTeleventas
             if (this.TamanioVentanaActual == TipoTamanioVentana.Normal)
             {
                 Size = new System.Drawing.Size(1320, 625);
-                this.TamanioVentanaActual = TipoTamanioVentana.Expand;
+                this.TamanioVentanaActual = TipoTamanioVentana.PantallaCompleta;
             }
             else
             {

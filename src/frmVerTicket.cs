@@ -10,7 +10,6 @@ using Galnelin.Core;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win;
-using SistemaLealtad.Ventanas.Configuracion.Localidades;
 using SistemaTeleventas.Reportes;
 using SistemaTeleventas.Forms;
 using Infragistics.Win.UltraWinGrid.ExcelExport;

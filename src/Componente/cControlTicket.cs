@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Galnelin.Core.Clases;
 using Devart.Data.PostgreSql;
 using Galnelin.Core.Televentas;
 using SistemaLealtad.Formas;
@@ -1286,7 +1285,7 @@ namespace SistemaTeleventas.Componente
                     }
                     else
                     {
-                        string AccionActiva = frmVerTicket.AccionLlamadaActiva.Default;
+                        string AccionActiva = "Default";
 
                         frmVerTicket fVerTicket = new frmVerTicket(psConnection, pTicketID, Sucursal, AccionActiva, this.UserActual);
                         if (fVerTicket.ShowDialog() == DialogResult.OK)
