@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win;
 using SistemaTeleventas.Reportes;
-using SistemaTeleventas.Forms;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Galnelin.Core.ClasificacionClientes;
 using SistemaTeleventas.Properties; 
