@@ -3,6 +3,7 @@
 # databases televentas and televentas_test, and loads src/Database/ into both. Running it again is harmless:
 # the test database is made anew, the program's keeps its rows.
 set -e
+export PGOPTIONS="--client-min-messages=warning"
 cd "$(dirname "$0")/.."
 need=""
 command -v mono >/dev/null || need="$need mono-complete"
