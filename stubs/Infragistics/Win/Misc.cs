@@ -1,0 +1,169 @@
+// Stand-in for Infragistics WinForms Misc controls (Infragistics.Win.Misc), which can't be had:
+// button, label, group box, panel with a client area, and a tile panel, all on System.Windows.Forms.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+    public enum LargeTilePosition { Top, Bottom, Left, Right }
+    public enum TileState { Normal, Large, Maximized, Minimized }
+
+    public class UltraButton : Button
+    {
+        readonly AppearanceHolder appearance;
+        Size imageSize;
+        public UltraButton() { appearance = new AppearanceHolder(this, ContentAlignment.MiddleCenter, ScaleImage); }
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+        public Appearance HotTrackAppearance { get; set; }
+        public Size ImageSize { get { return imageSize; } set { imageSize = value; ScaleImage(); } }
+        public bool UseAppStyling { get; set; }
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public DefaultableBoolean UseHotTracking { get; set; }
+
+        void ScaleImage()
+        {
+            if (appearance == null) return;
+            var img = Appearance.Image as Image;
+            if (img != null && imageSize.Width > 0 && imageSize.Height > 0 && img.Size != imageSize)
+                Image = new Bitmap(img, imageSize);
+        }
+    }
+
+    public class UltraLabel : Label
+    {
+        readonly AppearanceHolder appearance;
+        public UltraLabel() { appearance = new AppearanceHolder(this, ContentAlignment.TopLeft); }
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+    }
+
+    public class UltraGroupBox : GroupBox, ISupportInitialize
+    {
+        readonly AppearanceHolder appearance;
+        public UltraGroupBox() { appearance = new AppearanceHolder(this, ContentAlignment.TopLeft); }
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>The inner area of an UltraPanel; children go here.</summary>
+    public class UltraPanelClientArea : Panel
+    {
+        internal UltraPanelClientArea() { Dock = DockStyle.Fill; }
+    }
+
+    public class UltraPanel : Panel
+    {
+        readonly AppearanceHolder appearance;
+        UIElementBorderStyle borderStyle;
+        public UltraPanel()
+        {
+            ClientArea = new UltraPanelClientArea();
+            ClientArea.Paint += (s, e) => { if (PaintClient != null) PaintClient(this, e); };
+            Controls.Add(ClientArea);
+            appearance = new AppearanceHolder(this, ContentAlignment.TopLeft);
+        }
+        public UltraPanelClientArea ClientArea { get; private set; }
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+        public new UIElementBorderStyle BorderStyle
+        {
+            get { return borderStyle; }
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = value == UIElementBorderStyle.None || value == UIElementBorderStyle.Default
+                    ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
+        public event PaintEventHandler PaintClient;
+    }
+
+    public class TileSettings
+    {
+        public Appearance Appearance { get; set; }
+        public Appearance HeaderAppearance { get; set; }
+    }
+
+    /// <summary>One tile: a caption strip over its Control.</summary>
+    public class UltraTile : Control
+    {
+        const int HeaderHeight = 18;
+        internal bool Shown = true;
+        public UltraTile() { Settings = new TileSettings(); SetStyle(ControlStyles.ResizeRedraw, true); }
+        public string Caption { get; set; }
+        public Control Control { get; set; }
+        public Point PositionInNormalMode { get; set; }
+        public TileSettings Settings { get; private set; }
+        public int IndexInLargeTileCollection { get; set; }
+        public TileState State { get; set; }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            Shown = value;
+            base.SetVisibleCore(value);
+            if (Parent != null) Parent.PerformLayout();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (Control != null && Control.Parent == this)
+                Control.SetBounds(0, HeaderHeight, Width, Math.Max(0, Height - HeaderHeight));
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var header = new Rectangle(0, 0, Width, HeaderHeight);
+            var a = Settings.Appearance;
+            using (var b = new SolidBrush(a != null && !a.BackColor.IsEmpty ? a.BackColor : SystemColors.ControlDark))
+                e.Graphics.FillRectangle(b, header);
+            TextRenderer.DrawText(e.Graphics, Caption ?? "", Font, header, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
+    }
+
+    public class TilesCollection
+    {
+        readonly UltraTilePanel owner;
+        internal readonly List<UltraTile> List = new List<UltraTile>();
+        internal TilesCollection(UltraTilePanel owner) { this.owner = owner; }
+        public void Add(UltraTile t)
+        {
+            List.Add(t);
+            owner.Controls.Add(t);
+            owner.PerformLayout();
+        }
+    }
+
+    /// <summary>Shows its visible tiles one above the other, filling the panel.</summary>
+    public class UltraTilePanel : Control, ISupportInitialize
+    {
+        readonly AppearanceHolder appearance;
+        public UltraTilePanel()
+        {
+            Tiles = new TilesCollection(this);
+            TileSettings = new TileSettings();
+            appearance = new AppearanceHolder(this, ContentAlignment.TopLeft);
+        }
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+        public LargeTilePosition LargeTilePosition { get; set; }
+        public Size NormalModeDimensions { get; set; }
+        public TilesCollection Tiles { get; private set; }
+        public TileSettings TileSettings { get; private set; }
+        public void BeginInit() { }
+        public void EndInit() { PerformLayout(); }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            var shown = Tiles.List.FindAll(t => t.Shown);
+            if (shown.Count == 0) return;
+            int h = Height / shown.Count;
+            for (int i = 0; i < shown.Count; i++)
+                shown[i].SetBounds(0, i * h, Width, i == shown.Count - 1 ? Height - i * h : h);
+        }
+    }
+}
