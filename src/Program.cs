@@ -24,6 +24,7 @@ namespace SistemaTeleventas
             UsersLogin usuarioActual = new UsersLogin();
 
             var pantallas = new Dictionary<string, Func<Form>>();
+            pantallas["agente"] = () => new frmTickets(conexion, sucursal, usuarioActual);
 
             if (!pantallas.ContainsKey(pantalla))
             {
