@@ -1,0 +1,97 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Devart.Data.PostgreSql;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SistemaTeleventas.Tests
+{
+    /// <summary>The test database, as the program's settings name it, with the rows of Data/datos.sql.</summary>
+    static class Bd
+    {
+        public static PgSqlConnection Conexion()
+        {
+            PgSqlConnection conexion = new PgSqlConnection(ConfigurationManager.AppSettings["conexion"]);
+            conexion.Password = ConfigurationManager.AppSettings["password"];
+            conexion.Open();
+            return conexion;
+        }
+
+        /// <summary>Puts back the rows every test starts from.</summary>
+        public static PgSqlConnection Reiniciar()
+        {
+            PgSqlConnection conexion = Conexion();
+            string datos = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "datos.sql"));
+            new PgSqlCommand(datos, conexion).ExecuteNonQuery();
+            return conexion;
+        }
+
+        public static object Valor(PgSqlConnection conexion, string sql)
+        {
+            return new PgSqlCommand(sql, conexion).ExecuteScalar();
+        }
+    }
+
+    /// <summary>Reaches the controls and handlers of a form, as the designer wires them.</summary>
+    static class Ui
+    {
+        public static T Control<T>(object form, string nombre)
+        {
+            return (T)form.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Runs a handler as its control's event would (sender and EventArgs.Empty when none are given).</summary>
+        public static object Invocar(object form, string metodo, params object[] argumentos)
+        {
+            MethodInfo m = form.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(x => x.Name == metodo);
+            if (argumentos.Length == 0 && m.GetParameters().Length == 2) argumentos = new object[] { form, EventArgs.Empty };
+            try { return m.Invoke(form, argumentos); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+    }
+
+    /// <summary>Answers the modal dialogs a job opens, as the user would.</summary>
+    static class Dialogo
+    {
+        /// <summary>When a form of type T opens, runs the answer on it and closes it with its result.</summary>
+        public static void Responder<T>(Action<T> respuesta) where T : Form
+        {
+            Responder<T>(f => { respuesta(f); return f.DialogResult; });
+        }
+
+        public static void Responder<T>(Func<T, DialogResult> respuesta) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                timer.Dispose();
+                form.DialogResult = respuesta(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Closes every message box (a CajaDialogo) that opens, pressing its default button.</summary>
+        public static void Aceptar(string titulo = null)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (caja == null) return;
+                timer.Stop();
+                timer.Dispose();
+                caja.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+        }
+    }
+}
