@@ -242,7 +242,7 @@ namespace SistemaTeleventas
         {
             SistemaTeleventas.ReporteClientesNoSePudieronContactar.rptClientes_no_se_pudieron_contactar rpt
                 = new ReporteClientesNoSePudieronContactar.rptClientes_no_se_pudieron_contactar(psConnection, dtpDesde.Value, dtpHasta.Value,sSucursal);
-            Core.frmReporteador pfrmVisorReporteador = new frmReporteador(rpt);
+            Galnelin.Reportes.frmReporteador pfrmVisorReporteador = new Galnelin.Reportes.frmReporteador(rpt);
             pfrmVisorReporteador.MdiParent = this.MdiParent;
             pfrmVisorReporteador.Show();
         }

@@ -706,7 +706,7 @@ namespace SistemaTeleventas
         {
             // The report is opened for the fixed value 3514.
             SistemaTeleventas.Reportes.rptTicket_de_Entrega_con_Delivery ticket_entrega = new SistemaTeleventas.Reportes.rptTicket_de_Entrega_con_Delivery(this.psConnection, 3514);
-            Core.frmReporteador frm = new Core.frmReporteador(ticket_entrega);
+            Galnelin.Reportes.frmReporteador frm = new Galnelin.Reportes.frmReporteador(ticket_entrega);
             frm.Show();
         }
 

@@ -227,7 +227,7 @@ namespace SistemaTeleventas
             // The report is given an empty list.
             ArrayList list = new ArrayList();
            Reportes.rptListadoClientesExpertosRuta lst = new Reportes.rptListadoClientesExpertosRuta(this.psConnection, ruta,list);
-            Core.frmReporteador report = new Core.frmReporteador(lst);
+            Galnelin.Reportes.frmReporteador report = new Galnelin.Reportes.frmReporteador(lst);
             report.Show();
         }
 

@@ -33,11 +33,6 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
             this.txtTotal = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.cmdGuardar = new Infragistics.Win.Misc.UltraButton();
             this.cmdCancelar = new Infragistics.Win.Misc.UltraButton();
-            ((System.ComponentModel.ISupportInitialize)(this.opTipoDocumento)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.opTipoFactura)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtNumero)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dtFecha)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtTotal)).BeginInit();
             this.SuspendLayout();
             this.lblTicket.Location = new System.Drawing.Point(12, 12);
             this.lblTicket.Name = "lblTicket";
@@ -137,11 +132,6 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
             this.Controls.Add(this.cmdCancelar);
             this.Name = "frmFacturacion_Nuevo_Televendedores";
             this.Text = "Cotización / Factura del Ticket";
-            ((System.ComponentModel.ISupportInitialize)(this.opTipoDocumento)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.opTipoFactura)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtNumero)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dtFecha)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtTotal)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -21,7 +21,6 @@ namespace SistemaLealtad.Formas
             this.grdDetalle = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.cmdAceptar = new Infragistics.Win.Misc.UltraButton();
             this.cmdCancelar = new Infragistics.Win.Misc.UltraButton();
-            ((System.ComponentModel.ISupportInitialize)(this.txtBuscar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).BeginInit();
             this.SuspendLayout();
             this.ultraLabel1.Location = new System.Drawing.Point(12, 15);
@@ -39,7 +38,7 @@ namespace SistemaLealtad.Formas
             this.cmdBuscar.TabIndex = 2;
             this.cmdBuscar.Text = "Buscar";
             this.cmdBuscar.Click += new System.EventHandler(this.cmdBuscar_Click);
-            this.grdDetalle.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdDetalle.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.grdDetalle.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.grdDetalle.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
             this.grdDetalle.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
@@ -48,14 +47,14 @@ namespace SistemaLealtad.Formas
             this.grdDetalle.Size = new System.Drawing.Size(600, 300);
             this.grdDetalle.TabIndex = 3;
             this.grdDetalle.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(this.grdDetalle_DoubleClickRow);
-            this.cmdAceptar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmdAceptar.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             this.cmdAceptar.Location = new System.Drawing.Point(406, 356);
             this.cmdAceptar.Name = "cmdAceptar";
             this.cmdAceptar.Size = new System.Drawing.Size(100, 30);
             this.cmdAceptar.TabIndex = 4;
             this.cmdAceptar.Text = "Aceptar";
             this.cmdAceptar.Click += new System.EventHandler(this.cmdAceptar_Click);
-            this.cmdCancelar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmdCancelar.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             this.cmdCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cmdCancelar.Location = new System.Drawing.Point(512, 356);
             this.cmdCancelar.Name = "cmdCancelar";
@@ -74,7 +73,6 @@ namespace SistemaLealtad.Formas
             this.Controls.Add(this.cmdCancelar);
             this.Name = "frmConsultaBase";
             this.Text = "Consulta";
-            ((System.ComponentModel.ISupportInitialize)(this.txtBuscar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

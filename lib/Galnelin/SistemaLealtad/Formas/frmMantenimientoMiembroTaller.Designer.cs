@@ -38,16 +38,6 @@ namespace SistemaLealtad.Formas
             this.txtCargo = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.cmdGuardar = new Infragistics.Win.Misc.UltraButton();
             this.cmdCancelar = new Infragistics.Win.Misc.UltraButton();
-            ((System.ComponentModel.ISupportInitialize)(this.txtNombres)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtApellido1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtApellido2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtCedula)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtCorreo)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtCelular)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dtFechaNacimiento)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtDireccionCalle)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtDireccionReferencia)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtCargo)).BeginInit();
             this.SuspendLayout();
             this.lblTaller.Location = new System.Drawing.Point(12, 12);
             this.lblTaller.Name = "lblTaller";
@@ -176,16 +166,6 @@ namespace SistemaLealtad.Formas
             this.Controls.Add(this.cmdCancelar);
             this.Name = "frmMantenimientoMiembroTaller";
             this.Text = "Mantenimiento de Miembro de Taller";
-            ((System.ComponentModel.ISupportInitialize)(this.txtNombres)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtApellido1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtApellido2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtCedula)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtCorreo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtCelular)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dtFechaNacimiento)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtDireccionCalle)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtDireccionReferencia)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtCargo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

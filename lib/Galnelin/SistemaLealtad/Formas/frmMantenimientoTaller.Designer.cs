@@ -30,12 +30,6 @@ namespace SistemaLealtad.Formas
             this.txtLongitud = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.cmdGuardar = new Infragistics.Win.Misc.UltraButton();
             this.cmdCancelar = new Infragistics.Win.Misc.UltraButton();
-            ((System.ComponentModel.ISupportInitialize)(this.txtNombre)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtDireccion)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtEspecialidad)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtTelefono)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtLatitud)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtLongitud)).BeginInit();
             this.SuspendLayout();
             this.lblTaller.Location = new System.Drawing.Point(12, 12);
             this.lblTaller.Name = "lblTaller";
@@ -128,12 +122,6 @@ namespace SistemaLealtad.Formas
             this.Controls.Add(this.cmdCancelar);
             this.Name = "frmMantenimientoTaller";
             this.Text = "Mantenimiento de Taller";
-            ((System.ComponentModel.ISupportInitialize)(this.txtNombre)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtDireccion)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtEspecialidad)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtTelefono)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtLatitud)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtLongitud)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
