@@ -25,6 +25,9 @@ namespace SistemaTeleventas
 
             var pantallas = new Dictionary<string, Func<Form>>();
             pantallas["agente"] = () => new frmTickets(conexion, sucursal, usuarioActual);
+            pantallas["admin"] = () => new frmPantallaAdmonTeleventas(conexion, usuario, sucursal, usuarioActual);
+            pantallas["monitor"] = () => new frmMonitoreoDeTickets(conexion, sucursal, usuarioActual);
+            pantallas["esfuerzos"] = () => new frmConsultaEsfuerzosTeleVendedores(conexion, sucursal);
 
             if (!pantallas.ContainsKey(pantalla))
             {

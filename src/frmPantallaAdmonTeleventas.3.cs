@@ -122,10 +122,11 @@ namespace SistemaTeleventas
 
                     }
 
-                    // The last customer has no row below it to swap with. This early return leaves
-                    // the already started transaction neither committed nor rolled back.
+                    // The last customer has no row below it to swap with; the transaction ends
+                    // before leaving.
                     if (row_selected == act_cant_filas - 1)
                     {
+                        transaccion.Rollback();
                         return;
                     }
 
