@@ -359,12 +359,10 @@ namespace SistemaTeleventas
 
                     // Open time is shown as days, hours and minutes from fechacreado to
                     // fechacerrado. For example, 26 hours 5 minutes reads "1 dias, 2 horas, 5
-                    // minutos". Only fechacreado is checked for DBNull, so a null fechacerrado
-                    // makes Convert.ToDateTime return DateTime.MinValue and the span turns
-                    // negative.
+                    // minutos". A ticket not closed yet (null fechacerrado) has no open time.
                     foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in grDetalleTicketsSeguimiento.Rows)
                     {
-                        if (row.Cells["fechacreado"].Value != DBNull.Value)
+                        if (row.Cells["fechacreado"].Value != DBNull.Value && row.Cells["fechacerrado"].Value != DBNull.Value)
                         {
                             DateTime fechacerrado = Convert.ToDateTime(row.Cells["fechacerrado"].Value);
                             DateTime fechacreado = Convert.ToDateTime(row.Cells["fechacreado"].Value);
@@ -457,7 +455,7 @@ namespace SistemaTeleventas
 
                         foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in grDetalleTicketsSeguimiento.Rows)
                     {
-                        if (row.Cells["fechacreado"].Value != DBNull.Value)
+                        if (row.Cells["fechacreado"].Value != DBNull.Value && row.Cells["fechacerrado"].Value != DBNull.Value)
                         {
                             DateTime fechacerrado = Convert.ToDateTime(row.Cells["fechacerrado"].Value);
                             DateTime fechacreado = Convert.ToDateTime(row.Cells["fechacreado"].Value);

@@ -254,14 +254,18 @@ namespace Devart.Data.PostgreSql
 
         public PgSqlCommand SelectCommand { get; set; }
 
-        public int Fill(DataTable table)
-        {
-            return PgSqlCommand.Run(() => { using (var cmd = SelectCommand.ToNpgsql()) return new NpgsqlDataAdapter(cmd).Fill(table); });
-        }
+        public int Fill(DataTable table) { return Fill(a => a.Fill(table)); }
 
-        public int Fill(DataSet dataSet)
+        public int Fill(DataSet dataSet) { return Fill(a => a.Fill(dataSet)); }
+
+        /// <summary>As DbDataAdapter does: a closed connection is opened for the fill and closed again.</summary>
+        private int Fill(Func<NpgsqlDataAdapter, int> fill)
         {
-            return PgSqlCommand.Run(() => { using (var cmd = SelectCommand.ToNpgsql()) return new NpgsqlDataAdapter(cmd).Fill(dataSet); });
+            PgSqlConnection connection = SelectCommand.Connection;
+            bool open = connection.State != ConnectionState.Open;
+            if (open) connection.Open();
+            try { return PgSqlCommand.Run(() => { using (var cmd = SelectCommand.ToNpgsql()) return fill(new NpgsqlDataAdapter(cmd)); }); }
+            finally { if (open) connection.Close(); }
         }
     }
 
