@@ -19,7 +19,7 @@ for i in $(seq 1 30); do su postgres -c "psql -qAt -c 'select 1'" >/dev/null 2>&
 psql_admin() { su postgres -c "psql -v ON_ERROR_STOP=1 -qAt $*"; }
 psql_admin "-c \"select 1 from pg_roles where rolname='televentas'\"" | grep -q 1 ||
     psql_admin "-c \"create role televentas login password 'televentas'\""
-psql_admin "-c \"drop database if exists televentas_test\""
+psql_admin "-c \"drop database if exists televentas_test with (force)\""
 for db in televentas televentas_test; do
     psql_admin "-c \"select 1 from pg_database where datname='$db'\"" | grep -q 1 ||
         psql_admin "-c \"create database $db owner televentas\""
