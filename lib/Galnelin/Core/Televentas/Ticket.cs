@@ -199,18 +199,21 @@ namespace Galnelin.Core.Televentas
 
         /// <summary>
         /// Sets the state; the first state after Nuevo stamps the opening time, a closed state
-        /// (0, 11-14) the closing time.
+        /// (0, 11-14) the closing time. Plain Cerrado keeps the closed state (11-14) that the
+        /// closing dialog stored just before.
         /// </summary>
         public void CambiarEstadoTicket(TeleventasTools.Estado_ticket estado)
         {
-            EstadoTicketDescripcion = Convert.ToString(Tools.Comando(psConnection,
-                @"update televentas.tickets t set estadoid = :estado,
+            PgSqlDataReader r = Tools.Comando(psConnection,
+                @"update televentas.tickets t set estadoid = case when :estado = 0 and t.estadoid in (11, 12, 13, 14) then t.estadoid else :estado end,
                       fecha_hora_abrio = case when :estado <> 1 then coalesce(t.fecha_hora_abrio, now()) else t.fecha_hora_abrio end,
                       fecha_hora_cerro = case when :estado in (0, 11, 12, 13, 14) then now() else t.fecha_hora_cerro end
                   where t.ticketid = :ticketid
-                  returning (select e.descripcion from televentas.ticket_estados e where e.estadoid = t.estadoid)",
-                "estado", PgSqlType.Int, (int)estado, "ticketid", PgSqlType.Int, TicketID).ExecuteScalar());
-            tEstadoTicket = estado;
+                  returning t.estadoid, (select e.descripcion from televentas.ticket_estados e where e.estadoid = t.estadoid)",
+                "estado", PgSqlType.Int, (int)estado, "ticketid", PgSqlType.Int, TicketID).ExecuteReader();
+            bool leido = r.Read();
+            tEstadoTicket = leido ? (TeleventasTools.Estado_ticket)r.GetInt32(0) : estado;
+            EstadoTicketDescripcion = leido ? Convert.ToString(r[1]) : "";
         }
 
         public void CambiarOpcionEntregaTicket(TeleventasTools.Opcion_Entrega opcion)
