@@ -115,7 +115,7 @@ namespace SistemaTeleventas.Clases
                     try
                     {
                         HoraActual = Galnelin.Core.Tools.Now(psConnection);
-                        foreach (object o in Lista)
+                        foreach (object o in Lista.ToArray())
                         {
                             int recordatorioId = ((RecordatorioDatos)o).RecordatorioID;
                             DateTime fecha = ((RecordatorioDatos)o).FechaRecordatorio;
@@ -124,7 +124,7 @@ namespace SistemaTeleventas.Clases
                             // becomes "9:5". The 31-second sleep is shorter than a minute, so a
                             // matching minute is normally seen at least once.
                             string hora_recordatorio = fecha.Hour.ToString() + ":" + fecha.Minute.ToString();
-                            string hora_actual = hora + ":" + minuto.ToString();
+                            string hora_actual = HoraActual.Hour.ToString() + ":" + HoraActual.Minute.ToString();
 
                             if (hora_actual == hora_recordatorio)
                             {

@@ -1203,7 +1203,7 @@ namespace SistemaTeleventas.Componente
                             {
                                 if (Ticket.Fecha_hora_llamada_seguimiento.Date == Now.Date)
                                 {
-                                    Mensaje = "El cliente sugirió ser contactado hoy a las " + RecDatos.FechaRecordatorio.ToShortDateString() + ".\n\n" + "Nota u observación: " + RecDatos.NotaSeguimiento.ToUpper();
+                                    Mensaje = "El cliente sugirió ser contactado hoy a las " + RecDatos.FechaRecordatorio.ToShortTimeString() + ".\n\n" + "Nota u observación: " + RecDatos.NotaSeguimiento.ToUpper();
                                 }
                                 else if (Ticket.Fecha_hora_llamada_seguimiento.Date != Now.Date)
                                 {

@@ -22,6 +22,7 @@ language sql stable as $$
     from public.clientes_credito cc cross join p
     where upper(cc.nombre) like p.patron or upper(cc.nombre_comercial) like p.patron
        or upper(cc.codigo) like p.patron or cc.rtn like p.patron
+       or exists (select 1 from public.telefonos_cliente_credito t where t.cuenta = cc.codigo and t.telefono like p.patron)
     union all
     select t.tallerid::text, 'Talleres', upper(t.nombre), t.telefono,
            coalesce(r.rutaid, 0), coalesce(r.rutero_id, 0)

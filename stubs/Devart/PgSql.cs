@@ -221,10 +221,14 @@ namespace Devart.Data.PostgreSql
             return cmd;
         }
 
-        internal static T Run<T>(Func<T> action)
+        /// <summary>Runs one command at a time on the connection, also when another thread uses it.</summary>
+        internal T Run<T>(Func<T> action)
         {
-            try { return action(); }
-            catch (PostgresException e) { throw new PgSqlException(e); }
+            lock (Connection)
+            {
+                try { return action(); }
+                catch (PostgresException e) { throw new PgSqlException(e); }
+            }
         }
 
         public int ExecuteNonQuery()
@@ -264,7 +268,7 @@ namespace Devart.Data.PostgreSql
             PgSqlConnection connection = SelectCommand.Connection;
             bool open = connection.State != ConnectionState.Open;
             if (open) connection.Open();
-            try { return PgSqlCommand.Run(() => { using (var cmd = SelectCommand.ToNpgsql()) return fill(new NpgsqlDataAdapter(cmd)); }); }
+            try { return SelectCommand.Run(() => { using (var cmd = SelectCommand.ToNpgsql()) return fill(new NpgsqlDataAdapter(cmd)); }); }
             finally { if (open) connection.Close(); }
         }
     }

@@ -8,7 +8,8 @@ namespace Planillass
 {
     /// <summary>
     /// Sign-in and unlock of the agents' screen: the seller's code and password are checked
-    /// against public.vendedores. With a seller's code given it unlocks that seller only.
+    /// against public.vendedores. With a seller's code given (unlock) the code box starts with it;
+    /// whoever signs in is returned, and the screen refuses a seller other than the locked one.
     /// </summary>
     public partial class frmIngresoTeleventas : Form
     {
@@ -29,7 +30,6 @@ namespace Planillass
             Text = "Desbloquear Pantalla";
             lblTitulo.Text = "Pantalla bloqueada: ingrese su contraseña para continuar.";
             txtCodigoVendedor.Text = (pCodigoVendedor ?? "").Trim();
-            txtCodigoVendedor.ReadOnly = true;
             ActiveControl = txtClave;
         }
 
