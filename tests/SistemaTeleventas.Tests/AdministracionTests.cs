@@ -28,31 +28,6 @@ namespace SistemaTeleventas.Tests
             c.Close();
         }
 
-        /// <summary>Answers every message box in turn (OK once the given answers run out) and keeps its text.</summary>
-        sealed class Cajas : IDisposable
-        {
-            public readonly List<string> Textos = new List<string>();
-            readonly Queue<DialogResult> respuestas = new Queue<DialogResult>();
-            readonly HashSet<Form> vistas = new HashSet<Form>();
-            readonly Timer timer = new Timer { Interval = 50 };
-
-            public Cajas()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !vistas.Contains(f) && f.GetType().Name == "MessageBoxForm");
-                    if (caja == null) return;
-                    vistas.Add(caja);
-                    Textos.Add((string)caja.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(caja));
-                    caja.DialogResult = respuestas.Count > 0 ? respuestas.Dequeue() : DialogResult.OK;
-                };
-                timer.Start();
-            }
-
-            public void Responder(params DialogResult[] r) { foreach (DialogResult x in r) respuestas.Enqueue(x); }
-            public void Dispose() { timer.Dispose(); }
-        }
-
         frmPantallaAdmonTeleventas Abrir()
         {
             p = new frmPantallaAdmonTeleventas(c, "admin", "1", new UsersLogin());

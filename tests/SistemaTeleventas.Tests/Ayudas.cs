@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -78,20 +79,34 @@ namespace SistemaTeleventas.Tests
             };
             timer.Start();
         }
+    }
 
-        /// <summary>Closes every message box (a CajaDialogo) that opens, pressing its default button.</summary>
-        public static void Aceptar(string titulo = null)
+    /// <summary>Answers every message box (a CajaDialogo) while it lives and keeps its text: with the
+    /// answers given in turn, then OK (Yes to questions when asked to).</summary>
+    sealed class Cajas : IDisposable
+    {
+        public readonly List<string> Textos = new List<string>();
+        readonly Queue<DialogResult> respuestas = new Queue<DialogResult>();
+        readonly HashSet<Form> vistas = new HashSet<Form>();
+        readonly Timer timer = new Timer { Interval = 50 };
+
+        public Cajas(bool siALasPreguntas = false)
         {
-            Timer timer = new Timer { Interval = 50 };
+            BindingFlags b = BindingFlags.Instance | BindingFlags.NonPublic;
             timer.Tick += (s, e) =>
             {
-                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !vistas.Contains(f) && f.GetType().Name == "MessageBoxForm");
                 if (caja == null) return;
-                timer.Stop();
-                timer.Dispose();
-                caja.DialogResult = DialogResult.OK;
+                vistas.Add(caja);
+                Textos.Add(Convert.ToString(caja.GetType().GetField("msgbox_text", b).GetValue(caja)));
+                bool pregunta = Equals(caja.GetType().GetField("msgbox_buttons", b).GetValue(caja), MessageBoxButtons.YesNo);
+                caja.DialogResult = respuestas.Count > 0 ? respuestas.Dequeue() : siALasPreguntas && pregunta ? DialogResult.Yes : DialogResult.OK;
             };
             timer.Start();
         }
+
+        public void Responder(params DialogResult[] r) { foreach (DialogResult x in r) respuestas.Enqueue(x); }
+        public string Todo { get { return string.Join(" | ", Textos); } }
+        public void Dispose() { timer.Dispose(); }
     }
 }

@@ -90,28 +90,6 @@ namespace SistemaTeleventas.Tests
             return s;
         }
 
-        /// <summary>Answers every message box while alive (questions with Yes) and keeps their texts.</summary>
-        sealed class Cajas : IDisposable
-        {
-            public readonly List<string> Textos = new List<string>();
-            readonly Timer timer = new Timer { Interval = 50 };
-            public Cajas()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox") && f.DialogResult == DialogResult.None);
-                    if (caja == null) return;
-                    BindingFlags b = BindingFlags.Instance | BindingFlags.NonPublic;
-                    Textos.Add(Convert.ToString(caja.GetType().GetField("msgbox_text", b).GetValue(caja)));
-                    bool sino = Equals(caja.GetType().GetField("msgbox_buttons", b).GetValue(caja), MessageBoxButtons.YesNo);
-                    caja.DialogResult = sino ? DialogResult.Yes : DialogResult.OK;
-                };
-                timer.Start();
-            }
-            public string Todo { get { return string.Join(" | ", Textos); } }
-            public void Dispose() { timer.Dispose(); }
-        }
-
         // ---- J1 opening ----
 
         [Fact]
@@ -221,7 +199,7 @@ namespace SistemaTeleventas.Tests
                 Ui.Invocar(d, "cmdGuardar_Click");
                 return d.DialogResult;
             });
-            using (Cajas cajas = new Cajas())
+            using (Cajas cajas = new Cajas(true))
             {
                 Ui.Invocar(f, "cmdCambiarEstado_Click");
                 Ui.Control<UltraCombo>(f, "cmbEstado").Value = 7;
@@ -255,7 +233,7 @@ namespace SistemaTeleventas.Tests
                 Ui.Invocar(d, "cmdGuardar_Click");
                 return DialogResult.Cancel;
             });
-            using (Cajas cajas = new Cajas())
+            using (Cajas cajas = new Cajas(true))
             {
                 Ui.Invocar(f, "cmdCambiarEstado_Click");
                 Ui.Control<UltraCombo>(f, "cmbEstado").Value = 7;
@@ -273,7 +251,7 @@ namespace SistemaTeleventas.Tests
             Bd.Valor(c, "insert into televentas.ticket_seguimientos (ticketid, nota_seguimiento, fecha_hora_recordatorio) values (" + id + ", 'Llamar', now() + interval '1 day')");
             DateTime inicio = DateTime.Now.AddMinutes(-3);
             frmVerTicket f = Abrir(id, frmVerTicket.AccionLlamadaActiva.Send, true, inicio);
-            using (Cajas cajas = new Cajas())
+            using (Cajas cajas = new Cajas(true))
             {
                 Responder("frmAgregarNotaFinalSeguimiento", d =>
                 {
@@ -406,7 +384,7 @@ namespace SistemaTeleventas.Tests
         {
             Responder("frmObtenerCambioEfectivo", d => { llenar(d); Ui.Invocar(d, "cmdGuardarContinuar_Click"); return d.DialogResult; });
             Responder("frmDetectarCoordenadasEnMapav2", d => DialogResult.OK);
-            using (Cajas cajas = new Cajas()) Ui.Invocar(f, "cmdFormaPago_Click");
+            using (Cajas cajas = new Cajas(true)) Ui.Invocar(f, "cmdFormaPago_Click");
             Form visor = Application.OpenForms.Cast<Form>().First(x => x.GetType().Name == "frmReporteador");
             object boleta = Ui.Control<object>(visor, "oReporte");
             visor.Close();
@@ -484,7 +462,7 @@ namespace SistemaTeleventas.Tests
             if (falta != "ninguna") Ui.Control<UltraOptionSet>(d, "opcionPago").Value = false;
             Ui.Control<UltraCombo>(d, "cmbFormaPago").Value = 1;
             Ui.Control<UltraNumericEditor>(d, "txtClientePagaraCon").Value = 800m;
-            using (Cajas cajas = new Cajas())
+            using (Cajas cajas = new Cajas(true))
             {
                 Ui.Invocar(d, "cmdGuardarContinuar_Click");
                 Assert.Equal(new[] { mensaje }, cajas.Textos);
@@ -558,7 +536,7 @@ namespace SistemaTeleventas.Tests
         {
             int id = Ticket("tipo_entrega = 2");
             frmVerTicket f = Abrir(id);
-            using (Cajas cajas = new Cajas())
+            using (Cajas cajas = new Cajas(true))
             {
                 Responder("frmCerrarTicket", d =>
                 {
@@ -584,7 +562,7 @@ namespace SistemaTeleventas.Tests
             bool pago = false, cierre = false;
             Responder("frmObtenerCambioEfectivo", d => { pago = true; return DialogResult.Cancel; });
             Responder("frmCerrarTicket", d => { cierre = true; return DialogResult.Cancel; });
-            using (Cajas cajas = new Cajas())
+            using (Cajas cajas = new Cajas(true))
             {
                 Ui.Invocar(f, "cmdCerrarTicket_Click");
                 Assert.Contains("favor confirme la dirección de entrega", cajas.Todo);
