@@ -43,7 +43,11 @@ namespace SistemaTeleventas.Tests
     {
         public static T Control<T>(object form, string nombre)
         {
-            return (T)form.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+            for (Type t = form.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo campo = t.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (campo != null) return (T)campo.GetValue(form);
+            }
         }
 
         /// <summary>Runs a handler as its control's event would (sender and EventArgs.Empty when none are given).</summary>

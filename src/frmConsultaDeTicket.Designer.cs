@@ -1,6 +1,6 @@
 namespace SistemaTeleventas
 {
-    partial class frmVerLogSeguimientoTicket
+    partial class frmConsultaDeTicket
     {
         private System.ComponentModel.IContainer components = null;
         private Infragistics.Win.Misc.UltraLabel lblTicket;
@@ -48,14 +48,14 @@ namespace SistemaTeleventas
             this.cmdCerrar.Text = "Cerrar";
             this.cmdCerrar.Click += new System.EventHandler(this.cmdCerrar_Click);
             // 
-            // frmVerLogSeguimientoTicket
+            // frmConsultaDeTicket
             // 
             this.ClientSize = new System.Drawing.Size(784, 368);
             this.Controls.Add(this.lblTicket);
             this.Controls.Add(this.grdDetalle);
             this.Controls.Add(this.cmdCerrar);
-            this.Name = "frmVerLogSeguimientoTicket";
-            this.Text = "Seguimientos del ticket";
+            this.Name = "frmConsultaDeTicket";
+            
             ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).EndInit();
             this.ResumeLayout(false);
         }
