@@ -1,10 +1,9 @@
 -- What the maker's forms and reports (lib/Galnelin) need beyond the common tables.
 
 -- Planillass.frmIngresoTeleventas: the agent signs in with code and password (the fingerprint
--- reader is not rebuilt). The password is kept as md5(code || ':' || password). A seller without
--- one gets their own code as first password.
+-- reader is not rebuilt). The password is kept as md5(code || ':' || password); a seller without
+-- one can't sign in.
 alter table public.vendedores add column if not exists clave text;
-update public.vendedores set clave = md5(trim(codigovendedor) || ':' || trim(codigovendedor)) where clave is null;
 
 -- frmFacturacion_Nuevo_Televendedores: the quote an invoice was made from.
 alter table televentas.documentos_ticket add column if not exists cotizacion_origen text;
