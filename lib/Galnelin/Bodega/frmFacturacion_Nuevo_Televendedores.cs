@@ -1,3 +1,5 @@
+// Stand-in for the billing system of the warehouse (Bodega), which is not rebuilt: a plain dialog
+// that records the number, date and total of a quote or an invoice linked to the ticket.
 using System;
 using System.Globalization;
 using System.Windows.Forms;

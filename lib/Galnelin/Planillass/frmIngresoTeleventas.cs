@@ -1,3 +1,5 @@
+// The sign-in of the agents' screen. The fingerprint reader it used is a device that is not rebuilt:
+// the seller types a password instead.
 using System;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
