@@ -571,7 +571,7 @@ namespace SistemaTeleventas.Tests
             Assert.Equal("Tickets\n2", Ui.Control<Control>(Application.OpenForms.OfType<frmDashBoardTeleventas>().Single(), "lblTotalTickets").Text);
 
             Boton("button4_Click");
-            UltraGrid ruteros = Ui.Control<UltraGrid>(Application.OpenForms.OfType<frmEstadisticasRuteros>().Single(), "grdRuteros");
+            UltraGrid ruteros = Ui.Control<UltraGrid>(Application.OpenForms.OfType<frmEstadisticasRuteros>().Single(), "grdEstadisticas");
             Assert.Equal("Mario Ruiz 1 2 1", string.Join(" ", new[] { "nombre_rutero", "rutas_activas", "clientes", "tareas" }.Select(k => ruteros.Rows.Single().Cells[k].Text)));
 
             Boton("button5_Click");

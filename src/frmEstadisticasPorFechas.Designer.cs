@@ -1,6 +1,6 @@
 namespace SistemaTeleventas
 {
-    partial class frmEstadisticasRuteros
+    partial class frmEstadisticasPorFechas
     {
         private System.ComponentModel.IContainer components = null;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
@@ -8,7 +8,7 @@ namespace SistemaTeleventas
         private Infragistics.Win.UltraWinSchedule.UltraCalendarCombo dtpDesde;
         private Infragistics.Win.UltraWinSchedule.UltraCalendarCombo dtpHasta;
         private Infragistics.Win.Misc.UltraButton cmdConsultar;
-        private Infragistics.Win.UltraWinGrid.UltraGrid grdRuteros;
+        private Infragistics.Win.UltraWinGrid.UltraGrid grdEstadisticas;
         private Infragistics.Win.Misc.UltraButton cmdCerrar;
 
         protected override void Dispose(bool disposing)
@@ -27,11 +27,11 @@ namespace SistemaTeleventas
             this.dtpDesde = new Infragistics.Win.UltraWinSchedule.UltraCalendarCombo();
             this.dtpHasta = new Infragistics.Win.UltraWinSchedule.UltraCalendarCombo();
             this.cmdConsultar = new Infragistics.Win.Misc.UltraButton();
-            this.grdRuteros = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.grdEstadisticas = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.cmdCerrar = new Infragistics.Win.Misc.UltraButton();
             ((System.ComponentModel.ISupportInitialize)(this.dtpDesde)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpHasta)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.grdRuteros)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdEstadisticas)).BeginInit();
             this.SuspendLayout();
             // 
             // ultraLabel1
@@ -71,16 +71,16 @@ namespace SistemaTeleventas
             this.cmdConsultar.Text = "Consultar";
             this.cmdConsultar.Click += new System.EventHandler(this.cmdConsultar_Click);
             // 
-            // grdRuteros
+            // grdEstadisticas
             // 
-            this.grdRuteros.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.grdRuteros.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
-            this.grdRuteros.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
-            this.grdRuteros.Location = new System.Drawing.Point(12, 46);
-            this.grdRuteros.Name = "grdRuteros";
-            this.grdRuteros.Size = new System.Drawing.Size(960, 430);
-            this.grdRuteros.TabIndex = 3;
-            this.grdRuteros.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.grdRuteros_InitializeLayout);
+            this.grdEstadisticas.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdEstadisticas.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
+            this.grdEstadisticas.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
+            this.grdEstadisticas.Location = new System.Drawing.Point(12, 46);
+            this.grdEstadisticas.Name = "grdEstadisticas";
+            this.grdEstadisticas.Size = new System.Drawing.Size(960, 430);
+            this.grdEstadisticas.TabIndex = 3;
+            this.grdEstadisticas.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.grdEstadisticas_InitializeLayout);
             // 
             // cmdCerrar
             // 
@@ -92,7 +92,7 @@ namespace SistemaTeleventas
             this.cmdCerrar.Text = "Cerrar";
             this.cmdCerrar.Click += new System.EventHandler(this.cmdCerrar_Click);
             // 
-            // frmEstadisticasRuteros
+            // frmEstadisticasPorFechas
             // 
             this.ClientSize = new System.Drawing.Size(984, 530);
             this.Controls.Add(this.ultraLabel1);
@@ -100,13 +100,12 @@ namespace SistemaTeleventas
             this.Controls.Add(this.ultraLabel2);
             this.Controls.Add(this.dtpHasta);
             this.Controls.Add(this.cmdConsultar);
-            this.Controls.Add(this.grdRuteros);
+            this.Controls.Add(this.grdEstadisticas);
             this.Controls.Add(this.cmdCerrar);
-            this.Name = "frmEstadisticasRuteros";
-            this.Text = "Estadísticas de Ruteros";
+            this.Name = "frmEstadisticasPorFechas";
             ((System.ComponentModel.ISupportInitialize)(this.dtpDesde)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpHasta)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.grdRuteros)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdEstadisticas)).EndInit();
             this.ResumeLayout(false);
         }
     }
