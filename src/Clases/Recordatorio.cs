@@ -122,11 +122,11 @@ namespace SistemaTeleventas.Clases
                             TimeSpan saltomin = TimeSpan.Parse("00:05:00");
                             // Matching uses only hour and minute, written without padding, so 9:05
                             // becomes "9:5". The 31-second sleep is shorter than a minute, so a
-                            // matching minute is normally seen at least once.
+                            // matching minute is seen once or twice; it fires on the first of them only.
                             string hora_recordatorio = fecha.Hour.ToString() + ":" + fecha.Minute.ToString();
                             string hora_actual = HoraActual.Hour.ToString() + ":" + HoraActual.Minute.ToString();
 
-                            if (hora_actual == hora_recordatorio)
+                            if (hora_actual == hora_recordatorio && hora + ":" + minuto != hora_recordatorio)
                             {
                                 int ticket = ((RecordatorioDatos)o).TicketID;
                                 int num = ((RecordatorioDatos)o).RecordatorioID;

@@ -151,7 +151,9 @@ namespace SistemaTeleventas.Tests
         public void Los_seguimientos_que_vencen_ahora_avisan_y_se_atienden_desde_la_lista()
         {
             PgSqlConnection conexion = Bd.Reiniciar();
-            if (Convert.ToInt32(Bd.Valor(conexion, "select extract(second from localtimestamp)::int")) > 55) Thread.Sleep(6000);
+            // The poller's first two passes, half a minute apart, both fall in the reminders' minute.
+            int segundo = Convert.ToInt32(Bd.Valor(conexion, "select extract(second from localtimestamp)::int"));
+            if (segundo > 15) Thread.Sleep((61 - segundo) * 1000);
             int mio = ControlTicketTests.Ticket(conexion, 2), otro = ControlTicketTests.Ticket(conexion, 2, vendedor: "'V02'");
             Bd.Valor(conexion, "insert into televentas.ticket_seguimientos (ticketid, nota_seguimiento, fecha_hora_recordatorio, cerrado) values " +
                 "(" + mio + ", 'Llamar por frenos', localtimestamp, false), (" + mio + ", 'Confirmar pedido', localtimestamp, false), " +
@@ -164,6 +166,8 @@ namespace SistemaTeleventas.Tests
             Assert.Equal(new[] { "Confirmar pedido", "Llamar por frenos" }, avisos.Rows.Cast<UltraGridRow>().Select(r => r.Cells["mensaje"].Text).OrderBy(m => m));
             Assert.All(avisos.Rows.Cast<UltraGridRow>(), r => Assert.Equal(Color.Yellow, r.Appearance.BackColor));
             Assert.Equal("Recordatorio Ticket con Seguimiento #: " + mio, Ui.Control<NotifyIcon>(pantalla, "mensaje_balloon").BalloonTipTitle);
+            for (int i = 0; i < 330; i++) { Application.DoEvents(); Thread.Sleep(100); }
+            Assert.Equal(2, avisos.Rows.Count);
 
             avisos.PerformClickCell(avisos.Rows[0].Cells["mensaje"]);
             Assert.Equal(Color.White, avisos.Rows[0].Appearance.BackColor);
