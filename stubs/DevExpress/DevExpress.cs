@@ -41,6 +41,7 @@ namespace DevExpress.Utils
             }
             Visible = true;
             BringToFront();
+            Focus();
             if (!filtering) { Application.AddMessageFilter(this); filtering = true; }
         }
 
@@ -48,6 +49,14 @@ namespace DevExpress.Utils
         {
             Visible = false;
             if (filtering) { Application.RemoveMessageFilter(this); filtering = false; }
+        }
+
+        // Escape, pressed while the focus is in the shown panel, closes it.
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData != Keys.Escape || !Visible) return base.ProcessDialogKey(keyData);
+            HidePopup(true);
+            return true;
         }
 
         // A mouse press outside the panel closes it when Options.CloseOnOuterClick is set.

@@ -440,8 +440,6 @@ namespace SistemaTeleventas.Tests
         {
             Abrir();
             Boton("cmdCargarDatos_Click");
-            UltraGrid asesores = G("grdAsesores");
-            Click(asesores, Array.IndexOf(Col(asesores, "codigovendedor"), "V02"), "nombre");
             Ctl<CheckBox>("chkClientes").Checked = true;
             Ctl<UltraCombo>("cmbSeleccioneVendedor").Value = "V02";
             cajas.Responder(DialogResult.Yes);

@@ -39,6 +39,13 @@ namespace Galnelin.Reportes
             lblImpresora.Text = sImpresora.Length > 0 ? "Impresora: " + sImpresora : "";
         }
 
+        /// <summary>Shown modeless while a modal window is open, it stays in front of it.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            TopMost = !Modal;
+            base.OnLoad(e);
+        }
+
         private void cmdImprimir_Click(object sender, EventArgs e)
         {
             if (oReporte == null) return;

@@ -38,6 +38,20 @@ namespace Infragistics.Win.Misc
         readonly AppearanceHolder appearance;
         public UltraLabel() { appearance = new AppearanceHolder(this, ContentAlignment.TopLeft); }
         public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+
+        /// <summary>Draws its own text: a line taller than the label is cut at the edge, not left out as Label does.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (Image != null) { base.OnPaint(e); return; }
+            const ContentAlignment center = ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter;
+            const ContentAlignment right = ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight;
+            const ContentAlignment middle = ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight;
+            const ContentAlignment bottom = ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight;
+            TextFormatFlags f = TextFormatFlags.WordBreak
+                | ((TextAlign & center) != 0 ? TextFormatFlags.HorizontalCenter : (TextAlign & right) != 0 ? TextFormatFlags.Right : TextFormatFlags.Left)
+                | ((TextAlign & middle) != 0 ? TextFormatFlags.VerticalCenter : (TextAlign & bottom) != 0 ? TextFormatFlags.Bottom : TextFormatFlags.Top);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, f);
+        }
     }
 
     public class UltraGroupBox : GroupBox, ISupportInitialize
@@ -79,6 +93,13 @@ namespace Infragistics.Win.Misc
             }
         }
         public event PaintEventHandler PaintClient;
+
+        /// <summary>The client area takes the panel's size at once, so that its anchored children are placed against it.</summary>
+        protected override void OnClientSizeChanged(EventArgs e)
+        {
+            if (ClientArea != null) ClientArea.Size = ClientSize;
+            base.OnClientSizeChanged(e);
+        }
     }
 
     public class TileSettings
