@@ -641,6 +641,7 @@ namespace SistemaTeleventas
             this.grDetalleTicketsSeguimiento.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.grDetalleTicketsSeguimiento.DataMember = "seguimiento";
             this.grDetalleTicketsSeguimiento.DataSource = this.rutas1;
+            this.grDetalleTicketsSeguimiento.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
             this.grDetalleTicketsSeguimiento.Bounds = new System.Drawing.Rectangle(6, 6, 1236, 576);
             this.grDetalleTicketsSeguimiento.DoubleClickCell += new Infragistics.Win.UltraWinGrid.DoubleClickCellEventHandler(this.grDetalleTicketsSeguimiento_DoubleClickCell);
 
@@ -667,6 +668,7 @@ namespace SistemaTeleventas
             this.grDetalleSeguimientoAvanzado.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.grDetalleSeguimientoAvanzado.DataMember = "seguimiento_avanzado";
             this.grDetalleSeguimientoAvanzado.DataSource = this.rutas1;
+            this.grDetalleSeguimientoAvanzado.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
             this.grDetalleSeguimientoAvanzado.Bounds = new System.Drawing.Rectangle(6, 292, 1236, 318);
             this.grDetalleSeguimientoAvanzado.DoubleClickCell += new Infragistics.Win.UltraWinGrid.DoubleClickCellEventHandler(this.grDetalleSeguimientoAvanzado_DoubleClickCell);
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -55,6 +56,31 @@ namespace SistemaTeleventas.Tests
             DateTime limite = DateTime.Now.AddSeconds(20);
             while (w.IsBusy && DateTime.Now < limite) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
             Assert.False(w.IsBusy);
+        }
+
+        /// <summary>Double-clicks with the mouse the first cell of the grid's first row, as a user does: the second press
+        /// reaches the grid only when the first left nothing over the cell (an in-place editor). Gives the ticket view
+        /// that opens: its number, and whether it is read-only; null when none opens.</summary>
+        string DobleClicPrimeraFila(UltraGrid g)
+        {
+            g.Refresh();
+            Point punto = new Point(5, 2 * g.Font.Height);
+            Raton(g, "OnMouseDown", punto, 1);
+            if (g.GetChildAtPoint(punto, GetChildAtPointSkip.Invisible) != null) return null;
+            string abierto = null;
+            Dialogo.Responder<frmVerTicket>(f =>
+            {
+                abierto = Ui.Control<Control>(f, "lblNumeroTicket").Text + (Ui.Control<Control>(f, "cmdCerrarTicket").Enabled ? "" : " solo lectura");
+                return DialogResult.Cancel;
+            });
+            Raton(g, "OnMouseDoubleClick", punto, 2);
+            return abierto;
+        }
+
+        static void Raton(Control c, string evento, Point punto, int clics)
+        {
+            typeof(Control).GetMethod(evento, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, clics, punto.X, punto.Y, 0) });
         }
 
         /// <summary>The shared connection has no transaction left open.</summary>
@@ -521,10 +547,8 @@ namespace SistemaTeleventas.Tests
             Assert.Equal("Tiempo Activo No Disponible...", lista.Rows[0].Cells["tiempoactivo"].Text);
             Assert.True(cajas.Textos.Count == 0, string.Join("|", cajas.Textos));
 
-            string abierto = null;
-            Dialogo.Responder<frmVerTicket>(f => { abierto = Ui.Control<Control>(f, "lblNumeroTicket").Text; return DialogResult.Cancel; });
-            lista.PerformDoubleClickCell(lista.Rows[2].Cells["ticketid"]);
-            Assert.Equal("3", abierto);
+            Ctl<TabControl>("tabControl1").SelectedTab = Ctl<TabPage>("tabSeguimientoTickets");
+            Assert.Equal("1 solo lectura", DobleClicPrimeraFila(lista));
         }
 
         [Fact]
@@ -545,10 +569,9 @@ namespace SistemaTeleventas.Tests
             Click(monitor, v01, "cerrados");
             Assert.Equal(new[] { "3" }, Col(detalle, "ticketid"));
 
-            string abierto = null;
-            Dialogo.Responder<frmVerTicket>(f => { abierto = Ui.Control<Control>(f, "lblNumeroTicket").Text; return DialogResult.Cancel; });
-            detalle.PerformDoubleClickCell(detalle.Rows[0].Cells["ticketid"]);
-            Assert.Equal("3", abierto);
+            Ctl<TabControl>("tabControl1").SelectedTab = Ctl<TabPage>("tabSeguimientoTickets");
+            Ctl<TabControl>("tabControl2").SelectedTab = Ctl<TabPage>("Resumen");
+            Assert.Equal("3 solo lectura", DobleClicPrimeraFila(detalle));
         }
 
         // ---- Statistics ----
