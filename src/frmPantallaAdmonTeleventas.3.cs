@@ -491,7 +491,11 @@ namespace SistemaTeleventas
         /* Limpia los filtros de deptos, etc */
         private void ultraButton12_Click(object sender, System.EventArgs e)
         {
-            rutas1.Clear();
+            rutas1.departamentos.Clear();
+            rutas1.ciudades.Clear();
+            rutas1.sectores.Clear();
+            rutas1.barriocolonia.Clear();
+            rutas1.clientes_por_direccion1.Clear();
             cargar_deptos();
 
             cbxBarrioColonia.Text = "";

@@ -337,6 +337,24 @@ namespace SistemaTeleventas.Tests
         }
 
         [Fact]
+        public void Limpiar_filtro_vacia_el_filtro_y_deja_asesores_y_rutas()
+        {
+            Abrir();
+            Ctl<UltraCombo>("cbxDepto").Value = 1;
+            EsperarCarga();
+            Ctl<UltraButton>("ultraButton12").PerformClick();
+            EsperarCarga();
+
+            Assert.Equal(DBNull.Value, Ctl<UltraCombo>("cbxDepto").Value);
+            Assert.Equal(1, Ctl<UltraCombo>("cbxDepto").Rows.Count);
+            Assert.Equal(0, G("grClientesAsignacion").Rows.Count);
+            Assert.Equal(new[] { "V01", "V02" }, Col(G("grdAsesores"), "codigovendedor"));
+            Assert.Equal(2, Ctl<UltraCombo>("cbxTelevendedor").Rows.Count);
+            Assert.Equal(2, Ctl<UltraCombo>("cmbSeleccioneVendedor").Rows.Count);
+            Assert.Equal(new[] { "Ruta Noroeste" }, Col(G("grRutas"), "descripcion"));
+        }
+
+        [Fact]
         public void Crear_tickets_para_un_asesor()
         {
             Abrir();
