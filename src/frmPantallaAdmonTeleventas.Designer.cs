@@ -113,23 +113,6 @@ namespace SistemaTeleventas
             this.grMonitorTickets = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.grDetalleSeguimientoAvanzado = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.tabEstadisticas = new System.Windows.Forms.TabPage();
-            this.ultraGroupBox7 = new Infragistics.Win.Misc.UltraGroupBox();
-            this.ultraLabel17 = new Infragistics.Win.Misc.UltraLabel();
-            this.ultraTextEditor1 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.ultraLabel18 = new Infragistics.Win.Misc.UltraLabel();
-            this.ultraTextEditor2 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.ultraLabel19 = new Infragistics.Win.Misc.UltraLabel();
-            this.ultraTextEditor3 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.ultraLabel20 = new Infragistics.Win.Misc.UltraLabel();
-            this.ultraTextEditor4 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.ultraLabel21 = new Infragistics.Win.Misc.UltraLabel();
-            this.ultraLabel22 = new Infragistics.Win.Misc.UltraLabel();
-            this.ultraGroupBox5 = new Infragistics.Win.Misc.UltraGroupBox();
-            this.ultraGrid5 = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.ultraGrid4 = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.ultraGrid1 = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.tabEstadisticasAdministrativas = new System.Windows.Forms.TabPage();
             this.ultraLabel23 = new Infragistics.Win.Misc.UltraLabel();
             this.button2 = new System.Windows.Forms.Button();
@@ -138,7 +121,6 @@ namespace SistemaTeleventas
             this.button5 = new System.Windows.Forms.Button();
             this.button6 = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.label1 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.rutas1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rutas2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsCuentasContables1)).BeginInit();
@@ -181,19 +163,6 @@ namespace SistemaTeleventas
             ((System.ComponentModel.ISupportInitialize)(this.grMonitorTickets)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grDetalleSeguimientoAvanzado)).BeginInit();
             this.tabEstadisticas.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox7)).BeginInit();
-            this.ultraGroupBox7.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraTextEditor1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraTextEditor2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraTextEditor3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraTextEditor4)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox5)).BeginInit();
-            this.ultraGroupBox5.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraGrid5)).BeginInit();
-            this.groupBox2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraGrid4)).BeginInit();
-            this.groupBox1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraGrid1)).BeginInit();
             this.tabEstadisticasAdministrativas.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
@@ -672,73 +641,9 @@ namespace SistemaTeleventas
             this.grDetalleSeguimientoAvanzado.Bounds = new System.Drawing.Rectangle(6, 292, 1236, 318);
             this.grDetalleSeguimientoAvanzado.DoubleClickCell += new Infragistics.Win.UltraWinGrid.DoubleClickCellEventHandler(this.grDetalleSeguimientoAvanzado_DoubleClickCell);
 
-            this.tabEstadisticas.Controls.Add(this.ultraGroupBox7);
-            this.tabEstadisticas.Controls.Add(this.ultraGroupBox5);
-            this.tabEstadisticas.Controls.Add(this.groupBox2);
-            this.tabEstadisticas.Controls.Add(this.groupBox1);
             this.tabEstadisticas.Name = "tabEstadisticas";
             this.tabEstadisticas.Size = new System.Drawing.Size(1272, 744);
             this.tabEstadisticas.Text = "Estadísticas";
-
-            this.ultraGroupBox7.Controls.Add(this.ultraLabel17);
-            this.ultraGroupBox7.Controls.Add(this.ultraTextEditor1);
-            this.ultraGroupBox7.Controls.Add(this.ultraLabel18);
-            this.ultraGroupBox7.Controls.Add(this.ultraTextEditor2);
-            this.ultraGroupBox7.Controls.Add(this.ultraLabel19);
-            this.ultraGroupBox7.Controls.Add(this.ultraTextEditor3);
-            this.ultraGroupBox7.Controls.Add(this.ultraLabel20);
-            this.ultraGroupBox7.Controls.Add(this.ultraTextEditor4);
-            this.ultraGroupBox7.Controls.Add(this.ultraLabel21);
-            this.ultraGroupBox7.Controls.Add(this.ultraLabel22);
-            this.ultraGroupBox7.Bounds = new System.Drawing.Rectangle(8, 6, 1256, 84);
-            this.ultraGroupBox7.Text = "ultraGroupBox7";
-
-            this.ultraLabel17.Bounds = new System.Drawing.Rectangle(10, 24, 95, 20);
-            this.ultraLabel17.Text = "ultraLabel17";
-
-            this.ultraTextEditor1.Bounds = new System.Drawing.Rectangle(110, 22, 150, 21);
-
-            this.ultraLabel18.Bounds = new System.Drawing.Rectangle(280, 24, 95, 20);
-            this.ultraLabel18.Text = "ultraLabel18";
-
-            this.ultraTextEditor2.Bounds = new System.Drawing.Rectangle(380, 22, 150, 21);
-
-            this.ultraLabel19.Bounds = new System.Drawing.Rectangle(550, 24, 95, 20);
-            this.ultraLabel19.Text = "ultraLabel19";
-
-            this.ultraTextEditor3.Bounds = new System.Drawing.Rectangle(650, 22, 150, 21);
-
-            this.ultraLabel20.Bounds = new System.Drawing.Rectangle(820, 24, 95, 20);
-            this.ultraLabel20.Text = "ultraLabel20";
-
-            this.ultraTextEditor4.Bounds = new System.Drawing.Rectangle(920, 22, 150, 21);
-
-            this.ultraLabel21.Bounds = new System.Drawing.Rectangle(10, 54, 250, 20);
-            this.ultraLabel21.Text = "ultraLabel21";
-
-            this.ultraLabel22.Bounds = new System.Drawing.Rectangle(280, 54, 250, 20);
-            this.ultraLabel22.Text = "ultraLabel22";
-
-            this.ultraGroupBox5.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.ultraGroupBox5.Controls.Add(this.ultraGrid5);
-            this.ultraGroupBox5.Bounds = new System.Drawing.Rectangle(8, 96, 412, 640);
-            this.ultraGroupBox5.Text = "ultraGroupBox5";
-
-            this.ultraGrid5.Dock = System.Windows.Forms.DockStyle.Fill;
-
-            this.groupBox2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.groupBox2.Controls.Add(this.ultraGrid4);
-            this.groupBox2.Bounds = new System.Drawing.Rectangle(430, 96, 412, 640);
-            this.groupBox2.Text = "groupBox2";
-
-            this.ultraGrid4.Dock = System.Windows.Forms.DockStyle.Fill;
-
-            this.groupBox1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.groupBox1.Controls.Add(this.ultraGrid1);
-            this.groupBox1.Bounds = new System.Drawing.Rectangle(852, 96, 412, 640);
-            this.groupBox1.Text = "groupBox1";
-
-            this.ultraGrid1.Dock = System.Windows.Forms.DockStyle.Fill;
 
             this.tabEstadisticasAdministrativas.Controls.Add(this.ultraLabel23);
             this.tabEstadisticasAdministrativas.Controls.Add(this.button2);
@@ -747,7 +652,6 @@ namespace SistemaTeleventas
             this.tabEstadisticasAdministrativas.Controls.Add(this.button5);
             this.tabEstadisticasAdministrativas.Controls.Add(this.button6);
             this.tabEstadisticasAdministrativas.Controls.Add(this.pictureBox1);
-            this.tabEstadisticasAdministrativas.Controls.Add(this.label1);
             this.tabEstadisticasAdministrativas.Name = "tabEstadisticasAdministrativas";
             this.tabEstadisticasAdministrativas.Size = new System.Drawing.Size(1272, 744);
             this.tabEstadisticasAdministrativas.Text = "Estadísticas administrativas";
@@ -777,10 +681,6 @@ namespace SistemaTeleventas
 
             this.pictureBox1.Bounds = new System.Drawing.Rectangle(300, 50, 190, 190);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(300, 250);
-            this.label1.Text = "label1";
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -833,20 +733,6 @@ namespace SistemaTeleventas
             ((System.ComponentModel.ISupportInitialize)(this.grMonitorTickets)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grDetalleSeguimientoAvanzado)).EndInit();
             this.tabEstadisticas.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox7)).EndInit();
-            this.ultraGroupBox7.ResumeLayout(false);
-            this.ultraGroupBox7.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraTextEditor1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraTextEditor2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraTextEditor3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraTextEditor4)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox5)).EndInit();
-            this.ultraGroupBox5.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.ultraGrid5)).EndInit();
-            this.groupBox2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.ultraGrid4)).EndInit();
-            this.groupBox1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.ultraGrid1)).EndInit();
             this.tabEstadisticasAdministrativas.ResumeLayout(false);
             this.tabEstadisticasAdministrativas.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
