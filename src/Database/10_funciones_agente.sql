@@ -80,7 +80,7 @@ language sql stable as $$
            v.estado, v.concepto, v.clasificacion_id, v.canal_img
     from televentas.vista_tickets v
     where v.tipo_ticket = $1 and v.fecha_hora_posteo::date = current_date
-      and (trim($2) = '' or v.codigo_vendedor = trim($2) or ($1 = 2 and v.codigo_vendedor is null))
+      and (v.codigo_vendedor = trim($2) or ($1 = 2 and v.codigo_vendedor is null))
     order by v.ticketid desc
 $$;
 
@@ -93,7 +93,7 @@ language sql stable as $$
            v.estado, v.concepto, v.clasificacion_id, v.canal_img
     from televentas.vista_tickets v
     where v.fecha_hora_posteo::date < current_date and v.estadoid not in (0, 9, 11, 12, 13, 14)
-      and (trim($1) = '' or v.codigo_vendedor = trim($1))
+      and v.codigo_vendedor = trim($1)
     order by v.ticketid desc
 $$;
 
@@ -106,7 +106,7 @@ language sql stable as $$
            v.estado, v.concepto, v.clasificacion_id, v.canal_img
     from televentas.vista_tickets v, (select '%' || upper(trim(p_busqueda)) || '%' as patron) p
     where v.estadoid in (0, 9, 11, 12, 13, 14)
-      and (trim(p_codigo_vendedor) = '' or v.codigo_vendedor = trim(p_codigo_vendedor))
+      and v.codigo_vendedor = trim(p_codigo_vendedor)
       and (v.ticketid::text = trim(p_busqueda) or to_char(v.fecha_hora_posteo, 'DD/MM/YYYY') like p.patron
            or v.fecha_hora_posteo::date::text like p.patron or upper(v.cliente) like p.patron
            or upper(v.taller) like p.patron or upper(v.direccion) like p.patron)
