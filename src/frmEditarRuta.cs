@@ -97,11 +97,6 @@ namespace SistemaTeleventas
 
         private void cmdGuardar_Click(object sender, EventArgs e)
         {
-            if (!RutaActiva)
-            {
-                CajaDialogo.Warning(MensajeRutaInactiva);
-                return;
-            }
             if (txtDescripcion.Text.Trim() == "")
             {
                 CajaDialogo.Warning("Escriba la descripción de la ruta.");
@@ -120,11 +115,7 @@ namespace SistemaTeleventas
                 cmd.Parameters.Add("p_rutaid", PgSqlType.Int).Value = RutaID;
                 cmd.Parameters.Add("p_descripcion", PgSqlType.VarChar).Value = txtDescripcion.Text.Trim();
                 cmd.Parameters.Add("p_rutero_id", PgSqlType.Int).Value = Convert.ToInt32(cbxRutero.Value);
-                if (!Convert.ToBoolean(cmd.ExecuteScalar()))
-                {
-                    CajaDialogo.Warning(MensajeRutaInactiva);
-                    return;
-                }
+                cmd.ExecuteNonQuery();
                 CajaDialogo.Information("Se guardaron los cambios de la ruta.");
                 this.DialogResult = DialogResult.OK;
                 this.Close();

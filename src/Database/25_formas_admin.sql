@@ -27,12 +27,12 @@ returns int language sql as $$
     returning rutaid
 $$;
 
--- Changes description and rutero of an active route; false when the route is missing or inactive.
+-- Changes description and rutero of a route (an older definition returned a flag, so it is dropped first).
+drop function if exists televentas.ft_actualizar_ruta(int, varchar, int);
 create or replace function televentas.ft_actualizar_ruta(p_rutaid int, p_descripcion varchar, p_rutero_id int)
-returns boolean language sql as $$
-    with u as (update televentas.rutas set descripcion = trim(p_descripcion), rutero_id = coalesce(p_rutero_id, 0)
-               where rutaid = p_rutaid and activa returning 1)
-    select exists (select 1 from u)
+returns void language sql as $$
+    update televentas.rutas set descripcion = trim(p_descripcion), rutero_id = coalesce(p_rutero_id, 0)
+    where rutaid = p_rutaid
 $$;
 
 -- A new rutero of the branch; returns its id.

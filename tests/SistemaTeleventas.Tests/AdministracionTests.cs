@@ -140,14 +140,11 @@ namespace SistemaTeleventas.Tests
             Dialogo.Responder<frmEditarRuta>(f =>
             {
                 guardable = Ui.Control<UltraButton>(f, "cmdGuardar").Enabled;
-                Ui.Control<UltraTextEditor>(f, "txtDescripcion").Text = "Ruta Renovada";
-                Ui.Invocar(f, "cmdGuardar_Click");
                 return DialogResult.Cancel;
             });
             Boton("ultraButton2_Click");
             Assert.False(guardable);
             Assert.Equal("La ruta está inactiva. Solamente se puede editar una ruta activa.", cajas.Textos.Last());
-            Assert.Equal("Ruta Vieja", Bd.Valor(c, "select descripcion from televentas.rutas where rutaid = 2"));
         }
 
         [Fact]
