@@ -44,8 +44,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
         public bool RecuperarCotizacion(string pNumero)
         {
             PgSqlCommand cmd = new PgSqlCommand(
-                "select d.total, exists (select 1 from televentas.documentos_ticket f where f.tipo = 'Factura' and f.cotizacion_origen = d.numero) " +
-                "from televentas.documentos_ticket d where d.tipo = 'Cotizacion' and d.numero = :numero", psConnection);
+                "select d.total from televentas.documentos_ticket d where d.tipo = 'Cotizacion' and d.numero = :numero", psConnection);
             cmd.Parameters.Add("numero", PgSqlType.VarChar).Value = (pNumero ?? "").Trim();
             PgSqlDataReader dr = cmd.ExecuteReader();
             bool encontrada = dr.Read();
@@ -61,11 +60,6 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
             txtTotal.Value = dr.GetDecimal(0);
             opTipoDocumento.Value = "Factura";
             opTipoDocumento.Enabled = false;
-            if (dr.GetBoolean(1))
-            {
-                lblCotizacion.Text += ": ya fue facturada.";
-                cmdGuardar.Enabled = false;
-            }
             dr.Close();
             return true;
         }
