@@ -305,7 +305,6 @@ namespace Devart.Data.PostgreSql
         public override long GetInt64(int ordinal) { return Convert.ToInt64(inner.GetValue(ordinal)); }
         public override string GetName(int ordinal) { return inner.GetName(ordinal); }
         public override int GetOrdinal(string name) { return inner.GetOrdinal(name); }
-        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
         public override string GetString(int ordinal) { return inner.GetString(ordinal); }
         public override object GetValue(int ordinal) { return inner.GetValue(ordinal); }
         public override int GetValues(object[] values) { return inner.GetValues(values); }

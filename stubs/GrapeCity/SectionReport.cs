@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using GrapeCity.ActiveReports.SectionReportModel;
 
@@ -23,13 +22,11 @@ namespace GrapeCity.ActiveReports.Document
 {
     public class Printer { public string PrinterName { get; set; } }
 
-    /// <summary>One page of a run: the text its sections showed, and the pictures on it.</summary>
+    /// <summary>One page of a run: the text its sections showed.</summary>
     public class Page
     {
-        internal Page(int number) { Number = number; Text = ""; Images = new List<Image>(); }
-        public int Number { get; private set; }
+        internal Page() { Text = ""; }
         public string Text { get; internal set; }
-        public List<Image> Images { get; private set; }
     }
 
     public class SectionDocument
@@ -43,7 +40,7 @@ namespace GrapeCity.ActiveReports.Document
             get { return string.Join(Environment.NewLine + new string('-', 40) + Environment.NewLine, Pages.Select(p => p.Text)); }
         }
         /// <summary>Nothing is printed; returns at once.</summary>
-        public bool Print(bool showPrintDialog = true, bool showPrintProgressDialog = true, bool usePrintingThread = true) { return true; }
+        public bool Print(bool showPrintDialog, bool showPrintProgressDialog, bool usePrintingThread) { return true; }
     }
 }
 
@@ -104,9 +101,9 @@ namespace GrapeCity.ActiveReports
 
         /// <summary>
         /// Builds Document from the first row: ReportStart; report header and page header (first
-        /// row); per row the group headers whose DataField value changed, then the detail; group
-        /// footers (last row of the group); report footer; page footer. A section that no longer
-        /// fits on the page closes it (page footer) and opens the next one (page header).
+        /// row); the group headers (first row); per row the detail; the group footers (last row);
+        /// report footer; page footer. A section that no longer fits on the page closes it (page
+        /// footer) and opens the next one (page header).
         /// </summary>
         public void Run()
         {
@@ -120,40 +117,25 @@ namespace GrapeCity.ActiveReports
 
             Section ph = Sections.OfType<PageHeader>().FirstOrDefault();
             Section pf = Sections.OfType<PageFooter>().FirstOrDefault();
-            List<Section> heads = Sections.OfType<GroupHeader>().Cast<Section>().ToList();
-            List<Section> foots = Sections.OfType<GroupFooter>().Cast<Section>().Reverse().ToList();
             room = PageSettings.PaperHeight - PageSettings.Margins.Top - PageSettings.Margins.Bottom
                    - (ph != null ? ph.Height : 0) - (pf != null ? pf.Height : 0);
 
             ReportStart?.Invoke(this, EventArgs.Empty);
             current = rows.Count > 0 ? rows[0] : null;
-            page = new Page(1); used = 0; body = false;
+            page = new Page(); used = 0; body = false;
             foreach (Section s in Sections.OfType<ReportHeader>()) Put(s, ph, pf);
             if (ph != null) { Format(ph); Add(ph); }
 
-            var keys = new object[heads.Count];
             for (int i = 0; i < rows.Count; i++)
             {
-                int level = i == 0 ? 0 : heads.Count;
-                for (int g = 0; g < heads.Count && level == heads.Count; g++)
-                    if (!Equals(Key(heads[g], rows[i]), keys[g])) level = g;
-                for (int g = heads.Count - 1; g >= level && i > 0; g--)
-                    if (g < foots.Count) Put(foots[g], ph, pf);
                 current = rows[i];
-                for (int g = level; g < heads.Count; g++) { keys[g] = Key(heads[g], current); Put(heads[g], ph, pf); }
+                if (i == 0) foreach (Section s in Sections.OfType<GroupHeader>()) Put(s, ph, pf);
                 foreach (Section s in Sections.OfType<Detail>()) Put(s, ph, pf);
             }
-            if (rows.Count > 0)
-                for (int g = heads.Count - 1; g >= 0; g--) if (g < foots.Count) Put(foots[g], ph, pf);
+            if (rows.Count > 0) foreach (Section s in Sections.OfType<GroupFooter>()) Put(s, ph, pf);
             foreach (Section s in Sections.OfType<ReportFooter>()) Put(s, ph, pf);
             if (pf != null) { Format(pf); Add(pf); }
             Document.Pages.Add(page);
-        }
-
-        private static object Key(Section head, DataRow row)
-        {
-            string f = ((GroupHeader)head).DataField;
-            return row == null || string.IsNullOrEmpty(f) || !row.Table.Columns.Contains(f) ? null : row[f];
         }
 
         private void Format(Section s)
@@ -172,7 +154,7 @@ namespace GrapeCity.ActiveReports
             {
                 if (pf != null) { Format(pf); Add(pf); }
                 Document.Pages.Add(page);
-                page = new Page(page.Number + 1); used = 0;
+                page = new Page(); used = 0;
                 if (ph != null) { Format(ph); Add(ph); }
             }
             Add(s);
@@ -183,8 +165,6 @@ namespace GrapeCity.ActiveReports
         {
             string t = s.Render();
             if (t.Length > 0) page.Text += t + Environment.NewLine;
-            foreach (Picture p in s.Controls.OfType<Picture>())
-                if (p.Visible && p.Shows != null) page.Images.Add(p.Shows);
         }
     }
 }

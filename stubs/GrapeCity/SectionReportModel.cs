@@ -53,8 +53,7 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     public class PageHeader : Section { }
     public class PageFooter : Section { }
     public class Detail : Section { }
-    /// <summary>Starts a new group whenever the value of DataField changes (no DataField: one group).</summary>
-    public class GroupHeader : Section { public string DataField { get; set; } }
+    public class GroupHeader : Section { }
     public class GroupFooter : Section { }
 
     public abstract class ARControl : Component, ISupportInitialize
@@ -90,7 +89,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
         public string HyperLink { get; set; }
         public string Style { get; set; }
         public string Text { get; set; }
-        internal override void Bind(object value) { Text = AsText(value); }
         internal override string Shown() { return Text; }
     }
 
@@ -110,14 +108,7 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     {
         public Image ImageData { get; set; }
         public Image Image { get; set; }
-        internal override void Bind(object value)
-        {
-            var bytes = value as byte[];
-            if (value is Image) Image = (Image)value;
-            else if (bytes != null) Image = Image.FromStream(new System.IO.MemoryStream(bytes));
-        }
-        internal Image Shows { get { return Image ?? ImageData; } }
-        internal override string Shown() { return Shows != null ? "[imagen]" : null; }
+        internal override string Shown() { return Image != null || ImageData != null ? "[imagen]" : null; }
     }
 
     public class Line : ARControl
