@@ -1,10 +1,11 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
-using Infragistics.Win.UltraWinGrid;
-using Core.Clases.CajaDialogo;
+using Infragistics.Win;
+using Infragistics.Win.Misc;
 
 namespace SistemaTeleventas
 {
@@ -13,38 +14,34 @@ namespace SistemaTeleventas
     /// and the tickets of each state. Works on its own connection, opened from the connection
     /// string it is given and the password of the settings, and closed with the window.
     /// </summary>
-    public partial class frmDashBoardTeleventas : Form
+    public class frmDashBoardTeleventas : frmEstadisticasPorFechas
     {
-        private PgSqlConnection psConnection;
-        private DataTable estados = new DataTable("estados");
+        private UltraLabel lblTotalTickets = Cuadro(0), lblAbiertos = Cuadro(1), lblCerrados = Cuadro(2),
+            lblSinContacto = Cuadro(3), lblCotizado = Cuadro(4), lblFacturado = Cuadro(5);
 
         public frmDashBoardTeleventas(string connectionString)
+            : base(new PgSqlConnection(connectionString) { Password = ConfigurationManager.AppSettings["password"] },
+                "Tablero de Televentas", DateTime.Today, "select * from televentas.ft_dashboard_tickets(:p_desde, :p_hasta)", null,
+                "No se pudieron cargar los datos del tablero.", new string[,] {
+                { "estado", "Estado" }, { "cantidad", "Tickets" }, { "cotizado", "Cotizado" }, { "facturado", "Facturado" } }, 4)
         {
-            InitializeComponent();
-            dtpDesde.Value = DateTime.Today;
-            dtpHasta.Value = DateTime.Today;
-            psConnection = new PgSqlConnection(connectionString);
-            psConnection.Password = ConfigurationManager.AppSettings["password"];
-            CargarDatos();
+            Controls.AddRange(new Control[] { lblTotalTickets, lblAbiertos, lblCerrados, lblSinContacto, lblCotizado, lblFacturado });
+            grdEstadisticas.Top = 116;
+            grdEstadisticas.Height -= 70;
+            FormClosed += (s, e) => psConnection.Close();
         }
 
-        private void CargarDatos()
+        private static UltraLabel Cuadro(int i)
         {
-            try
+            return new UltraLabel
             {
-                if (psConnection.State != ConnectionState.Open) psConnection.Open();
-                PgSqlCommand cmd = new PgSqlCommand("select * from televentas.ft_dashboard_tickets(:p_desde, :p_hasta)", psConnection);
-                cmd.Parameters.Add("p_desde", PgSqlType.Date).Value = dtpDesde.Value;
-                cmd.Parameters.Add("p_hasta", PgSqlType.Date).Value = dtpHasta.Value;
-                estados.Clear();
-                new PgSqlDataAdapter(cmd).Fill(estados);
-                grdEstados.DataSource = estados;
-            }
-            catch (Exception ex)
-            {
-                CajaDialogo.Error("No se pudieron cargar los datos del tablero.", ex);
-            }
+                Location = new Point(12 + 160 * i, 48), Size = new Size(150, 56), Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold),
+                Appearance = new Infragistics.Win.Appearance { BackColor = Color.LightSteelBlue, TextHAlign = HAlign.Center, TextVAlign = VAlign.Middle }
+            };
+        }
 
+        protected override void Mostrar(DataTable estados)
+        {
             // Closed: 0 and 11-14; cancelled: 9; every other state is open.
             int total = 0, abiertos = 0, cerrados = 0, sinContacto = 0;
             decimal cotizado = 0, facturado = 0;
@@ -64,33 +61,6 @@ namespace SistemaTeleventas
             lblSinContacto.Text = "Sin Contacto\n" + sinContacto.ToString("#,##0");
             lblCotizado.Text = "Cotizado\nL " + cotizado.ToString("#,##0.00");
             lblFacturado.Text = "Facturado\nL " + facturado.ToString("#,##0.00");
-        }
-
-        private void grdEstados_InitializeLayout(object sender, InitializeLayoutEventArgs e)
-        {
-            ColumnsCollection c = e.Layout.Bands[0].Columns;
-            c["estadoid"].Hidden = true;
-            c["estado"].Header.Caption = "Estado";
-            c["cantidad"].Header.Caption = "Tickets";
-            c["cotizado"].Header.Caption = "Cotizado";
-            c["cotizado"].Format = "#,##0.00";
-            c["facturado"].Header.Caption = "Facturado";
-            c["facturado"].Format = "#,##0.00";
-        }
-
-        private void cmdActualizar_Click(object sender, EventArgs e)
-        {
-            CargarDatos();
-        }
-
-        private void frmDashBoardTeleventas_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            psConnection.Close();
-        }
-
-        private void cmdCerrar_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
     }
 }

@@ -8,7 +8,7 @@ namespace SistemaTeleventas
         private Infragistics.Win.UltraWinSchedule.UltraCalendarCombo dtpDesde;
         private Infragistics.Win.UltraWinSchedule.UltraCalendarCombo dtpHasta;
         private Infragistics.Win.Misc.UltraButton cmdConsultar;
-        private Infragistics.Win.UltraWinGrid.UltraGrid grdEstadisticas;
+        protected Infragistics.Win.UltraWinGrid.UltraGrid grdEstadisticas;
         private Infragistics.Win.Misc.UltraButton cmdCerrar;
 
         protected override void Dispose(bool disposing)

@@ -9,11 +9,11 @@ namespace SistemaTeleventas
 {
     /// <summary>
     /// Statistics of a date range: what a function of the database gives for the range (and the
-    /// branch, when one is given), with captions and totals; the forms below name the function.
+    /// branch, when one is given), with captions and totals; the forms that derive from it name the function.
     /// </summary>
     public partial class frmEstadisticasPorFechas : Form
     {
-        private PgSqlConnection psConnection;
+        protected PgSqlConnection psConnection;
         private DataTable estadisticas = new DataTable("estadisticas");
         private string sConsulta;
         private string sSucursal;
@@ -22,7 +22,7 @@ namespace SistemaTeleventas
         private int primeraSumada;
 
         /// <param name="consulta">select over :p_desde and :p_hasta, and :p_sucursal when sucursal is not null.</param>
-        /// <param name="pTitulos">column key and caption; columns from primeraSumada on get a total.</param>
+        /// <param name="pTitulos">column key and caption (other columns are hidden); columns from primeraSumada on get a total.</param>
         protected frmEstadisticasPorFechas(PgSqlConnection pConnection, string titulo, DateTime desde, string consulta,
             string sucursal, string error, string[,] pTitulos, int pPrimeraSumada)
         {
@@ -56,16 +56,25 @@ namespace SistemaTeleventas
             {
                 CajaDialogo.Error(sError, ex);
             }
+            Mostrar(estadisticas);
         }
+
+        /// <summary>What a window shows of the rows besides the grid. The constructor calls it too, so
+        /// what it fills is made by field initializers.</summary>
+        protected virtual void Mostrar(DataTable datos) { }
 
         private void grdEstadisticas_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
             UltraGridBand band = e.Layout.Bands[0];
             band.Summaries.Clear();
+            foreach (UltraGridColumn c in band.Columns) c.Hidden = true;
             for (int i = 0; i < titulos.GetLength(0); i++)
             {
                 UltraGridColumn columna = band.Columns[titulos[i, 0]];
                 columna.Header.Caption = titulos[i, 1];
+                columna.Hidden = false;
+                if (columna.DataType == typeof(decimal)) columna.Format = "#,##0.00";
+                if (columna.DataType == typeof(DateTime)) columna.Format = "dd/MM/yyyy HH:mm:ss";
                 if (i >= primeraSumada) band.Summaries.Add(SummaryType.Sum, columna).DisplayFormat = "{0:#,##0}";
             }
         }

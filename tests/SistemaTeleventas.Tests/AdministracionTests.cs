@@ -572,7 +572,8 @@ namespace SistemaTeleventas.Tests
             Assert.Equal("Mario Ruiz 1 2 1", string.Join(" ", new[] { "nombre_rutero", "rutas_activas", "clientes", "tareas" }.Select(k => ruteros.Rows.Single().Cells[k].Text)));
 
             Boton("button5_Click");
-            Assert.Equal("Total de búsquedas: 1", Ui.Control<Control>(Application.OpenForms.OfType<frmBitacoraBusquedasTeleventas>().Single(), "lblTotal").Text);
+            UltraGrid bitacora = Ui.Control<UltraGrid>(Application.OpenForms.OfType<frmBitacoraBusquedasTeleventas>().Single(), "grdEstadisticas");
+            Assert.Equal("lara 1", bitacora.Rows.Single().Cells["parametro_de_busqueda"].Text + " " + bitacora.DisplayLayout.Bands[0].Summaries.Single().SummaryText);
             Assert.Empty(cajas.Textos);
         }
 
