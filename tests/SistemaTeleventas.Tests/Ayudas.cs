@@ -64,6 +64,8 @@ namespace SistemaTeleventas.Tests
     /// <summary>Answers the modal dialogs a job opens, as the user would.</summary>
     static class Dialogo
     {
+        static readonly List<Timer> pendientes = new List<Timer>();
+
         /// <summary>When a form of type T opens, runs the answer on it and closes it with its result.</summary>
         public static void Responder<T>(Action<T> respuesta) where T : Form
         {
@@ -72,16 +74,29 @@ namespace SistemaTeleventas.Tests
 
         public static void Responder<T>(Func<T, DialogResult> respuesta) where T : Form
         {
+            Responder(typeof(T), f => respuesta((T)f));
+        }
+
+        public static void Responder(Type tipo, Func<Form, DialogResult> respuesta)
+        {
             Timer timer = new Timer { Interval = 50 };
+            pendientes.Add(timer);
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && tipo.IsInstanceOfType(f));
                 if (form == null) return;
-                timer.Stop();
+                pendientes.Remove(timer);
                 timer.Dispose();
                 form.DialogResult = respuesta(form);
             };
             timer.Start();
+        }
+
+        /// <summary>Drops the answers that no form took.</summary>
+        public static void Olvidar()
+        {
+            foreach (Timer t in pendientes) t.Dispose();
+            pendientes.Clear();
         }
     }
 

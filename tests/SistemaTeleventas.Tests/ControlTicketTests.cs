@@ -18,34 +18,30 @@ namespace SistemaTeleventas.Tests
 {
     /// <summary>
     /// Answers every modal dialog a job opens while it lives, each kind as the test sets it: message
-    /// boxes with OK (Yes/No questions with Pregunta) keeping their texts, the ticket view by closing
-    /// it and keeping its ticket number.
+    /// boxes as Cajas does (Yes to questions unless answered otherwise) keeping their texts, the
+    /// ticket view by closing it and keeping its ticket number.
     /// </summary>
     sealed class Atender : IDisposable
     {
         readonly Timer timer = new Timer { Interval = 50 };
         readonly HashSet<Form> vistos = new HashSet<Form>();
         readonly List<KeyValuePair<Type, Func<Form, DialogResult>>> respuestas = new List<KeyValuePair<Type, Func<Form, DialogResult>>>();
-        public readonly List<string> Mensajes = new List<string>();
+        readonly Cajas cajas = new Cajas(true);
         public readonly List<int> TicketsVistos = new List<int>();
-        public DialogResult Pregunta = DialogResult.Yes;
         Exception fallo;
 
-        public Atender()
+        public List<string> Mensajes { get { return cajas.Textos; } }
+
+        /// <param name="respuestasCajas">the answers of the first message boxes, in turn.</param>
+        public Atender(params DialogResult[] respuestasCajas)
         {
+            cajas.Responder(respuestasCajas);
             Con<frmVerTicket>(f => { TicketsVistos.Add(Ui.Control<int>(f, "iTicketID")); return DialogResult.Cancel; });
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal && !x.IsDisposed && !vistos.Contains(x)).ToList())
                 {
                     vistos.Add(f);
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        object texto = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f);
-                        Mensajes.Add(Convert.ToString(texto ?? f.Text));
-                        f.DialogResult = f.Text == "Pregunta" ? Pregunta : DialogResult.OK;
-                        continue;
-                    }
                     // Run outside the timer's tick, so that a message box the answer opens gets answered too.
                     Func<Form, DialogResult> r = respuestas.FirstOrDefault(p => p.Key.IsInstanceOfType(f)).Value;
                     if (r != null) f.BeginInvoke((Action)(() =>
@@ -84,6 +80,7 @@ namespace SistemaTeleventas.Tests
         {
             timer.Stop();
             timer.Dispose();
+            cajas.Dispose();
             if (fallo != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fallo).Throw();
         }
     }
@@ -309,7 +306,7 @@ namespace SistemaTeleventas.Tests
             cControlTicket t = Control(c);
             Ui.Invocar(t, "CargarDatos");
             UltraGrid g = Ui.Control<UltraGrid>(t, "grdDetalle");
-            using (Atender a = new Atender { Pregunta = respuesta })
+            using (Atender a = new Atender(respuesta))
             {
                 if (dobleClic) g.PerformDoubleClickRow(g.Rows[0]);
                 else g.PerformClickCellButton(g.Rows[0].Cells["abrir"]);

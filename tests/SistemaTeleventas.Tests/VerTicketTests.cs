@@ -5,11 +5,15 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
+using Galnelin.Bodega.V2.Facturacion.Forms;
 using Galnelin.Core.Televentas;
+using Galnelin.Core.Tracking;
 using Galnelin.Core.Users_Login;
+using Galnelin.Reportes;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using SistemaLealtad.Formas;
 using Xunit;
 
 namespace SistemaTeleventas.Tests
@@ -18,12 +22,11 @@ namespace SistemaTeleventas.Tests
     public class VerTicketTests : IDisposable
     {
         readonly PgSqlConnection c = Bd.Reiniciar();
-        readonly List<Timer> respuestas = new List<Timer>();
 
         /// <summary>Closes whatever a test left open and drops the answers not used.</summary>
         public void Dispose()
         {
-            foreach (Timer t in respuestas) t.Dispose();
+            Dialogo.Olvidar();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
             c.Close();
         }
@@ -64,21 +67,6 @@ namespace SistemaTeleventas.Tests
         static int Estado(int id) { return Convert.ToInt32(Valor("select estadoid from televentas.tickets where ticketid = " + id)); }
 
         static string Texto(object f, string control) { return Ui.Control<Control>(f, control).Text; }
-
-        /// <summary>When a modal form of that type opens, runs the answer on it and closes it with the result.</summary>
-        void Responder(string tipo, Func<Form, DialogResult> respuesta)
-        {
-            Timer t = new Timer { Interval = 50 };
-            respuestas.Add(t);
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == tipo);
-                if (f == null) return;
-                t.Dispose();
-                f.DialogResult = respuesta(f);
-            };
-            t.Start();
-        }
 
         /// <summary>Every text a form shows (labels, editors, grid cells).</summary>
         static string Contenido(Control control)
@@ -191,7 +179,7 @@ namespace SistemaTeleventas.Tests
             int id = Ticket();
             frmVerTicket f = Abrir(id);
             DateTime manana = DateTime.Today.AddDays(1).AddHours(10);
-            Responder("frmTicketMoverFechaCalendario", d =>
+            Dialogo.Responder<frmTicketMoverFechaCalendario>(d =>
             {
                 Ui.Control<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(d, "cmbFecha").Value = manana.Date;
                 Ui.Control<Control>(d, "txtHora").Text = manana.ToShortTimeString();
@@ -221,7 +209,7 @@ namespace SistemaTeleventas.Tests
             DateTime momento = DateTime.Now.AddDays(dias).AddMinutes(minutos);
             if (dias == 0 && momento.Date != DateTime.Today) momento = DateTime.Today;
             bool cancelado = false;
-            Responder("frmTicketMoverFechaCalendario", d =>
+            Dialogo.Responder<frmTicketMoverFechaCalendario>(d =>
             {
                 var fecha = Ui.Control<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(d, "cmbFecha");
                 fecha.Value = momento.Date;
@@ -253,7 +241,7 @@ namespace SistemaTeleventas.Tests
             frmVerTicket f = Abrir(id, frmVerTicket.AccionLlamadaActiva.Send, true, inicio);
             using (Cajas cajas = new Cajas(true))
             {
-                Responder("frmAgregarNotaFinalSeguimiento", d =>
+                Dialogo.Responder<frmAgregarNotaFinalSeguimiento>(d =>
                 {
                     Ui.Invocar(d, "cmdGuardar_Click");
                     Ui.Control<UltraCombo>(d, "cmbEstados").Value = 1;
@@ -313,7 +301,7 @@ namespace SistemaTeleventas.Tests
         {
             int id = Ticket("estadoid = " + inicial);
             frmVerTicket f = Abrir(id);
-            Responder("frmFacturacion_Nuevo_Televendedores", d =>
+            Dialogo.Responder<frmFacturacion_Nuevo_Televendedores>(d =>
             {
                 Ui.Control<UltraOptionSet>(d, "opTipoDocumento").Value = tipo;
                 Ui.Control<Control>(d, "txtNumero").Text = "D-100";
@@ -322,7 +310,7 @@ namespace SistemaTeleventas.Tests
                 return d.DialogResult;
             });
             bool abrioPago = false;
-            if (pago) Responder("frmObtenerCambioEfectivo", d => { abrioPago = true; return DialogResult.Cancel; });
+            if (pago) Dialogo.Responder<frmObtenerCambioEfectivo>(d => { abrioPago = true; return DialogResult.Cancel; });
             Ui.Invocar(f, "cmdAgregarCotizacion_Click");
 
             Assert.Equal(estado, Estado(id));
@@ -340,14 +328,14 @@ namespace SistemaTeleventas.Tests
             Documento(id, "Cotizacion", "C-1", 420.5m);
             frmVerTicket f = Abrir(id);
             object total = null;
-            Responder("frmFacturacion_Nuevo_Televendedores", d =>
+            Dialogo.Responder<frmFacturacion_Nuevo_Televendedores>(d =>
             {
                 total = Ui.Control<UltraNumericEditor>(d, "txtTotal").Value;
                 Ui.Control<Control>(d, "txtNumero").Text = "F-1";
                 Ui.Invocar(d, "cmdGuardar_Click");
                 return d.DialogResult;
             });
-            Responder("frmObtenerCambioEfectivo", d => DialogResult.Cancel);
+            Dialogo.Responder<frmObtenerCambioEfectivo>(d => DialogResult.Cancel);
             UltraGrid documentos = Ui.Control<UltraGrid>(f, "grdDetalleCotizacionFacturas");
             documentos.PerformClickCellButton(documentos.Rows[0].Cells["editar"]);
 
@@ -359,17 +347,17 @@ namespace SistemaTeleventas.Tests
         }
 
         [Theory]
-        [InlineData("Cotizacion", "ver", "frmReporteador", "COTIZACIÓN")]
-        [InlineData("Factura", "ver", "frmReporteador", "FACTURA DE CONTADO")]
-        [InlineData("Devolucion", "ver", "frmReporteador", "CAMBIO / DEVOLUCIÓN")]
-        [InlineData("Factura", "tracking", "frmTrackingFacturaReq", "Facturada al contado")]
-        public void Los_botones_de_cada_documento_muestran_su_reporte_o_su_seguimiento(string tipo, string boton, string dialogo, string esperado)
+        [InlineData("Cotizacion", "ver", typeof(frmReporteador), "COTIZACIÓN")]
+        [InlineData("Factura", "ver", typeof(frmReporteador), "FACTURA DE CONTADO")]
+        [InlineData("Devolucion", "ver", typeof(frmReporteador), "CAMBIO / DEVOLUCIÓN")]
+        [InlineData("Factura", "tracking", typeof(frmTrackingFacturaReq), "Facturada al contado")]
+        public void Los_botones_de_cada_documento_muestran_su_reporte_o_su_seguimiento(string tipo, string boton, Type dialogo, string esperado)
         {
             int id = Ticket();
             Documento(id, tipo, "N-7", 300m);
             frmVerTicket f = Abrir(id);
             string mostrado = null;
-            Responder(dialogo, d => { mostrado = Contenido(d); return DialogResult.Cancel; });
+            Dialogo.Responder(dialogo, d => { mostrado = Contenido(d); return DialogResult.Cancel; });
             UltraGrid documentos = Ui.Control<UltraGrid>(f, "grdDetalleCotizacionFacturas");
             documentos.PerformClickCellButton(documentos.Rows[0].Cells[boton]);
             Assert.Contains(esperado, mostrado);
@@ -382,8 +370,8 @@ namespace SistemaTeleventas.Tests
         /// <summary>Runs the payment button: fills the payment dialog, saves it and returns the slip's footer (total, paid, change).</summary>
         string PagarYVerBoleta(frmVerTicket f, Action<Form> llenar)
         {
-            Responder("frmObtenerCambioEfectivo", d => { llenar(d); Ui.Invocar(d, "cmdGuardarContinuar_Click"); return d.DialogResult; });
-            Responder("frmDetectarCoordenadasEnMapav2", d => DialogResult.OK);
+            Dialogo.Responder<frmObtenerCambioEfectivo>(d => { llenar(d); Ui.Invocar(d, "cmdGuardarContinuar_Click"); return d.DialogResult; });
+            Dialogo.Responder<frmDetectarCoordenadasEnMapav2>(d => DialogResult.OK);
             using (Cajas cajas = new Cajas(true)) Ui.Invocar(f, "cmdFormaPago_Click");
             Form visor = Application.OpenForms.Cast<Form>().First(x => x.GetType().Name == "frmReporteador");
             object boleta = Ui.Control<object>(visor, "oReporte");
@@ -489,7 +477,7 @@ namespace SistemaTeleventas.Tests
             Assert.Equal(-88.1m, d.CoordClienteCredito.Longitud);
 
             string mapa = null;
-            Responder("frmDetectarCoordenadasEnMapav2", m => { mapa = Contenido(m); return DialogResult.OK; });
+            Dialogo.Responder<frmDetectarCoordenadasEnMapav2>(m => { mapa = Contenido(m); return DialogResult.OK; });
             new Reportes.rptTicket_de_Entrega_con_Delivery(c, id, d.CoordClienteCredito);
             Assert.Contains("15.600000", mapa);
             Assert.Contains("-88.100000", mapa);
@@ -498,14 +486,14 @@ namespace SistemaTeleventas.Tests
         // ---- J3, J4, J5 expert, workshop and points ----
 
         [Theory]
-        [InlineData("cmdActualizarDatosExperto_Click", "frmMantenimientoMiembroTaller", "txtNombres", "lblNombreCliente", 1, 3)]
-        [InlineData("cmdActualizarDatosTaller_Click", "frmMantenimientoTaller", "txtNombre", "lblNombreTaller", 1, 3)]
-        [InlineData("cmdActualizarDatosTaller_Click", "frmMantenimientoTaller", "txtNombre", "lblNombreTaller", 4, 4)]
-        public void Actualizar_experto_o_taller_refresca_la_vista_y_deja_el_ticket_pendiente_si_no_esta_cotizado(string boton, string dialogo, string campo, string etiqueta, int estado, int esperado)
+        [InlineData("cmdActualizarDatosExperto_Click", typeof(frmMantenimientoMiembroTaller), "txtNombres", "lblNombreCliente", 1, 3)]
+        [InlineData("cmdActualizarDatosTaller_Click", typeof(frmMantenimientoTaller), "txtNombre", "lblNombreTaller", 1, 3)]
+        [InlineData("cmdActualizarDatosTaller_Click", typeof(frmMantenimientoTaller), "txtNombre", "lblNombreTaller", 4, 4)]
+        public void Actualizar_experto_o_taller_refresca_la_vista_y_deja_el_ticket_pendiente_si_no_esta_cotizado(string boton, Type dialogo, string campo, string etiqueta, int estado, int esperado)
         {
             int id = Ticket("estadoid = " + estado);
             frmVerTicket f = Abrir(id);
-            Responder(dialogo, d =>
+            Dialogo.Responder(dialogo, d =>
             {
                 Ui.Control<Control>(d, campo).Text = "Nuevo Nombre";
                 Ui.Invocar(d, "cmdGuardar_Click");
@@ -538,7 +526,7 @@ namespace SistemaTeleventas.Tests
             frmVerTicket f = Abrir(id);
             using (Cajas cajas = new Cajas(true))
             {
-                Responder("frmCerrarTicket", d =>
+                Dialogo.Responder<frmCerrarTicket>(d =>
                 {
                     Ui.Invocar(d, "cmdCerrar_Click");
                     Ui.Control<UltraCombo>(d, "cmbEstado").Text = descripcion;
@@ -560,8 +548,8 @@ namespace SistemaTeleventas.Tests
             Documento(id, "Factura", "F-1", 500m);
             frmVerTicket f = Abrir(id);
             bool pago = false, cierre = false;
-            Responder("frmObtenerCambioEfectivo", d => { pago = true; return DialogResult.Cancel; });
-            Responder("frmCerrarTicket", d => { cierre = true; return DialogResult.Cancel; });
+            Dialogo.Responder<frmObtenerCambioEfectivo>(d => { pago = true; return DialogResult.Cancel; });
+            Dialogo.Responder<frmCerrarTicket>(d => { cierre = true; return DialogResult.Cancel; });
             using (Cajas cajas = new Cajas(true))
             {
                 Ui.Invocar(f, "cmdCerrarTicket_Click");
