@@ -42,8 +42,7 @@ namespace SistemaTeleventas.Datasets
             {
                 Add(this, S, "tipo_cliente");
                 Add(this, I, "creados", "abiertos", "cerrados");
-                Add(this, D, "cotizado", "facturado", "total_llamadas_entrantes", "total_llamadas_salientes");
-                Add(this, S, "tiempo_ticket");
+                Add(this, D, "cotizado", "facturado", "total_llamadas_entrantes", "total_llamadas_salientes", "tiempo_ticket");
             }
         }
 

@@ -244,6 +244,7 @@ namespace SistemaTeleventas.Tests
             combo.SelectedRow = combo.Rows[0];
             Ui.Invocar(f, "cmdCargar_Click");
             Assert.Equal(3m, g.DisplayLayout.Bands[0].Summaries.Single(s => s.SourceColumn.Key == "creados").Value);
+            Assert.Contains(g.DisplayLayout.Bands[0].Summaries, s => s.SourceColumn.Key == "tiempo_ticket");
             f.Close();
         }
 
