@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -105,6 +106,17 @@ namespace SistemaTeleventas.Tests
             Ui.Invocar(pantalla, "frmTickets_Activated");
             for (int i = 0; i < 100 && !pantalla.IsDisposed; i++) { Application.DoEvents(); Thread.Sleep(20); }
             Assert.True(pantalla.IsDisposed);
+        }
+
+        [Fact]
+        public void Una_pantalla_desconocida_se_responde_con_la_lista_de_pantallas()
+        {
+            TextWriter antes = Console.Error;
+            StringWriter error = new StringWriter();
+            Console.SetError(error);
+            try { Assert.NotEqual(0, typeof(frmTickets).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "ventas" } })); }
+            finally { Console.SetError(antes); }
+            Assert.Equal("Pantalla desconocida: ventas. Pantallas: agente, admin, monitor, esfuerzos", error.ToString().Trim());
         }
 
         [Fact]
