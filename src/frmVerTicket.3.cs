@@ -473,7 +473,7 @@ namespace SistemaTeleventas
                 agregar_nota_seguimiento.ShowDialog();
             }
 
-            // Errors from Dispose are swallowed so the connection is still closed.
+            // Errors from Dispose are swallowed. The connection is the caller's and stays open for it.
             try
             {
                 RecargarDatosRutero.Stop();
@@ -483,7 +483,6 @@ namespace SistemaTeleventas
             {
             }
             GC.Collect();
-            psConnection.Close();
         }
         #endregion
 

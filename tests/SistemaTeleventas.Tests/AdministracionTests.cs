@@ -562,6 +562,7 @@ namespace SistemaTeleventas.Tests
 
             Ctl<TabControl>("tabControl1").SelectedTab = Ctl<TabPage>("tabSeguimientoTickets");
             Assert.Equal("1 solo lectura", DobleClicPrimeraFila(lista));
+            SinTransaccionAbierta();
         }
 
         [Fact]
