@@ -49,11 +49,7 @@ namespace Infragistics.Win.UltraWinGrid
         public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; }
         public UltraGridLayout Layout { get; private set; }
     }
-    public class InitializeRowsCollectionEventArgs : EventArgs
-    {
-        public InitializeRowsCollectionEventArgs(RowsCollection rows) { Rows = rows; }
-        public RowsCollection Rows { get; private set; }
-    }
+    public class InitializeRowsCollectionEventArgs : EventArgs { }
 
     public delegate void CellEventHandler(object sender, CellEventArgs e);
     public delegate void ClickCellEventHandler(object sender, ClickCellEventArgs e);

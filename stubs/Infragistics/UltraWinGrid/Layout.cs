@@ -82,16 +82,13 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>The bands of a grid; band 0 always exists (the designer's band replaces the default one).</summary>
-    public class BandsCollection : IEnumerable<UltraGridBand>
+    public class BandsCollection
     {
         internal readonly List<UltraGridBand> List = new List<UltraGridBand>();
         internal bool Designed;
         internal BandsCollection(UltraGridLayout layout) { Add(new UltraGridBand("", -1), layout); }
         internal void Add(UltraGridBand b, UltraGridLayout layout) { b.Layout = layout; List.Add(b); }
         public UltraGridBand this[int index] { get { return List[index]; } }
-        public int Count { get { return List.Count; } }
-        public IEnumerator<UltraGridBand> GetEnumerator() { return List.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public class BandsSerializer
@@ -126,13 +123,12 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridLayout Layout;
         public UltraGridBand(string key, int parentColumnIndex)
         {
-            Key = key; ColHeadersVisible = true;
+            ColHeadersVisible = true;
             Override = new UltraGridOverride(); Header = new BandHeader();
             Columns = new ColumnsCollection(this); ColumnFilters = new ColumnFiltersCollection(this);
             Summaries = new SummarySettingsCollection(this);
             Groups = new GroupsCollection(); RowLayouts = new RowLayoutsCollection();
         }
-        public string Key { get; set; }
         public UltraGridOverride Override { get; private set; }
         public ColumnsCollection Columns { get; private set; }
         public ColumnFiltersCollection ColumnFilters { get; private set; }
@@ -149,7 +145,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridBase Grid { get { return Layout == null ? null : Layout.Grid; } }
         internal void Changed() { if (Grid != null) Grid.RefreshView(); }
 
-        internal void AddDesigned(UltraGridColumn c) { c.Band = this; known.Add(c); Columns.List.Add(c); }
+        internal void AddDesigned(UltraGridColumn c) { known.Add(c); Columns.List.Add(c); }
 
         /// <summary>Matches the designer's columns with the table's: bound columns take the DataColumn
         /// of the same key (and vanish without one), unbound ones stay, table columns not designed are added.</summary>
@@ -166,7 +162,7 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     if (list.Any(k => k.DataColumn == dc)) continue;
                     UltraGridColumn n = known.FirstOrDefault(k => Same(k.Key, dc.ColumnName) && !k.IsUnbound);
-                    if (n == null) { n = new UltraGridColumn(dc.ColumnName) { Band = this }; known.Add(n); }
+                    if (n == null) { n = new UltraGridColumn(dc.ColumnName); known.Add(n); }
                     n.DataColumn = dc; list.Add(n);
                 }
             Columns.List = list;
@@ -233,7 +229,6 @@ namespace Infragistics.Win.UltraWinGrid
         public string Key { get; set; }
         public bool IsUnbound { get; private set; }
         internal DataColumn DataColumn;
-        internal UltraGridBand Band;
         /// <summary>The DataColumn's type for bound columns; else the type set (string when none).</summary>
         public Type DataType
         {
@@ -297,8 +292,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class RowLayout
     {
-        public RowLayout(string key) { Key = key; ColumnInfos = new RowLayoutColumnInfosCollection(); }
-        public string Key { get; set; }
+        public RowLayout(string key) { ColumnInfos = new RowLayoutColumnInfosCollection(); }
         public RowLayoutColumnInfosCollection ColumnInfos { get; private set; }
         public RowLayoutStyle RowLayoutStyle { get; set; }
     }
@@ -313,10 +307,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class SummarySettings
     {
         Appearance appearance;
-        internal SummarySettings(string key, SummaryType type, UltraGridColumn column)
-        { Key = key; SummaryType = type; SourceColumn = column; DisplayFormat = "Sum = {0}"; }
-        public string Key { get; private set; }
-        public SummaryType SummaryType { get; private set; }
+        internal SummarySettings(UltraGridColumn column) { SourceColumn = column; DisplayFormat = "Sum = {0}"; }
         public UltraGridColumn SourceColumn { get; private set; }
         public string DisplayFormat { get; set; }
         public Appearance Appearance { get { return Look.Get(ref appearance); } }
@@ -348,11 +339,10 @@ namespace Infragistics.Win.UltraWinGrid
         readonly List<SummarySettings> list = new List<SummarySettings>();
         internal SummarySettingsCollection(UltraGridBand band) { this.band = band; }
         public int Count { get { return list.Count; } }
-        public SummarySettings this[int index] { get { return list[index]; } }
         public SummarySettings Add(SummaryType type, UltraGridColumn column) { return Add(null, type, column); }
         public SummarySettings Add(string key, SummaryType type, UltraGridColumn column)
         {
-            var s = new SummarySettings(key, type, column) { Band = band };
+            var s = new SummarySettings(column) { Band = band };
             list.Add(s); band.Changed();
             return s;
         }

@@ -39,8 +39,8 @@ namespace Infragistics.Win.UltraWinGrid
                 return false;
             }
         }
-        public Appearance Appearance { get { return Look.Get(ref appearance); } set { appearance = value; } }
-        public Appearance CellAppearance { get { return Look.Get(ref cellAppearance); } set { cellAppearance = value; } }
+        public Appearance Appearance { get { return Look.Get(ref appearance); } }
+        public Appearance CellAppearance { get { return Look.Get(ref cellAppearance); } }
         internal Appearance AppearanceOrNull { get { return appearance; } }
         internal Appearance CellAppearanceOrNull { get { return cellAppearance; } }
 
@@ -78,7 +78,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
         public bool Exists(string key) { return row.Band.Columns.Find(key) != null; }
-        public int Count { get { return row.Band.Columns.Count; } }
         public IEnumerator<UltraGridCell> GetEnumerator() { return row.Band.Columns.Select(c => this[c]).ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
@@ -91,7 +90,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridCell(UltraGridRow row, UltraGridColumn column) { Row = row; Column = column; }
         public UltraGridRow Row { get; private set; }
         public UltraGridColumn Column { get; private set; }
-        public Appearance Appearance { get { return Look.Get(ref appearance); } set { appearance = value; } }
+        public Appearance Appearance { get { return Look.Get(ref appearance); } }
         internal Appearance AppearanceOrNull { get { return appearance; } }
         /// <summary>The column's CellActivation unless set on this cell.</summary>
         public Activation Activation { get { return activation ?? Column.CellActivation; } set { activation = value; Row.Grid.RefreshView(); } }
@@ -163,7 +162,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal SelectedRowsCollection(UltraGridBase grid) { this.grid = grid; }
         public int Count { get { return grid.RowList.Count(r => r.Selected); } }
         public void Add(UltraGridRow row) { row.Selected = true; }
-        public void Clear() { foreach (UltraGridRow r in grid.RowList) r.Selected = false; }
         public IEnumerator<UltraGridRow> GetEnumerator() { return grid.RowList.Where(r => r.Selected).ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }

@@ -164,7 +164,7 @@ namespace Infragistics.Win.UltraWinGrid
             InitializeRowsCollectionEventHandler h = InitializeRowsCollection;
             RowList = list;
             for (int i = 0; i < list.Count; i++) list[i].Index = i;
-            if (h != null) h(this, new InitializeRowsCollectionEventArgs(Rows));
+            if (h != null) h(this, new InitializeRowsCollectionEventArgs());
             Publish(list, fresh);
         }
 

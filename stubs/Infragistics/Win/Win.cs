@@ -24,9 +24,7 @@ namespace Infragistics.Win
 
     public class TextOrientationInfo
     {
-        public TextOrientationInfo(int degrees, TextFlowDirection flowDirection) { Degrees = degrees; FlowDirection = flowDirection; }
-        public int Degrees { get; private set; }
-        public TextFlowDirection FlowDirection { get; private set; }
+        public TextOrientationInfo(int degrees, TextFlowDirection flowDirection) { }
     }
 
     /// <summary>Font settings of an Appearance; kept as given.</summary>
@@ -177,7 +175,7 @@ namespace Infragistics.Win
     }
 
     /// <summary>Items of an option set (or value list); Changed is raised after every change.</summary>
-    public class ValueListItemsCollection : IEnumerable<ValueListItem>
+    public class ValueListItemsCollection
     {
         readonly List<ValueListItem> list = new List<ValueListItem>();
         public event System.EventHandler Changed;
@@ -186,7 +184,5 @@ namespace Infragistics.Win
         public void AddRange(ValueListItem[] items) { list.AddRange(items); OnChanged(); }
         public void RemoveAt(int i) { list.RemoveAt(i); OnChanged(); }
         void OnChanged() { if (Changed != null) Changed(this, System.EventArgs.Empty); }
-        public IEnumerator<ValueListItem> GetEnumerator() { return list.GetEnumerator(); }
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 }
