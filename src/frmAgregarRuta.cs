@@ -21,22 +21,24 @@ namespace SistemaTeleventas
             sSucursal = sucursal;
             sUser = user;
             psConnection = pConnection;
-            CargarRuteros();
+            CargarRuteros(psConnection, sSucursal, cbxRutero, 0);
         }
 
-        private void CargarRuteros()
+        /// <summary>Fills the combo with the branch's enabled ruteros plus the given one (0: none), which is then chosen.</summary>
+        internal static void CargarRuteros(PgSqlConnection psConnection, string sSucursal, Infragistics.Win.UltraWinGrid.UltraCombo cbxRutero, int ruteroId)
         {
             try
             {
                 if (psConnection.State != ConnectionState.Open) psConnection.Open();
                 PgSqlCommand cmd = new PgSqlCommand("select * from televentas.ft_ruteros_para_ruta(:p_sucursal, :p_rutero_id)", psConnection);
                 cmd.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = sSucursal;
-                cmd.Parameters.Add("p_rutero_id", PgSqlType.Int).Value = 0;
+                cmd.Parameters.Add("p_rutero_id", PgSqlType.Int).Value = ruteroId;
                 DataTable ruteros = new DataTable("ruteros");
                 new PgSqlDataAdapter(cmd).Fill(ruteros);
                 cbxRutero.DataSource = ruteros;
                 cbxRutero.ValueMember = "rutero_id";
                 cbxRutero.DisplayMember = "nombre_rutero";
+                if (ruteroId != 0) cbxRutero.Value = ruteroId;
             }
             catch (Exception ex)
             {

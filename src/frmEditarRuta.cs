@@ -16,7 +16,6 @@ namespace SistemaTeleventas
 
         private PgSqlConnection psConnection;
         private string sSucursal;
-        private string sUser;
         private int RutaID;
         private bool RutaActiva;
 
@@ -25,7 +24,6 @@ namespace SistemaTeleventas
         {
             InitializeComponent();
             sSucursal = sucursal;
-            sUser = user;
             psConnection = pConnection;
             RutaID = rutaId;
             RutaActiva = rutaActiva;
@@ -48,26 +46,9 @@ namespace SistemaTeleventas
             }
         }
 
-        /// <summary>The branch's enabled ruteros plus the given one, which is then chosen.</summary>
         private void CargarRuteros(int ruteroId)
         {
-            try
-            {
-                if (psConnection.State != ConnectionState.Open) psConnection.Open();
-                PgSqlCommand cmd = new PgSqlCommand("select * from televentas.ft_ruteros_para_ruta(:p_sucursal, :p_rutero_id)", psConnection);
-                cmd.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = sSucursal;
-                cmd.Parameters.Add("p_rutero_id", PgSqlType.Int).Value = ruteroId;
-                DataTable ruteros = new DataTable("ruteros");
-                new PgSqlDataAdapter(cmd).Fill(ruteros);
-                cbxRutero.DataSource = ruteros;
-                cbxRutero.ValueMember = "rutero_id";
-                cbxRutero.DisplayMember = "nombre_rutero";
-                if (ruteroId != 0) cbxRutero.Value = ruteroId;
-            }
-            catch (Exception ex)
-            {
-                CajaDialogo.Error("No se pudieron cargar los ruteros.", ex);
-            }
+            frmAgregarRuta.CargarRuteros(psConnection, sSucursal, cbxRutero, ruteroId);
         }
 
         private bool RuteroSeleccionado()
