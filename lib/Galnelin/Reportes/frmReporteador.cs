@@ -39,7 +39,7 @@ namespace Galnelin.Reportes
             lblImpresora.Text = sImpresora.Length > 0 ? "Impresora: " + sImpresora : "";
         }
 
-        /// <summary>Shown modeless while a modal window is open, it stays in front of it.</summary>
+        /// <summary>Shown modeless (the modal ticket view shows the delivery slip so), it stays in front.</summary>
         protected override void OnLoad(EventArgs e)
         {
             TopMost = !Modal;
