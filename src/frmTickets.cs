@@ -322,6 +322,7 @@ namespace SistemaTeleventas
 
          private void objeto_recordatorio_On_Disparar_Recordatorio(object pTicket, EventArgs e)
          {
+             if (InvokeRequired) { Invoke(new EventHandler(objeto_recordatorio_On_Disparar_Recordatorio), pTicket, e); return; }
              // Throws InvalidCastException unless the sender is a Ticket.
              Galnelin.Core.Televentas.Ticket ticket = (Galnelin.Core.Televentas.Ticket)pTicket;
              string mensaje = ticket.RecordatorioInfo.NotaSeguimiento;

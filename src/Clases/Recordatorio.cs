@@ -73,6 +73,7 @@ namespace SistemaTeleventas.Clases
         {
             activo = true;
             hilo = new Thread(new ThreadStart(Iniciar_Recordatorio));
+            hilo.IsBackground = true;
             hilo.Start();
         }
 
