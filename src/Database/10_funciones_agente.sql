@@ -280,9 +280,9 @@ returns table (ticketid int, clientenombre text, clientetelfijo text, clientetel
         from televentas.documentos_ticket d join televentas.tickets t on t.ticketid = d.ticketid
         where d.ticketid = p_ticket_id and d.tipo = 'Factura' and not t.pago_factura_individual)
     select t.ticketid, v.cliente,
-           coalesce(nullif(m.telefono_fijo, ''), nullif(t.telefono_fijo, ''), v.telefono),
-           coalesce(nullif(m.celular, ''), t.telefono_contacto, ''), coalesce(m.celular2, ''), coalesce(m.celular3, ''),
-           coalesce(m.telefono_oficina, ''), coalesce(ta.nombre, nr.nombre_taller, ''), coalesce(ta.direccion, nr.direccion, ''),
+           case when nr.id is null then coalesce(nullif(m.telefono_fijo, ''), nullif(t.telefono_fijo, ''), v.telefono) else coalesce(tn.fijo, '') end,
+           case when nr.id is null then coalesce(nullif(m.celular, ''), t.telefono_contacto, '') else coalesce(tn.celular, '') end,
+           coalesce(m.celular2, ''), coalesce(m.celular3, ''), coalesce(m.telefono_oficina, tn.oficina, ''), coalesce(ta.nombre, nr.nombre_taller, ''), coalesce(ta.direccion, nr.direccion, ''),
            coalesce(ta.especialidad, ''), t.nombre_contacto_recibira, t.telefono_contacto_recibira, t.observaciones_entrega,
            t.observaciones_pago, t.direccion_entrega, f.factura, f.total, f.paga, f.cambio, not t.pago_factura_individual,
            coalesce(fp.descripcion, '')
@@ -292,6 +292,10 @@ returns table (ticketid int, clientenombre text, clientetelfijo text, clientetel
     left join lealtad.clientes m on m.clienteid = coalesce(t.cliente_experto_id, t.cliente_exclusivo_id)
     left join lealtad.talleres ta on ta.tallerid = t.tallerid
     left join televentas.clientes_no_registrados nr on nr.id = t.cliente_no_registrado_id and t.cliente_no_registrado
+    -- An unregistered customer's phones, each under its type.
+    left join lateral (select max(p.telefono) filter (where p.tipo = 'Fijo') as fijo, max(p.telefono) filter (where p.tipo = 'Celular') as celular,
+                              max(p.telefono) filter (where p.tipo = 'Oficina') as oficina
+                       from televentas.telefonos_clientes_no_registrados p where p.cliente_no_registrado_id = nr.id) tn on true
     left join televentas.forma_pago fp on fp.formapagoid = f.forma_pago
     where t.ticketid = p_ticket_id
     order by f.factura

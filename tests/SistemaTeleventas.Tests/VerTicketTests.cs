@@ -368,7 +368,7 @@ namespace SistemaTeleventas.Tests
         // ---- J10 payment detail and delivery slip ----
 
         /// <summary>Runs the payment button: fills the payment dialog, saves it and returns the slip's footer (total, paid, change).</summary>
-        string PagarYVerBoleta(frmVerTicket f, Action<Form> llenar)
+        string PagarYVerBoleta(frmVerTicket f, Action<Form> llenar, params string[] campos)
         {
             Dialogo.Responder<frmObtenerCambioEfectivo>(d => { llenar(d); Ui.Invocar(d, "cmdGuardarContinuar_Click"); return d.DialogResult; });
             Dialogo.Responder<frmDetectarCoordenadasEnMapav2>(d => DialogResult.OK);
@@ -376,7 +376,7 @@ namespace SistemaTeleventas.Tests
             Form visor = Application.OpenForms.Cast<Form>().First(x => x.GetType().Name == "frmReporteador");
             object boleta = Ui.Control<object>(visor, "oReporte");
             visor.Close();
-            return string.Join(" ", new[] { "txtTotal", "txtPaga", "txtCambio" }.Select(x => Ui.Control<GrapeCity.ActiveReports.SectionReportModel.TextBox>(boleta, x).Text));
+            return string.Join(" ", (campos.Length > 0 ? campos : new[] { "txtTotal", "txtPaga", "txtCambio" }).Select(x => Ui.Control<GrapeCity.ActiveReports.SectionReportModel.TextBox>(boleta, x).Text));
         }
 
         [Theory]
@@ -431,6 +431,17 @@ namespace SistemaTeleventas.Tests
             Assert.Equal("F-1 500.00 600.00 100.00 1, F-2 350.00 350.00 0.00 2", Valor("select string_agg(concat_ws(' ', factura, total, pagara_con, cambio, forma_pago), ', ' order by factura) from televentas.ticket_pago_facturas where ticketid = " + id));
             Assert.StartsWith("Cliente optó por Pago Individual", Texto(f, "lblFormaPago"));
             Assert.Equal("850.00 950.00 100.00", boleta);
+        }
+
+        [Fact]
+        public void La_boleta_de_un_cliente_no_registrado_pone_cada_telefono_bajo_su_tipo()
+        {
+            int cliente = Convert.ToInt32(Bd.Valor(c, "insert into televentas.clientes_no_registrados (nombre, direccion) values ('Pedro Lara', 'Barrio Centro') returning id"));
+            Bd.Valor(c, "insert into televentas.telefonos_clientes_no_registrados (cliente_no_registrado_id, telefono, tipo) values (" + cliente + ", '99887766', 'Celular'), (" + cliente + ", '22331122', 'Fijo')");
+            int id = Ticket("cliente_experto_id = null, tallerid = null, cliente_no_registrado = true, cliente_no_registrado_id = " + cliente);
+            Documento(id, "Factura", "F-1", 850m);
+            string boleta = PagarYVerBoleta(Abrir(id), d => Ui.Control<UltraCombo>(d, "cmbFormaPago").Value = 2, "textBox5", "textBox6", "textBox14");
+            Assert.Equal("22331122 99887766 ", boleta);
         }
 
         [Theory]

@@ -50,7 +50,9 @@ namespace Infragistics.Win.Misc
             TextFormatFlags f = TextFormatFlags.WordBreak
                 | ((TextAlign & center) != 0 ? TextFormatFlags.HorizontalCenter : (TextAlign & right) != 0 ? TextFormatFlags.Right : TextFormatFlags.Left)
                 | ((TextAlign & middle) != 0 ? TextFormatFlags.VerticalCenter : (TextAlign & bottom) != 0 ? TextFormatFlags.Bottom : TextFormatFlags.Top);
-            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, f);
+            // The appearance's font settings win over Font, whichever was set last.
+            using (Font font = Appearance.FontData.Apply(Font))
+                TextRenderer.DrawText(e.Graphics, Text, font ?? Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, f);
         }
     }
 
@@ -66,7 +68,17 @@ namespace Infragistics.Win.Misc
     /// <summary>The inner area of an UltraPanel; children go here.</summary>
     public class UltraPanelClientArea : Panel
     {
-        internal UltraPanelClientArea() { Dock = DockStyle.Fill; }
+        internal UltraPanelClientArea() { Dock = DockStyle.Fill; SetStyle(ControlStyles.ResizeRedraw, true); }
+
+        /// <summary>Where the panel's appearance sets a gradient style, a gradient from BackColor to BackColor2.</summary>
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            Appearance a = ((UltraPanel)Parent).Appearance;
+            if (a.BackGradientStyle == GradientStyle.Default || a.BackGradientStyle == GradientStyle.None || a.BackColor2.IsEmpty || Width == 0 || Height == 0)
+            { base.OnPaintBackground(e); return; }
+            using (var b = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, BackColor, a.BackColor2, a.BackGradientStyle == GradientStyle.Horizontal ? 0f : 90f))
+                e.Graphics.FillRectangle(b, ClientRectangle);
+        }
     }
 
     public class UltraPanel : Panel
@@ -78,7 +90,7 @@ namespace Infragistics.Win.Misc
             ClientArea = new UltraPanelClientArea();
             ClientArea.Paint += (s, e) => { if (PaintClient != null) PaintClient(this, e); };
             Controls.Add(ClientArea);
-            appearance = new AppearanceHolder(this, ContentAlignment.TopLeft);
+            appearance = new AppearanceHolder(this, ContentAlignment.TopLeft, ClientArea.Invalidate);
         }
         public UltraPanelClientArea ClientArea { get; private set; }
         public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }

@@ -63,13 +63,13 @@ namespace Infragistics.Win
     /// Changed tells the control showing it that a colour or the image changed.</summary>
     public class Appearance
     {
-        Color backColor, foreColor; object image;
+        Color backColor, backColor2, foreColor; object image;
         internal event System.EventHandler Changed;
         public Appearance() { Reset(); }
         public Color BackColor { get { return backColor; } set { backColor = value; OnChanged(); } }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; OnChanged(); } }
         public object Image { get { return image; } set { image = value; OnChanged(); } }
-        public Color BackColor2 { get; set; }
+        public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
         public Color BorderColor { get; set; }
         public Color BorderColor2 { get; set; }
         public GradientStyle BackGradientStyle { get; set; }
