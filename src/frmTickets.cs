@@ -446,6 +446,7 @@ namespace SistemaTeleventas
             {
                 this.objeto_recordatorio.stop();
             }
+            this.mensaje_balloon.Visible = false;
 
             try
             {
