@@ -90,7 +90,7 @@ namespace SistemaTeleventas.Clases
                     this.RegistroRecuperado = true;
                     lRegistroAsignado = true;
                 }
-
+                Registro.Close();
             }
             catch (Exception  e)
             {

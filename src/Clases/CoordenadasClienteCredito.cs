@@ -94,6 +94,7 @@ namespace SistemaTeleventas.Clases
                         // The return value and RegistroLleno become true only when a row was read.
                         this.RegistroLleno = lResultado = true;
                     }
+                    Qdr.Close();
                 }
                 catch (Exception e)
                 {

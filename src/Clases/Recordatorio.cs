@@ -49,7 +49,8 @@ namespace SistemaTeleventas.Clases
         {
             this.Lista = new ArrayList();
             // Opens a separate connection for the polling thread, built from the caller's
-            // connection string, with the password set explicitly.
+            // connection string, with the password set explicitly. stop closes it and start
+            // opens it again.
             this.psConnection = new PgSqlConnection(pcConnection.ConnectionString);
             this.psConnection.Password = pcConnection.Password;
             this.psConnection.Open();
@@ -71,6 +72,7 @@ namespace SistemaTeleventas.Clases
 
         public void start()
         {
+            if (psConnection.State != System.Data.ConnectionState.Open) psConnection.Open();
             activo = true;
             hilo = new Thread(new ThreadStart(Iniciar_Recordatorio));
             hilo.IsBackground = true;
@@ -81,6 +83,7 @@ namespace SistemaTeleventas.Clases
         {
             Detener_Recordatorio();
             close_hilo();
+            psConnection.Close();
         }
 
         /// <summary>
@@ -222,6 +225,7 @@ namespace SistemaTeleventas.Clases
 
                     Lista.Add(rDatos);  // Esto tiene que cargarse cuando se inicie el call center y de nuevo al termino de cada tick
                 }
+                Qdr.Close();
 
             }
             catch (Exception e)

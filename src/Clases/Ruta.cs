@@ -19,18 +19,21 @@ namespace SistemaTeleventas.Clases
         public bool Recuperado;
 
         private PgSqlConnection psConnection;
+        private bool ConexionPropia;
 
         public Ruta(PgSqlConnection pscConnection) {
             this.psConnection = pscConnection;
         }
         /// <summary>
-        /// This overload creates and opens its own connection from the string. The other
+        /// This overload creates and opens its own connection from the string, which
+        /// RecuperarRegistro closes after its query and opens again on the next. The other
         /// constructor uses the caller's connection as it is.
         /// </summary>
         public Ruta(string ConnectionString) {
             this.psConnection = new PgSqlConnection();
             this.psConnection.ConnectionString = ConnectionString;
             this.psConnection.Open();
+            this.ConexionPropia = true;
         }
 
         public bool RecuperarRegistro(int Ruta_Id)
@@ -38,6 +41,7 @@ namespace SistemaTeleventas.Clases
             bool lRecuperado = false;
             try
             {
+                if (ConexionPropia && psConnection.State != ConnectionState.Open) psConnection.Open();
                 // The function's columns are read by position, 0 to 5, below.
                 string cQuery = "select * from televentas.ft_recuperar_ruta(:p_ruta_id)";
 
@@ -59,6 +63,7 @@ namespace SistemaTeleventas.Clases
                     this.RutaActiva = Qdr.GetBoolean(5);
                     lRecuperado = true;
                 }
+                Qdr.Close();
             }
             catch (Exception e)
             {
@@ -68,6 +73,10 @@ namespace SistemaTeleventas.Clases
                 "\nMensaje de Error: " + e.Message;
                 // Errors are shown to the operator, and the method returns false.
                 MessageBox.Show(cMensaje, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (ConexionPropia) psConnection.Close();
             }
             return lRecuperado;
         }

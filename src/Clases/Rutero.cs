@@ -23,11 +23,9 @@ namespace SistemaTeleventas.Clases
         #region Constructores
         public Rutero(PgSqlConnection pscConnection)
         {
-            // Opens a private connection copied from the caller's, with the password set
-            // separately. Construction therefore needs a reachable database.
-            psConnection = new PgSqlConnection(pscConnection.ConnectionString);
-            psConnection.Password = pscConnection.Password;
-            psConnection.Open(); 
+            // Uses the caller's open connection, as Ruta does, so no connection is left open
+            // behind the object.
+            psConnection = pscConnection;
         }
         #endregion
         #region Funciones y Procedimientos Públicos
@@ -69,7 +67,7 @@ namespace SistemaTeleventas.Clases
                     this.Habilitado = Registro.GetBoolean(5);
                     RegistroCargado = true;
                 }
-                
+                Registro.Close();
             }
             catch (Exception e)
             {

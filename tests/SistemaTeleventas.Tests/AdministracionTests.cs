@@ -129,6 +129,10 @@ namespace SistemaTeleventas.Tests
             Click(G("grRutas"), 0, "descripcion");
             cajas.Responder(DialogResult.Yes);
             string leido = null;
+            // Without the pool's idle connections, the server counts only those still held.
+            string conexiones = "select count(*) from pg_stat_activity where datname = current_database()";
+            Npgsql.NpgsqlConnection.ClearAllPools();
+            object antes = Bd.Valor(c, conexiones);
             Dialogo.Responder<frmEditarRuta>(f =>
             {
                 Dialogo.Responder<frmEditarRutero>(r =>
@@ -144,6 +148,8 @@ namespace SistemaTeleventas.Tests
             Boton("ultraButton2_Click");
 
             Assert.Equal("Mario Ruiz", leido);
+            Npgsql.NpgsqlConnection.ClearAllPools();
+            Assert.Equal(antes, Bd.Valor(c, conexiones));
             Assert.Equal("Mario Ruiz Paz", Bd.Valor(c, "select nombre_rutero from televentas.ruteros where rutero_id = 1"));
             Assert.Equal(1L, N("select ruta_id_predeterminada from televentas.ruteros where rutero_id = 1"));
             Assert.Equal(new[] { "Ruta Noroeste 2" }, Col(G("grRutas"), "descripcion"));

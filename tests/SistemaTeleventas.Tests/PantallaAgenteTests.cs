@@ -124,6 +124,7 @@ namespace SistemaTeleventas.Tests
         {
             PgSqlConnection conexion = Bd.Reiniciar();
             frmTickets pantalla = Pantalla(conexion);
+            Clases.Recordatorio anterior = Ui.Control<Clases.Recordatorio>(pantalla, "objeto_recordatorio");
             using (Atender a = new Atender())
             {
                 int dialogos = 0;
@@ -139,6 +140,7 @@ namespace SistemaTeleventas.Tests
             }
             Assert.False(Ui.Control<bool>(pantalla, "LockScreen"));
             Assert.Equal("V01", Ui.Control<Galnelin.Core.Vendedor>(pantalla, "vendedorLogeado").CodigoVendedor);
+            Assert.Equal(System.Data.ConnectionState.Closed, Ui.Control<PgSqlConnection>(anterior, "psConnection").State);
         }
 
         [Fact]
