@@ -465,10 +465,9 @@ namespace SistemaTeleventas
 
                         foreach (UltraGridRow row in grClientesEnRuta.Rows)
                         {
-                            // This pass reads every row again. A null flag counts as unmarked, but
-                            // a DBNull flag makes Convert.ToBoolean throw, and the catch below
-                            // rolls back the whole batch.
-                            if (Convert.ToBoolean(row.Cells["seleccionada"].Value))
+                            // This pass reads every row again. A null or DBNull flag counts as
+                            // unmarked.
+                            if (row.Cells["seleccionada"].Value != System.DBNull.Value && Convert.ToBoolean(row.Cells["seleccionada"].Value))
                             {
                                 int cliente = Convert.ToInt32(row.Cells["clienteid"].Value);
 
@@ -591,8 +590,9 @@ namespace SistemaTeleventas
         {
             if (e.Cell.Column.Key == "seleccionada")
             {
-                // The row colour follows the checkbox so that marked rows stand out from the rest.
-                bool Marcada = Convert.ToBoolean(e.Cell.Row.Cells["seleccionada"].Text);
+                // The row colour follows the checkbox so that marked rows stand out from the rest;
+                // a DBNull flag (empty text) counts as unmarked.
+                bool Marcada = e.Cell.Row.Cells["seleccionada"].Text != "" && Convert.ToBoolean(e.Cell.Row.Cells["seleccionada"].Text);
                 if (Marcada) e.Cell.Row.CellAppearance.BackColor = Color.LightSkyBlue;
                 else e.Cell.Row.CellAppearance.BackColor = Color.White;
             }
@@ -635,9 +635,8 @@ namespace SistemaTeleventas
 
                         foreach (UltraGridRow row in grClientesEnRuta.Rows)
                         {
-                            // A DBNull flag throws here and sends the whole batch to the rollback
-                            // below.
-                            if (Convert.ToBoolean(row.Cells["seleccionada"].Value))
+                            // A DBNull flag counts as unmarked, as in the posting pass.
+                            if (row.Cells["seleccionada"].Value != System.DBNull.Value && Convert.ToBoolean(row.Cells["seleccionada"].Value))
                             {
                                 int cliente = Convert.ToInt32(row.Cells["clienteid"].Value);
 

@@ -398,9 +398,8 @@ namespace SistemaTeleventas
                     // white, so the colour of every row is reset on each route click.
                     foreach (UltraGridRow row in grClientesEnRuta.Rows)
                     {
-                        // Convert.ToBoolean treats a DBNull cell as an error, which lands in the
-                        // catch and shows the error box.
-                        bool seleccionada = Convert.ToBoolean(row.Cells["seleccionada"].Value);
+                        // A DBNull flag counts as unmarked.
+                        bool seleccionada = row.Cells["seleccionada"].Value != System.DBNull.Value && Convert.ToBoolean(row.Cells["seleccionada"].Value);
                         if (seleccionada==true)
                             row.CellAppearance.BackColor = System.Drawing.Color.LightSkyBlue;
                         else

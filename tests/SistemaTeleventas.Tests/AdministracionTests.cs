@@ -303,6 +303,16 @@ namespace SistemaTeleventas.Tests
             Boton("cmdDespostearTareas_Click");
             Assert.Equal(2, N("select count(*) from televentas.tareas_ruta_fisica where anulada"));
             Assert.Equal("¡Transacción Exitosa!", cajas.Textos.Last());
+
+            // A customer whose mark was never set counts as unmarked; the rest are posted and unposted.
+            G("grClientesEnRuta").Rows[0].Cells["seleccionada"].Value = DBNull.Value;
+            cajas.Responder(DialogResult.Yes);
+            Boton("cmdAsignarTareas_Click");
+            Assert.Equal("3", Convert.ToString(Bd.Valor(c, "select string_agg(clienteid::text, ',') from televentas.tareas_ruta_fisica where not anulada")));
+            cajas.Responder(DialogResult.Yes);
+            Boton("cmdDespostearTareas_Click");
+            Assert.Equal(3, N("select count(*) from televentas.tareas_ruta_fisica where anulada"));
+            Assert.Equal("¡Transacción Exitosa!", cajas.Textos.Last());
         }
 
         // ---- Assign-work tab ----
