@@ -37,11 +37,13 @@ namespace SistemaTeleventas
                         // ticket for that customer and deletes the row, so the next pass picks the
                         // next selected customer. Each ticket gets its own transaction, so a
                         // failure rolls back only that customer's insert and the loop keeps going
-                        // with the remaining count.
+                        // with the remaining count; the row is unselected first, so a customer
+                        // whose insert fails is not picked again by the next pass.
                         foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in grClientesAsignacion.Rows)
                         {
                             if (row.Selected)
                             {
+                                row.Selected = false;
                                 // Every ticket carries the branch in sSucursal, the salesperson's
                                 // trimmed code, the customer's workshop and customer ids, name,
                                 // mobile and landline taken from the row, and the date chosen in
