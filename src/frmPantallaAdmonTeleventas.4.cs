@@ -294,9 +294,9 @@ namespace SistemaTeleventas
         {
             if (cmbSeleccioneVendedor.Value != null && cmbSeleccioneVendedor.Value != System.DBNull.Value)
             {            
-                // The prompt shows the name from the active advisor row, while the code sent comes
-                // from the combo box. Both must point to the same salesperson.
-                var ms = CajaDialogo.Question( "¿Desea agregar los clientes seleccionados del asesor " + grdAsesores.ActiveRow.Cells["nombre"].Value);
+                // The prompt names the salesperson chosen in the combo box, whose code is the one
+                // sent.
+                var ms = CajaDialogo.Question( "¿Desea agregar los clientes seleccionados del asesor " + cmbSeleccioneVendedor.Text);
                 if (ms == DialogResult.Yes)
                 {
                     PgSqlTransaction trans = this.psConnection.BeginTransaction();

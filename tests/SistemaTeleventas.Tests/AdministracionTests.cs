@@ -493,9 +493,11 @@ namespace SistemaTeleventas.Tests
             Boton("cmdCargarDatos_Click");
             Ctl<CheckBox>("chkClientes").Checked = true;
             Ctl<UltraCombo>("cmbSeleccioneVendedor").Value = "V02";
+            G("grdAsesores").ActiveRow = null;
             cajas.Responder(DialogResult.Yes);
             Boton("ultraButton14_Click_1");
 
+            Assert.Equal("¿Desea agregar los clientes seleccionados del asesor BRUNO DIAZ", cajas.Textos.First());
             Assert.Equal("Cliente registrados en ruta virtual de BRUNO DIAZ", cajas.Textos.Last());
             Assert.Equal("1:,3:1001", Bd.Valor(c, "select string_agg(clienteid || ':' || coalesce(cuenta_credito, ''), ',' order by clienteid) " +
                 "from televentas.clientes_ruta_virtual where codigovendedor = 'V02'"));
