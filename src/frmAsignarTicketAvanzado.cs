@@ -229,8 +229,9 @@ namespace SistemaTeleventas
         }
 
         /// <summary>
-        /// The remaining count is parsed only to reject the entry together with a bad number. The
-        /// value written to the row comes from `txtNuevos`.
+        /// The remaining count is parsed only to reject the entry together with a bad number; a
+        /// negative count is rejected the same way. The value written to the row comes from
+        /// `txtNuevos`.
         /// </summary>
         private void agregar_nuevo()
         {
@@ -239,6 +240,7 @@ namespace SistemaTeleventas
             try
             {
                  asignar_nuevo = Convert.ToInt32(this.txtNuevos.Text);
+                 if (asignar_nuevo < 0) throw new FormatException();
                  tickets_dia = Convert.ToInt32(this.lblrestante.Text);
             }
             catch
