@@ -97,7 +97,7 @@ namespace SistemaTeleventas
             Columna.Header.VisiblePosition = 0;
             Columna.Hidden = true;
             UltraGridColumn2.CellActivation = Activation.NoEdit;
-            UltraGridColumn2.Format = "dd/MM/yyyy HH:mm:ss tt";
+            UltraGridColumn2.Format = "dd/MM/yyyy hh:mm:ss tt";
             UltraGridColumn2.Header.Caption = "Fecha y Hora de la Llamada";
             UltraGridColumn2.Header.VisiblePosition = 1;
             UltraGridColumn2.Width = 150;
