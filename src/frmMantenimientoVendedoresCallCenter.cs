@@ -78,6 +78,7 @@ namespace SistemaTeleventas
                 // The transaction is begun before any work, so a failure in the database function
                 // rolls the change back.
                 PgSqlTransaction psTrans = psConnection.BeginTransaction();
+                bool confirmada = false;
                 try
                 {
                     // The code is trimmed before it goes out as the varchar parameter.
@@ -85,14 +86,16 @@ namespace SistemaTeleventas
                     AsociarDeasociarAsesor(sCodigoVendedor, true);
                     
                     psTrans.Commit();
+                    confirmada = true;
                     // Both lists reload only after the commit, so the moved seller leaves one list
-                    // and appears in the other.
+                    // and appears in the other; a failed reload is only reported, the change
+                    // stays committed.
                     cargarAsesoresDisponibles();
                     cargarAsesoresActualesCallCenter();
                 }
                 catch (Exception ex)
                 {
-                    psTrans.Rollback();
+                    if (!confirmada) psTrans.Rollback();
                     CajaDialogo.Error("Error al asociar " + ex.Message);
                 }
             }
@@ -123,18 +126,20 @@ namespace SistemaTeleventas
             if (grdAsesoresActuales.ActiveRow != null)
             {
                 PgSqlTransaction psTrans = psConnection.BeginTransaction();
+                bool confirmada = false;
                 try
                 {
                     String sCodigoVendedor = grdAsesoresActuales.ActiveRow.Cells["codigovendedor"].Value.ToString().Trim();
                     AsociarDeasociarAsesor(sCodigoVendedor, false);
 
                     psTrans.Commit();
+                    confirmada = true;
                     cargarAsesoresDisponibles();
                     cargarAsesoresActualesCallCenter();
                 }
                 catch (Exception ex)
                 {
-                    psTrans.Rollback();
+                    if (!confirmada) psTrans.Rollback();
                     CajaDialogo.Error("Error al desasociar " + ex.Message);
                 }
             }
