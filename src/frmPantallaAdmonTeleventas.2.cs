@@ -597,9 +597,10 @@ namespace SistemaTeleventas
         /// </summary>
         private void cargar_clientes()
         {
+            Devart.Data.PostgreSql.PgSqlConnection connection = null;
             try
             {
-                Devart.Data.PostgreSql.PgSqlConnection connection = new Devart.Data.PostgreSql.PgSqlConnection(psConnection.ConnectionString);
+                connection = new Devart.Data.PostgreSql.PgSqlConnection(psConnection.ConnectionString);
                 // The password is copied explicitly and not relied on being part of the connection
                 // string.
                 connection.Password = psConnection.Password;
@@ -689,11 +690,12 @@ namespace SistemaTeleventas
                     fila.CellAppearance.BackColor = Color.MediumAquamarine;
                 }
 
-                // If an exception is thrown before this line, the connection is not closed here.
+                // If an exception is thrown before this line, the catch closes the connection.
                 connection.Close();
             }
             catch (Exception ex)
             {
+                if (connection != null) connection.Close();
                 MessageBox.Show("Ocurrió un error" + ex.Source + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
