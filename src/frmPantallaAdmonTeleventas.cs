@@ -369,8 +369,9 @@ namespace SistemaTeleventas
                     da.Fill(rutas1.clientes_por_direccion1);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Ocurrió un error" + ex.Source + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
