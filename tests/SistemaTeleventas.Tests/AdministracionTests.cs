@@ -309,6 +309,16 @@ namespace SistemaTeleventas.Tests
             Boton("cmdDespostearTareas_Click");
             Assert.Equal(2, N("select count(*) from televentas.tareas_ruta_fisica where anulada"));
             Assert.Equal("¡Transacción Exitosa!", cajas.Textos.Last());
+
+            // A customer whose mark was never set counts as unmarked; the rest are posted and unposted.
+            G("grClientesEnRuta").Rows[0].Cells["seleccionada"].Value = DBNull.Value;
+            cajas.Responder(DialogResult.Yes);
+            Boton("cmdAsignarTareas_Click");
+            Assert.Equal("3", Convert.ToString(Bd.Valor(c, "select string_agg(clienteid::text, ',') from televentas.tareas_ruta_fisica where not anulada")));
+            cajas.Responder(DialogResult.Yes);
+            Boton("cmdDespostearTareas_Click");
+            Assert.Equal(3, N("select count(*) from televentas.tareas_ruta_fisica where anulada"));
+            Assert.Equal("¡Transacción Exitosa!", cajas.Textos.Last());
         }
 
         // ---- Assign-work tab ----
@@ -489,9 +499,11 @@ namespace SistemaTeleventas.Tests
             Boton("cmdCargarDatos_Click");
             Ctl<CheckBox>("chkClientes").Checked = true;
             Ctl<UltraCombo>("cmbSeleccioneVendedor").Value = "V02";
+            G("grdAsesores").ActiveRow = null;
             cajas.Responder(DialogResult.Yes);
             Boton("ultraButton14_Click_1");
 
+            Assert.Equal("¿Desea agregar los clientes seleccionados del asesor BRUNO DIAZ", cajas.Textos.First());
             Assert.Equal("Cliente registrados en ruta virtual de BRUNO DIAZ", cajas.Textos.Last());
             Assert.Equal("1:,3:1001", Bd.Valor(c, "select string_agg(clienteid || ':' || coalesce(cuenta_credito, ''), ',' order by clienteid) " +
                 "from televentas.clientes_ruta_virtual where codigovendedor = 'V02'"));
