@@ -20,9 +20,9 @@ namespace SistemaTeleventas
             ticket = pTicket;
 
             lblNumeroTicket.Text = string.Format("{0:0}", ticket.TicketID);
-            // Day without a leading zero, two-digit month and 24-hour time followed by the AM/PM
+            // Day without a leading zero, two-digit month and 12-hour time followed by the AM/PM
             // designator.
-            lblFechayHoraTicketCreado.Text = ticket.FechaHoraPosteo.ToString("d/MM/yyyy HH:mm tt");
+            lblFechayHoraTicketCreado.Text = ticket.FechaHoraPosteo.ToString("d/MM/yyyy hh:mm tt");
             lblEstado.Text = ticket.EstadoTicketDescripcion;
 
             txtRecordatorio.Focus();
@@ -120,13 +120,30 @@ namespace SistemaTeleventas
             }
             else
             {
-                // Same writes as Guardar, but with no transaction and no check that a reason was
-                // chosen.
-                if (ticket.RecordatorioInfo.RecuperarRegistro(ticket.RecuperarSeguimientoMasCercanoID(ticket.TicketID)) == true)
+                // Same check and writes as Guardar, in one transaction.
+                if (cmbEstados.Value == null || cmbEstados.Value == System.DBNull.Value)
                 {
-                    ticket.RecordatorioInfo.AgregarNotaFinalARecordatorio(ticket.RecordatorioInfo.RecordatorioID, txtRecordatorio.Text.ToUpper().Trim(), Convert.ToInt32(cmbEstados.Value));
+                    MessageBox.Show("¡Debe ingresar una nota final para cerrar el seguimiento!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    cmbEstados.Focus();
+                    return;
+                }
 
-                    ticket.RecordatorioInfo.UpdateSeguimientoAEstadoCerrado(ticket.RecordatorioInfo.RecordatorioID, true);
+                PgSqlTransaction t = psConnection.BeginTransaction();
+                try
+                {
+                    if (ticket.RecordatorioInfo.RecuperarRegistro(ticket.RecuperarSeguimientoMasCercanoID(ticket.TicketID)) == true)
+                    {
+                        ticket.RecordatorioInfo.AgregarNotaFinalARecordatorio(ticket.RecordatorioInfo.RecordatorioID, txtRecordatorio.Text.ToUpper().Trim(), Convert.ToInt32(cmbEstados.Value));
+
+                        ticket.RecordatorioInfo.UpdateSeguimientoAEstadoCerrado(ticket.RecordatorioInfo.RecordatorioID, true);
+                    }
+                    t.Commit();
+                }
+                catch (Exception ex)
+                {
+                    t.Rollback();
+                    MessageBox.Show("Error al registrar nota: " + ex.Message);
+                    return;
                 }
             }
 
