@@ -86,7 +86,7 @@ namespace SistemaTeleventas
             // cmbFormaPago.Value, or that value has no list entry to select.
             CargarFormaPago();
             lblNumeroTicket.Text = string.Format("{0:0}",ticket.TicketID);
-            lblFechayHoraTicketCreado.Text = ticket.FechaHoraPosteo.ToString("d/MM/yyyy HH:mm tt");
+            lblFechayHoraTicketCreado.Text = ticket.FechaHoraPosteo.ToString("d/MM/yyyy hh:mm tt");
             lblopcionEntrega.Text = ticket.OpcionEntregaDescripcion;
 
             if(!ticket.ClienteNoRegistrado)
@@ -214,8 +214,9 @@ namespace SistemaTeleventas
         private void ObtenerVentaTicket()
         {
             // Setting the option raises opcionPago_ValueChanged, which shows the tab for that
-            // payment mode.
-            if(ticket.Pago_Factura_Individual)
+            // payment mode. A ticket whose payment was never saved (no delivery address) keeps the
+            // designer's per-invoice option.
+            if(ticket.Pago_Factura_Individual || !string.IsNullOrEmpty(ticket.DireccionEntrega))
             {
                 opcionPago.Value = ticket.Pago_Factura_Individual;
             }
@@ -1056,7 +1057,7 @@ namespace SistemaTeleventas
         {
             
             // The address is required before the contact and payment checks run.
-            if(txtDireccionEntrega.Value != null && txtDireccionEntrega.Value != System.DBNull.Value)
+            if(txtDireccionEntrega.Value != null && txtDireccionEntrega.Value != System.DBNull.Value && txtDireccionEntrega.Text.Trim() != "")
             {
                 if(txtNombreContacto.Value != null && txtNombreContacto.Value != System.DBNull.Value && txtTelefonoContacto.Value != null && txtTelefonoContacto.Value != System.DBNull.Value)
                 {
@@ -1095,8 +1096,9 @@ namespace SistemaTeleventas
 
                             foreach(UltraGridRow row in grdDetalleFormaPago.Rows)
                             {
-                                // The cast requires every row's "seleccionar" cell to hold a bool.
-                                if((bool)row.Cells["seleccionar"].Value)
+                                // A row whose box was never touched holds no value and counts as
+                                // not selected.
+                                if(Equals(row.Cells["seleccionar"].Value, true))
                                 {
                                     checkSeleccionadoAlMenosUno = true;
 
@@ -1147,7 +1149,7 @@ namespace SistemaTeleventas
                                 {
                                     foreach(UltraGridRow gridRow in grdDetalleFormaPago.Rows)
                                     {
-                                        if((bool)gridRow.Cells["seleccionar"].Value)
+                                        if(Equals(gridRow.Cells["seleccionar"].Value, true))
                                         {
                                             // The slots are positional: invoice, total, pays with,
                                             // change, method. This order must match what
