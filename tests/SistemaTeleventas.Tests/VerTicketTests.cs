@@ -257,6 +257,25 @@ namespace SistemaTeleventas.Tests
             Assert.InRange(Convert.ToDateTime(Valor("select fecha_hora_inicio from televentas.ticket_llamadas")), inicio.AddSeconds(-1), inicio.AddSeconds(1));
         }
 
+        [Fact]
+        public void Cancelar_la_nota_final_sin_motivo_no_cierra_el_seguimiento()
+        {
+            int id = Ticket("estadoid = 7");
+            Bd.Valor(c, "insert into televentas.ticket_seguimientos (ticketid, nota_seguimiento, fecha_hora_recordatorio) values (" + id + ", 'Llamar', now() + interval '1 day')");
+            Ticket t = new Ticket(c);
+            t.RecuperarRegistro(id);
+            frmAgregarNotaFinalSeguimiento d = new frmAgregarNotaFinalSeguimiento(c, t);
+            d.Show();
+            Ui.Control<Control>(d, "txtRecordatorio").Text = "compro los frenos";
+            using (Cajas cajas = new Cajas(true))
+            {
+                Ui.Invocar(d, "cmdCancelar_Click");
+                Assert.Equal(new[] { "¡Debe ingresar una nota final para cerrar el seguimiento!" }, cajas.Textos);
+            }
+            Assert.True(d.Visible);
+            Assert.Equal("|False", Valor("select coalesce(nota_final, '') || '|' || case when cerrado then 'True' else 'False' end from televentas.ticket_seguimientos"));
+        }
+
         // ---- J13 call log, J14 notes ----
 
         [Theory]
@@ -407,6 +426,14 @@ namespace SistemaTeleventas.Tests
             Assert.Equal("Colonia Trejo", Valor("select direccion_entrega from televentas.tickets where ticketid = " + id));
             Assert.Equal(leyenda, Texto(f, "lblFormaPago"));
             Assert.Equal("850.00 " + pagado.ToString("0.00") + " " + cambio, boleta);
+
+            Ticket guardado = new Ticket(c);
+            guardado.RecuperarRegistro(id);
+            using (frmObtenerCambioEfectivo otra = new frmObtenerCambioEfectivo(c, guardado))
+            {
+                Assert.Equal(false, Ui.Control<UltraOptionSet>(otra, "opcionPago").Value);
+                Assert.Equal(formaPago, Convert.ToInt32(Ui.Control<UltraCombo>(otra, "cmbFormaPago").Value));
+            }
         }
 
         [Fact]
@@ -446,6 +473,7 @@ namespace SistemaTeleventas.Tests
 
         [Theory]
         [InlineData("direccion", "La dirección de entrega no puede estar vacia.")]
+        [InlineData("blanco", "La dirección de entrega no puede estar vacia.")]
         [InlineData("menos", "El cambio en efectivo no puede ser negativo.")]
         [InlineData("ninguna", "No seleccionó ninguna factura para enviar a Domicilio!")]
         public void El_detalle_de_pago_incompleto_no_se_guarda(string falta, string mensaje)
@@ -458,6 +486,7 @@ namespace SistemaTeleventas.Tests
             frmObtenerCambioEfectivo d = new frmObtenerCambioEfectivo(c, t);
             d.Show();
             if (falta == "direccion") Ui.Control<Control>(d, "txtDireccionEntrega").Text = "";
+            if (falta == "blanco") Ui.Control<Control>(d, "txtDireccionEntrega").Text = "   ";
             if (falta != "ninguna") Ui.Control<UltraOptionSet>(d, "opcionPago").Value = false;
             Ui.Control<UltraCombo>(d, "cmbFormaPago").Value = 1;
             Ui.Control<UltraNumericEditor>(d, "txtClientePagaraCon").Value = 800m;
