@@ -87,8 +87,6 @@ namespace SistemaTeleventas.Componente
 
         /// <summary>
         /// Sets text only for the three listed types; any other type keeps the current text.
-        /// RUTA_NO_POST_VENTA appends to whatever is already there, so setting it twice turns
-        /// "Agregar Nuevo Ticket" into "Agregar Nuevo Ticket Llamada Rutero Llamada Rutero".
         /// </summary>
         private void establecer_estilo_boton()
         {
@@ -102,7 +100,7 @@ namespace SistemaTeleventas.Componente
             }
             if (tTipoTicket == Galnelin.Core.Televentas.TeleventasTools.Tipo_Ticket.RUTA_NO_POST_VENTA)
             {
-                this.cmdAgregarTicket.Text = this.cmdAgregarTicket.Text + " Llamada Rutero";
+                this.cmdAgregarTicket.Text = "Agregar Nuevo Ticket Llamada Rutero";
             }
         }
 
@@ -206,653 +204,661 @@ namespace SistemaTeleventas.Componente
             PgSqlConnection pgConn = new PgSqlConnection(ConnectionString);
             pgConn.Password = UPassword;
             pgConn.Open();
-
-            // Vendedor must be set; its CodigoVendedor is read here and again for the ticket and
-            // the log.
-            frmBusquedaAvanzadaClienteExperto BusquedaAvanzada = new frmBusquedaAvanzadaClienteExperto(pgConn, this.Vendedor.CodigoVendedor);
-            DialogResult dgResult = BusquedaAvanzada.ShowDialog();
-
-            if (dgResult == DialogResult.OK)
+            try
             {
 
-                this.Cursor = Cursors.WaitCursor;
-                IdCliente = BusquedaAvanzada.codigo_cliente.ToString().Trim();
-                TipoCodigoCliente = BusquedaAvanzada.tipo_codigo.ToString().Trim();
-                rutaid = BusquedaAvanzada.IdRuta;
-                ruteroid = BusquedaAvanzada.IdRutero;
-                Parametro_Busqueda_ = BusquedaAvanzada.Parametro_Busqueda;
-                this.Cursor = Cursors.Arrow;
-            }
-            else
-            {
-                // A cancelled search still takes the route ids. IdCliente and TipoCodigoCliente
-                // stay empty, which sends the flow to the workshop and basic-data path below.
-                rutaid = BusquedaAvanzada.IdRuta;
-                ruteroid = BusquedaAvanzada.IdRutero;
-            }
+                // Vendedor must be set; its CodigoVendedor is read here and again for the ticket and
+                // the log.
+                frmBusquedaAvanzadaClienteExperto BusquedaAvanzada = new frmBusquedaAvanzadaClienteExperto(pgConn, this.Vendedor.CodigoVendedor);
+                DialogResult dgResult = BusquedaAvanzada.ShowDialog();
 
-            // Reached when the search gave no code. The agent picks a workshop, then one of its
-            // members; if no member is chosen, the basic-data form captures an unregistered
-            // customer instead.
-            if (string.IsNullOrEmpty(IdCliente) && string.IsNullOrEmpty(TipoCodigoCliente))
-            {
-
-                SistemaLealtad.Formas.frmConsultaTaller consultaTaller = new SistemaLealtad.Formas.frmConsultaTaller(pgConn);
-                DialogResult result = consultaTaller.ShowDialog();
-                TallerClienteExperto taller = null;
-                ClienteLealtad cliente = null;
-
-                if (result == DialogResult.OK)
+                if (dgResult == DialogResult.OK)
                 {
-                    // An OK result is expected to come with an active row; the id is read from its
-                    // "tallerid" cell.
-                    int tallerid = System.Convert.ToInt32(consultaTaller.grdDetalle.ActiveRow.Cells["tallerid"].Value);
-                    taller = new TallerClienteExperto(psConnection);
-                    taller.RecuperarRegistro(tallerid);
+
+                    this.Cursor = Cursors.WaitCursor;
+                    IdCliente = BusquedaAvanzada.codigo_cliente.ToString().Trim();
+                    TipoCodigoCliente = BusquedaAvanzada.tipo_codigo.ToString().Trim();
+                    rutaid = BusquedaAvanzada.IdRuta;
+                    ruteroid = BusquedaAvanzada.IdRutero;
+                    Parametro_Busqueda_ = BusquedaAvanzada.Parametro_Busqueda;
+                    this.Cursor = Cursors.Arrow;
+                }
+                else
+                {
+                    // A cancelled search still takes the route ids. IdCliente and TipoCodigoCliente
+                    // stay empty, which sends the flow to the workshop and basic-data path below.
+                    rutaid = BusquedaAvanzada.IdRuta;
+                    ruteroid = BusquedaAvanzada.IdRutero;
                 }
 
-                if (taller != null)
+                // Reached when the search gave no code. The agent picks a workshop, then one of its
+                // members; if no member is chosen, the basic-data form captures an unregistered
+                // customer instead.
+                if (string.IsNullOrEmpty(IdCliente) && string.IsNullOrEmpty(TipoCodigoCliente))
                 {
-                    SistemaLealtad.Formas.frmConsultaMiembroTaller consultaMiembro;
-                    // A workshop that failed to load opens the member dialog without a workshop
-                    // filter.
-                    if (taller.Recuperado)
-                    {
-                        consultaMiembro = new SistemaLealtad.Formas.frmConsultaMiembroTaller(pgConn, taller.TallerID);
-                    }
-                    else
-                    {
-                        consultaMiembro = new SistemaLealtad.Formas.frmConsultaMiembroTaller(pgConn);
-                    }
 
-                    result = consultaMiembro.ShowDialog();
+                    SistemaLealtad.Formas.frmConsultaTaller consultaTaller = new SistemaLealtad.Formas.frmConsultaTaller(pgConn);
+                    DialogResult result = consultaTaller.ShowDialog();
+                    TallerClienteExperto taller = null;
+                    ClienteLealtad cliente = null;
+
                     if (result == DialogResult.OK)
                     {
-                        int clienteid = System.Convert.ToInt32(consultaMiembro.grdDetalle.ActiveRow.Cells["clienteid"].Value);
-                        cliente = new ClienteLealtad(pgConn);
-                        cliente.RecuperarRegistro(clienteid);
+                        // An OK result is expected to come with an active row; the id is read from its
+                        // "tallerid" cell.
+                        int tallerid = System.Convert.ToInt32(consultaTaller.grdDetalle.ActiveRow.Cells["tallerid"].Value);
+                        taller = new TallerClienteExperto(psConnection);
+                        taller.RecuperarRegistro(tallerid);
                     }
-                }
 
-                frmDatosBasicos frmDatosBasico = null;
-
-                if (cliente == null)
-                {
-                    frmDatosBasico = new frmDatosBasicos(psConnection);
-                    DialogResult DialogoBasico;
-                    DialogoBasico = frmDatosBasico.ShowDialog();
-                    // Cancelling the basic-data form ends the flow without a ticket.
-                    if (DialogoBasico != DialogResult.OK)
+                    if (taller != null)
                     {
-                        if (OnTermineTrabajaTicket != null)
+                        SistemaLealtad.Formas.frmConsultaMiembroTaller consultaMiembro;
+                        // A workshop that failed to load opens the member dialog without a workshop
+                        // filter.
+                        if (taller.Recuperado)
                         {
-                            pgConn.Close();
-                            OnTermineTrabajaTicket(sender, e);
+                            consultaMiembro = new SistemaLealtad.Formas.frmConsultaMiembroTaller(pgConn, taller.TallerID);
                         }
-                        return;
-                    }
-                }
-
-                // && binds tighter than ||, so this reads (cliente != null && taller != null) ||
-                // frmDatosBasico != null. frmDatosBasico is non-null only when no loyalty member
-                // was chosen and the basic-data form returned OK, because cancelling that form has
-                // already returned. A member can only be picked after a workshop is set, so
-                // cliente never arrives here with taller null.
-                if (cliente != null && taller != null || frmDatosBasico != null)
-                {
-                    this.Cursor = Cursors.WaitCursor;
-                    Galnelin.Core.Televentas.Ticket Ticket = new Galnelin.Core.Televentas.Ticket(psConnection);
-                    Galnelin.Core.Televentas.Cliente_No_Registrado NoRegistrado = new Galnelin.Core.Televentas.Cliente_No_Registrado(psConnection);
-
-                    Ticket.CanalID = IdTipoLlamada;
-                    Ticket.tTipoLlamada = TeleventasTools.Tipo_Llamada.ENTRANTE;                 
-                    Ticket.tOpcionEntrega = TeleventasTools.Opcion_Entrega.NINGUNA;
-                    Ticket.tTipoTicket = this.TipoTicket;
-                    Ticket.tEstadoTicket = TeleventasTools.Estado_ticket.NUEVO;
-                    Ticket.CodigoVendedor = Vendedor.CodigoVendedor.Trim();
-                    Ticket.ClienteExperto = cliente;
-                    Ticket.Taller = taller;
-                    Ticket.SucursalPredeterminada = this.Sucursal;
-                    Ticket.RuteroID = ruteroid;
-                    Ticket.RutaID = rutaid;
-
-                    PgSqlTransaction Transaction;
-
-                    if (cliente == null && frmDatosBasico != null)
-                    {
-                        Ticket.ClienteNoRegistrado = true;
-                        NoRegistrado.Nombre = frmDatosBasico.txtNombreContacto.Text;
-                        NoRegistrado.correo = frmDatosBasico.txtCorreo.Text;
-                        NoRegistrado.Direccion_taller = frmDatosBasico.txtDireccion.Text;
-                        NoRegistrado.Numero_Identidad = frmDatosBasico.txtIdentidad.Text;
-                        NoRegistrado.Nombre_Taller = frmDatosBasico.txtNombreTaller.Text;
-                        NoRegistrado.Sucursal = this.Sucursal;
-                        NoRegistrado.CodigoVendedor = Vendedor.CodigoVendedor.Trim();
-
-                        // This insert and the phone inserts below run before BeginTransaction. A
-                        // later rollback of the ticket, or reuse of an open ticket, leaves the new
-                        // customer and its phones in place.
-                        int ClienteNoRegistradoId = NoRegistrado.Insertar_Registro();
-                        Ticket.cliente_no_registrado_id = ClienteNoRegistradoId;
-
-                        //INSERTAR TELEFONO
-                        foreach (dato d in frmDatosBasico.lista)
+                        else
                         {
-                            dato tDato = new dato();
-                            tDato.telefono = d.telefono;
-                            tDato.extension = d.extension;
-                            tDato.tipo = d.tipo;
-
-                            NoRegistrado.Insertar_Telefono(ClienteNoRegistradoId, tDato.telefono, tDato.extension, tDato.tipo);
+                            consultaMiembro = new SistemaLealtad.Formas.frmConsultaMiembroTaller(pgConn);
                         }
 
+                        result = consultaMiembro.ShowDialog();
+                        if (result == DialogResult.OK)
+                        {
+                            int clienteid = System.Convert.ToInt32(consultaMiembro.grdDetalle.ActiveRow.Cells["clienteid"].Value);
+                            cliente = new ClienteLealtad(pgConn);
+                            cliente.RecuperarRegistro(clienteid);
+                        }
                     }
-                    //SI LA OPCION PREDETERMINADA DEL CONTROL DE TICKETS ES LO DE RUTA
-                    if (TipoTicket == Galnelin.Core.Televentas.TeleventasTools.Tipo_Ticket.RUTA_NO_POST_VENTA)
+
+                    frmDatosBasicos frmDatosBasico = null;
+
+                    if (cliente == null)
                     {
+                        frmDatosBasico = new frmDatosBasicos(psConnection);
+                        DialogResult DialogoBasico;
+                        DialogoBasico = frmDatosBasico.ShowDialog();
+                        // Cancelling the basic-data form ends the flow without a ticket.
+                        if (DialogoBasico != DialogResult.OK)
+                        {
+                            if (OnTermineTrabajaTicket != null)
+                            {
+                                pgConn.Close();
+                                OnTermineTrabajaTicket(sender, e);
+                            }
+                            return;
+                        }
+                    }
+
+                    // && binds tighter than ||, so this reads (cliente != null && taller != null) ||
+                    // frmDatosBasico != null. frmDatosBasico is non-null only when no loyalty member
+                    // was chosen and the basic-data form returned OK, because cancelling that form has
+                    // already returned. A member can only be picked after a workshop is set, so
+                    // cliente never arrives here with taller null.
+                    if (cliente != null && taller != null || frmDatosBasico != null)
+                    {
+                        this.Cursor = Cursors.WaitCursor;
+                        Galnelin.Core.Televentas.Ticket Ticket = new Galnelin.Core.Televentas.Ticket(psConnection);
+                        Galnelin.Core.Televentas.Cliente_No_Registrado NoRegistrado = new Galnelin.Core.Televentas.Cliente_No_Registrado(psConnection);
+
+                        Ticket.CanalID = IdTipoLlamada;
+                        Ticket.tTipoLlamada = TeleventasTools.Tipo_Llamada.ENTRANTE;                 
+                        Ticket.tOpcionEntrega = TeleventasTools.Opcion_Entrega.NINGUNA;
+                        Ticket.tTipoTicket = this.TipoTicket;
+                        Ticket.tEstadoTicket = TeleventasTools.Estado_ticket.NUEVO;
+                        Ticket.CodigoVendedor = Vendedor.CodigoVendedor.Trim();
+                        Ticket.ClienteExperto = cliente;
+                        Ticket.Taller = taller;
+                        Ticket.SucursalPredeterminada = this.Sucursal;
                         Ticket.RuteroID = ruteroid;
                         Ticket.RutaID = rutaid;
-                        Ticket.tTipoTicket = Galnelin.Core.Televentas.TeleventasTools.Tipo_Ticket.RUTA_NO_POST_VENTA;
-                    }
 
-                    //VALIDAR QUE EL CLIENTE NO TENGA TICKETS ABIERTOS, PARA NO PERMITIR QUE SE CREEN TICKETS MULTIPLES PARA EL MISMO CLIENTE
-                    if (!string.IsNullOrEmpty(Ticket.cliente_credito_codigo))
-                    {
-                        string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
-                        frmTicketsAbiertosActualmente TicketsAbiertos1 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 1, Ticket.cliente_credito_codigo.Trim());
-                        if (TicketsAbiertos1.CantidadRowsCargados() > 0)
+                        PgSqlTransaction Transaction;
+
+                        if (cliente == null && frmDatosBasico != null)
                         {
-                            if (TicketsAbiertos1.ShowDialog() == DialogResult.OK)
+                            Ticket.ClienteNoRegistrado = true;
+                            NoRegistrado.Nombre = frmDatosBasico.txtNombreContacto.Text;
+                            NoRegistrado.correo = frmDatosBasico.txtCorreo.Text;
+                            NoRegistrado.Direccion_taller = frmDatosBasico.txtDireccion.Text;
+                            NoRegistrado.Numero_Identidad = frmDatosBasico.txtIdentidad.Text;
+                            NoRegistrado.Nombre_Taller = frmDatosBasico.txtNombreTaller.Text;
+                            NoRegistrado.Sucursal = this.Sucursal;
+                            NoRegistrado.CodigoVendedor = Vendedor.CodigoVendedor.Trim();
+
+                            // This insert and the phone inserts below run before BeginTransaction. A
+                            // later rollback of the ticket, or reuse of an open ticket, leaves the new
+                            // customer and its phones in place.
+                            int ClienteNoRegistradoId = NoRegistrado.Insertar_Registro();
+                            Ticket.cliente_no_registrado_id = ClienteNoRegistradoId;
+
+                            //INSERTAR TELEFONO
+                            foreach (dato d in frmDatosBasico.lista)
                             {
-                                // The open ticket is first moved to this seller and is opened only
-                                // if that update reports true. Either way the method returns here,
-                                // skipping the OnTermineTrabajaTicket block at the end.
-                                if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos1.TicketSeleccionado))
+                                dato tDato = new dato();
+                                tDato.telefono = d.telefono;
+                                tDato.extension = d.extension;
+                                tDato.tipo = d.tipo;
+
+                                NoRegistrado.Insertar_Telefono(ClienteNoRegistradoId, tDato.telefono, tDato.extension, tDato.tipo);
+                            }
+
+                        }
+                        //SI LA OPCION PREDETERMINADA DEL CONTROL DE TICKETS ES LO DE RUTA
+                        if (TipoTicket == Galnelin.Core.Televentas.TeleventasTools.Tipo_Ticket.RUTA_NO_POST_VENTA)
+                        {
+                            Ticket.RuteroID = ruteroid;
+                            Ticket.RutaID = rutaid;
+                            Ticket.tTipoTicket = Galnelin.Core.Televentas.TeleventasTools.Tipo_Ticket.RUTA_NO_POST_VENTA;
+                        }
+
+                        //VALIDAR QUE EL CLIENTE NO TENGA TICKETS ABIERTOS, PARA NO PERMITIR QUE SE CREEN TICKETS MULTIPLES PARA EL MISMO CLIENTE
+                        if (!string.IsNullOrEmpty(Ticket.cliente_credito_codigo))
+                        {
+                            string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
+                            frmTicketsAbiertosActualmente TicketsAbiertos1 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 1, Ticket.cliente_credito_codigo.Trim());
+                            if (TicketsAbiertos1.CantidadRowsCargados() > 0)
+                            {
+                                if (TicketsAbiertos1.ShowDialog() == DialogResult.OK)
                                 {
-                                    AbrirTicket(TicketsAbiertos1.TicketSeleccionado, false);
+                                    // The open ticket is first moved to this seller and is opened only
+                                    // if that update reports true. Either way the method returns here,
+                                    // skipping the OnTermineTrabajaTicket block at the end.
+                                    if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos1.TicketSeleccionado))
+                                    {
+                                        AbrirTicket(TicketsAbiertos1.TicketSeleccionado, false);
+                                    }
+                                    return;
                                 }
-                                return;
                             }
                         }
-                    }
 
-                    if (Ticket.cliente_no_registrado_id > 0)
-                    {
-                        string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
-                        frmTicketsAbiertosActualmente TicketsAbiertos2 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 2, Ticket.cliente_no_registrado_id.ToString().Trim());
-                        if (TicketsAbiertos2.CantidadRowsCargados() > 0)
+                        if (Ticket.cliente_no_registrado_id > 0)
                         {
-                            if (TicketsAbiertos2.ShowDialog() == DialogResult.OK)
+                            string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
+                            frmTicketsAbiertosActualmente TicketsAbiertos2 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 2, Ticket.cliente_no_registrado_id.ToString().Trim());
+                            if (TicketsAbiertos2.CantidadRowsCargados() > 0)
                             {
-                                if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos2.TicketSeleccionado))
+                                if (TicketsAbiertos2.ShowDialog() == DialogResult.OK)
                                 {
-                                    AbrirTicket(TicketsAbiertos2.TicketSeleccionado, false);
+                                    if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos2.TicketSeleccionado))
+                                    {
+                                        AbrirTicket(TicketsAbiertos2.TicketSeleccionado, false);
+                                    }
+                                    return;
                                 }
-                                return;
                             }
                         }
-                    }
 
-                    if (Ticket.ClienteIDExperto > 0)
-                    {
-                        string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
-                        frmTicketsAbiertosActualmente TicketsAbiertos3 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 3, Ticket.ClienteIDExperto.ToString().Trim());
-                        if (TicketsAbiertos3.CantidadRowsCargados() > 0)
+                        if (Ticket.ClienteIDExperto > 0)
                         {
-                            if (TicketsAbiertos3.ShowDialog() == DialogResult.OK)
+                            string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
+                            frmTicketsAbiertosActualmente TicketsAbiertos3 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 3, Ticket.ClienteIDExperto.ToString().Trim());
+                            if (TicketsAbiertos3.CantidadRowsCargados() > 0)
                             {
-                                if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos3.TicketSeleccionado))
+                                if (TicketsAbiertos3.ShowDialog() == DialogResult.OK)
                                 {
-                                    AbrirTicket(TicketsAbiertos3.TicketSeleccionado, false);
+                                    if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos3.TicketSeleccionado))
+                                    {
+                                        AbrirTicket(TicketsAbiertos3.TicketSeleccionado, false);
+                                    }
+                                    return;
                                 }
-                                return;
                             }
                         }
-                    }
 
-                    if (Ticket.ClienteIDExclusivo > 0)
-                    {
-                        string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
-                        frmTicketsAbiertosActualmente TicketsAbiertos4 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 4, Ticket.ClienteIDExclusivo.ToString().Trim());
-                        if (TicketsAbiertos4.CantidadRowsCargados() > 0)
+                        if (Ticket.ClienteIDExclusivo > 0)
                         {
-                            if (TicketsAbiertos4.ShowDialog() == DialogResult.OK)
+                            string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
+                            frmTicketsAbiertosActualmente TicketsAbiertos4 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 4, Ticket.ClienteIDExclusivo.ToString().Trim());
+                            if (TicketsAbiertos4.CantidadRowsCargados() > 0)
                             {
-                                if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos4.TicketSeleccionado))
+                                if (TicketsAbiertos4.ShowDialog() == DialogResult.OK)
                                 {
-                                    AbrirTicket(TicketsAbiertos4.TicketSeleccionado, false);
+                                    if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos4.TicketSeleccionado))
+                                    {
+                                        AbrirTicket(TicketsAbiertos4.TicketSeleccionado, false);
+                                    }
+                                    return;
                                 }
-                                return;
                             }
                         }
-                    }
 
-                    if (Ticket.TallerID > 0)
-                    {
-                        string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
-                        frmTicketsAbiertosActualmente TicketsAbiertos5 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 5, Ticket.TallerID.ToString().Trim());
-                        if (TicketsAbiertos5.CantidadRowsCargados() > 0)
+                        if (Ticket.TallerID > 0)
                         {
-                            if (TicketsAbiertos5.ShowDialog() == DialogResult.OK)
+                            string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
+                            frmTicketsAbiertosActualmente TicketsAbiertos5 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 5, Ticket.TallerID.ToString().Trim());
+                            if (TicketsAbiertos5.CantidadRowsCargados() > 0)
                             {
-                                if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos5.TicketSeleccionado))
+                                if (TicketsAbiertos5.ShowDialog() == DialogResult.OK)
                                 {
-                                    AbrirTicket(TicketsAbiertos5.TicketSeleccionado, false);
+                                    if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos5.TicketSeleccionado))
+                                    {
+                                        AbrirTicket(TicketsAbiertos5.TicketSeleccionado, false);
+                                    }
+                                    return;
                                 }
-                                return;
                             }
                         }
-                    }
 
-                    this.Cursor = Cursors.WaitCursor;
+                        this.Cursor = Cursors.WaitCursor;
 
-                    // Commit comes before AbrirTicket so the detail form reads a saved ticket
-                    // through its new TicketID.
-                    Transaction = psConnection.BeginTransaction();
-                    try
-                    {
-                        //GUardar el ticket
-                        Ticket.CrearNuevoTicket();
-                        //Commit a la transaccion, todos los procesos se completaron
-                        Transaction.Commit();
-
-                        AbrirTicket(Ticket.TicketID, false);
-
-                        this.Cursor = Cursors.Arrow;
-
-                        if (OnNuevoTicketCreado != null)
+                        // Commit comes before AbrirTicket so the detail form reads a saved ticket
+                        // through its new TicketID.
+                        Transaction = psConnection.BeginTransaction();
+                        try
                         {
-                            OnNuevoTicketCreado(this, new System.EventArgs());
+                            //GUardar el ticket
+                            Ticket.CrearNuevoTicket();
+                            //Commit a la transaccion, todos los procesos se completaron
+                            Transaction.Commit();
+
+                            AbrirTicket(Ticket.TicketID, false);
+
+                            this.Cursor = Cursors.Arrow;
+
+                            if (OnNuevoTicketCreado != null)
+                            {
+                                OnNuevoTicketCreado(this, new System.EventArgs());
+                            }
+
                         }
+                        catch (Exception ex)
+                        {
+                            //Cancelar todo
+                            Transaction.Rollback();
+                            this.Cursor = Cursors.Arrow;
+                            CajaDialogo.Error("No se pudo crear el ticket. " + ex.Message);
 
-                    }
-                    catch (Exception ex)
-                    {
-                        //Cancelar todo
-                        Transaction.Rollback();
-                        this.Cursor = Cursors.Arrow;
-                        CajaDialogo.Error("No se pudo crear el ticket. " + ex.Message);
-
+                        }
                     }
                 }
-            }
-            else
-            {
-                Galnelin.Core.Televentas.Cliente_No_Registrado NoRegistrado = null;
-                Core.Lealtad.Clases.TallerClienteExperto taller = null;
-                Core.Lealtad.Clases.ClienteLealtad cliente = null;
-                Galnelin.Core.Televentas.Ticket Ticket = null;
-                Galnelin.Core.ClienteCredito CuentaCredito;
-
-                int tNoRegistraId = 0; string tCodigoCuentaCredito = ""; int tTallerId = 0;
-                Core.Lealtad.Clases.ClienteLealtad tClienteExclusivo = null;
-                int IdClienteExclusivo = 0; 
-                string ParametroBusqueda = "";
-                // These labels are compared with the dialog's tipo_codigo text, already trimmed
-                // above. A label that matches none of the branches fills nothing and ends in the
-                // "no client" error below.
-                if (TipoCodigoCliente == "Clientes Expertos")
+                else
                 {
-                    if (!string.IsNullOrEmpty(IdCliente))
+                    Galnelin.Core.Televentas.Cliente_No_Registrado NoRegistrado = null;
+                    Core.Lealtad.Clases.TallerClienteExperto taller = null;
+                    Core.Lealtad.Clases.ClienteLealtad cliente = null;
+                    Galnelin.Core.Televentas.Ticket Ticket = null;
+                    Galnelin.Core.ClienteCredito CuentaCredito;
+
+                    int tNoRegistraId = 0; string tCodigoCuentaCredito = ""; int tTallerId = 0;
+                    Core.Lealtad.Clases.ClienteLealtad tClienteExclusivo = null;
+                    int IdClienteExclusivo = 0; 
+                    string ParametroBusqueda = "";
+                    // These labels are compared with the dialog's tipo_codigo text, already trimmed
+                    // above. A label that matches none of the branches fills nothing and ends in the
+                    // "no client" error below.
+                    if (TipoCodigoCliente == "Clientes Expertos")
                     {
-                        // Convert.ToInt32 throws FormatException on a non-numeric code, and
-                        // nothing here catches it.
-                        ClienteExpertoId = System.Convert.ToInt32(IdCliente);
-                        int tTallerID = 0;
-                        cliente = new Core.Lealtad.Clases.ClienteLealtad(psConnection);
-                        if (cliente.RecuperarRegistro(ClienteExpertoId)) ParametroBusqueda = cliente.Nombres + " " + cliente.Apellido1 + " " + cliente.Apellido2;
-
-                        //buscando si el cliente lealtad esta en alguna cuenta de credito
-                        string CuentaCreditoTaller = Devuelve_CuentaCredito(ClienteExpertoId);
-
-                        if (CuentaCreditoTaller != "")
+                        if (!string.IsNullOrEmpty(IdCliente))
                         {
-                            frmConsultaTallerCuentaCredito TallerCuentaCredito = new frmConsultaTallerCuentaCredito(psConnection, CuentaCreditoTaller);
-                            // The search runs before the dialog is shown so its row count decides
-                            // what happens. With no workshops the dialog never opens and taller
-                            // stays null.
-                            TallerCuentaCredito.cmdBuscar_Click(sender, e);
+                            // Convert.ToInt32 throws FormatException on a non-numeric code, and
+                            // nothing here catches it.
+                            ClienteExpertoId = System.Convert.ToInt32(IdCliente);
+                            int tTallerID = 0;
+                            cliente = new Core.Lealtad.Clases.ClienteLealtad(psConnection);
+                            if (cliente.RecuperarRegistro(ClienteExpertoId)) ParametroBusqueda = cliente.Nombres + " " + cliente.Apellido1 + " " + cliente.Apellido2;
 
-                            if (TallerCuentaCredito.grdDetalle.Rows.Count > 0)// se encontraron talleres
+                            //buscando si el cliente lealtad esta en alguna cuenta de credito
+                            string CuentaCreditoTaller = Devuelve_CuentaCredito(ClienteExpertoId);
+
+                            if (CuentaCreditoTaller != "")
                             {
-                                if (TallerCuentaCredito.ShowDialog() == DialogResult.OK)
-                                {
-                                    int tallerid = System.Convert.ToInt32(TallerCuentaCredito.grdDetalle.ActiveRow.Cells["tallerid"].Value);
+                                frmConsultaTallerCuentaCredito TallerCuentaCredito = new frmConsultaTallerCuentaCredito(psConnection, CuentaCreditoTaller);
+                                // The search runs before the dialog is shown so its row count decides
+                                // what happens. With no workshops the dialog never opens and taller
+                                // stays null.
+                                TallerCuentaCredito.cmdBuscar_Click(sender, e);
 
+                                if (TallerCuentaCredito.grdDetalle.Rows.Count > 0)// se encontraron talleres
+                                {
+                                    if (TallerCuentaCredito.ShowDialog() == DialogResult.OK)
+                                    {
+                                        int tallerid = System.Convert.ToInt32(TallerCuentaCredito.grdDetalle.ActiveRow.Cells["tallerid"].Value);
+
+                                        taller = new Core.Lealtad.Clases.TallerClienteExperto(psConnection);
+                                        taller.RecuperarRegistro(tallerid);
+
+                                        tTallerID = tallerid;
+                                    }
+                                    else
+                                    {
+                                        // Cancelling the workshop choice aborts the ticket. This
+                                        // return also skips the OnTermineTrabajaTicket block at the
+                                        // end.
+                                        CajaDialogo.Error("Debe seleccionar un taller.");
+                                        return;
+                                    }
+                                }
+
+                            }
+                            else
+                            {
+                                string sqltext = "select * from televentas.sp_devuelve_tallerid_miembro_experto(:p_cliente_experto_id)";
+                                PgSqlCommand cmd3 = new PgSqlCommand(sqltext, psConnection);
+                                cmd3.Parameters.Add("p_cliente_experto_id", PgSqlType.Int).Value = ClienteExpertoId;
+                                // An exception here only zeroes tTallerID; the flow continues and the
+                                // ticket can be created without a workshop.
+                                try
+                                {
+                                    int tallerid = System.Convert.ToInt32(cmd3.ExecuteScalar());
                                     taller = new Core.Lealtad.Clases.TallerClienteExperto(psConnection);
                                     taller.RecuperarRegistro(tallerid);
 
                                     tTallerID = tallerid;
                                 }
-                                else
+                                catch
                                 {
-                                    // Cancelling the workshop choice aborts the ticket. This
-                                    // return also skips the OnTermineTrabajaTicket block at the
-                                    // end.
-                                    CajaDialogo.Error("Debe seleccionar un taller.");
-                                    return;
+                                    tTallerID = 0;
                                 }
-                            }
 
+                            }
                         }
-                        else
+                    
+                
+                    }
+
+
+
+                    if (TipoCodigoCliente == "Clientes Credito")
+                    {
+                        // The credit code is kept even if the account record fails to load, and that
+                        // code alone passes the client check below.
+                        tCodigoCuentaCredito = IdCliente;
+
+                        CuentaCredito = new Galnelin.Core.ClienteCredito(psConnection);
+                        if (CuentaCredito.RecuperarRegistro(IdCliente))
                         {
-                            string sqltext = "select * from televentas.sp_devuelve_tallerid_miembro_experto(:p_cliente_experto_id)";
-                            PgSqlCommand cmd3 = new PgSqlCommand(sqltext, psConnection);
-                            cmd3.Parameters.Add("p_cliente_experto_id", PgSqlType.Int).Value = ClienteExpertoId;
-                            // An exception here only zeroes tTallerID; the flow continues and the
-                            // ticket can be created without a workshop.
-                            try
+                            ParametroBusqueda = CuentaCredito.NombreComercial;
+                        }
+
+                        frmConsultaTallerCuentaCredito TallerCuentaCredito = new frmConsultaTallerCuentaCredito(psConnection, IdCliente);
+                        TallerCuentaCredito.cmdBuscar_Click(sender, e);
+                        if (TallerCuentaCredito.grdDetalle.Rows.Count > 0)// se encontraron talleres
+                        {
+                            if (TallerCuentaCredito.ShowDialog() == DialogResult.OK)
                             {
-                                int tallerid = System.Convert.ToInt32(cmd3.ExecuteScalar());
+                                int tallerid = System.Convert.ToInt32(TallerCuentaCredito.grdDetalle.ActiveRow.Cells["tallerid"].Value);
+
                                 taller = new Core.Lealtad.Clases.TallerClienteExperto(psConnection);
                                 taller.RecuperarRegistro(tallerid);
 
-                                tTallerID = tallerid;
-                            }
-                            catch
-                            {
-                                tTallerID = 0;
-                            }
-
-                        }
-                    }
-                    
-                
-                }
-
-
-
-                if (TipoCodigoCliente == "Clientes Credito")
-                {
-                    // The credit code is kept even if the account record fails to load, and that
-                    // code alone passes the client check below.
-                    tCodigoCuentaCredito = IdCliente;
-
-                    CuentaCredito = new Galnelin.Core.ClienteCredito(psConnection);
-                    if (CuentaCredito.RecuperarRegistro(IdCliente))
-                    {
-                        ParametroBusqueda = CuentaCredito.NombreComercial;
-                    }
-
-                    frmConsultaTallerCuentaCredito TallerCuentaCredito = new frmConsultaTallerCuentaCredito(psConnection, IdCliente);
-                    TallerCuentaCredito.cmdBuscar_Click(sender, e);
-                    if (TallerCuentaCredito.grdDetalle.Rows.Count > 0)// se encontraron talleres
-                    {
-                        if (TallerCuentaCredito.ShowDialog() == DialogResult.OK)
-                        {
-                            int tallerid = System.Convert.ToInt32(TallerCuentaCredito.grdDetalle.ActiveRow.Cells["tallerid"].Value);
-
-                            taller = new Core.Lealtad.Clases.TallerClienteExperto(psConnection);
-                            taller.RecuperarRegistro(tallerid);
-
-                        }
-                        else
-                        {
-                            CajaDialogo.Error("Debe seleccionar un taller.");
-                            return;
-                        }
-                    }
-                }
-
-                if (TipoCodigoCliente == "Talleres")
-                {
-                    if (!string.IsNullOrEmpty(IdCliente))
-                    {
-                        // For 'Talleres' the code is a workshop id, held in ClienteExpertoId.
-                        ClienteExpertoId = System.Convert.ToInt32(IdCliente);
-
-                        taller = new Core.Lealtad.Clases.TallerClienteExperto(psConnection);
-                        if (taller.RecuperarRegistro(ClienteExpertoId)) ParametroBusqueda = taller.NombreTaller;
-
-                        if (taller!=null)
-                        {
-                            frmConsultaMiembroTaller consultaMiembro;
-                            if (taller.Recuperado)
-                            {
-                                consultaMiembro = new frmConsultaMiembroTaller(psConnection, taller.TallerID);
                             }
                             else
                             {
-                                consultaMiembro = new frmConsultaMiembroTaller(psConnection);
+                                CajaDialogo.Error("Debe seleccionar un taller.");
+                                return;
                             }
-
-                            DialogResult result = consultaMiembro.ShowDialog();
-                            // Cancelling the member choice keeps the workshop and creates the
-                            // ticket without a member.
-                            if (result == DialogResult.OK)
-                            {
-                                int clienteid = System.Convert.ToInt32(consultaMiembro.grdDetalle.ActiveRow.Cells["clienteid"].Value);
-
-                                cliente = new Core.Lealtad.Clases.ClienteLealtad(psConnection);
-                                if (cliente.RecuperarRegistro(clienteid)) ParametroBusqueda = cliente.Nombres + " " + cliente.Apellido1 + " " + cliente.Apellido2;
-                            }
-
                         }
-
                     }
-                }
 
-                if (TipoCodigoCliente == "Cliente No Registrado Ticket")
-                {
-                    if (!string.IsNullOrEmpty(IdCliente))
+                    if (TipoCodigoCliente == "Talleres")
                     {
-                        ClienteExpertoId = System.Convert.ToInt32(IdCliente);
-                        tNoRegistraId = ClienteExpertoId;
-                        NoRegistrado = new Galnelin.Core.Televentas.Cliente_No_Registrado(psConnection);
-                        if(NoRegistrado.Recuperar_Registro2(tNoRegistraId)) ParametroBusqueda = NoRegistrado.Nombre;
-                    }
-                }
-
-                if (TipoCodigoCliente.Trim() == "Clientes Exclusivos")
-                {
-                    if (!string.IsNullOrEmpty(IdCliente))
-                    {
-                        IdClienteExclusivo = System.Convert.ToInt32(IdCliente);
-                        tClienteExclusivo = new Core.Lealtad.Clases.ClienteLealtad(psConnection);
-                        if (tClienteExclusivo.RecuperarRegistro(IdClienteExclusivo)) ParametroBusqueda = tClienteExclusivo.Nombres + " " + tClienteExclusivo.Apellido1 + " " + tClienteExclusivo.Apellido2;
-                    }
-                }
-
-
-
-                // Enter when at least one holder was filled: cliente, taller, an unregistered id
-                // above 0, or a credit code. The exclusive-client id is OR'ed in separately
-                // because the 'Clientes Exclusivos' branch fills none of the other four. Example:
-                // a 'Clientes Credito' pick with no workshops found still passes on
-                // tCodigoCuentaCredito alone.
-                if (!(cliente == null && taller == null && tNoRegistraId <= 0 && string.IsNullOrEmpty(tCodigoCuentaCredito)) || IdClienteExclusivo > 0)
-                {
-                    Ticket = new Galnelin.Core.Televentas.Ticket(psConnection);
-                    Ticket.CanalID = IdTipoLlamada;
-                    Ticket.tTipoLlamada = tTipollamada;
-                    Ticket.tOpcionEntrega = TeleventasTools.Opcion_Entrega.NINGUNA;
-                    Ticket.tTipoTicket = this.TipoTicket;
-                    Ticket.tEstadoTicket = TeleventasTools.Estado_ticket.NUEVO;
-                    Ticket.CodigoVendedor = Vendedor.CodigoVendedor.Trim();
-                    Ticket.Taller = taller;
-                    Ticket.SucursalPredeterminada = this.Sucursal;
-                    Ticket.RutaID = rutaid;
-                    Ticket.RuteroID = ruteroid;
-
-                    if (taller != null)
-                    {
-                        //por si se creo primero un ticket de ruta virtual
-                        if (TipoCodigoCliente != "Clientes Credito")
+                        if (!string.IsNullOrEmpty(IdCliente))
                         {
-                            if (cliente != null)
-                            {
-                                Ticket.ClienteIDExperto = cliente.ClienteID;
-                            }
-                        }
+                            // For 'Talleres' the code is a workshop id, held in ClienteExpertoId.
+                            ClienteExpertoId = System.Convert.ToInt32(IdCliente);
 
+                            taller = new Core.Lealtad.Clases.TallerClienteExperto(psConnection);
+                            if (taller.RecuperarRegistro(ClienteExpertoId)) ParametroBusqueda = taller.NombreTaller;
+
+                            if (taller!=null)
+                            {
+                                frmConsultaMiembroTaller consultaMiembro;
+                                if (taller.Recuperado)
+                                {
+                                    consultaMiembro = new frmConsultaMiembroTaller(psConnection, taller.TallerID);
+                                }
+                                else
+                                {
+                                    consultaMiembro = new frmConsultaMiembroTaller(psConnection);
+                                }
+
+                                DialogResult result = consultaMiembro.ShowDialog();
+                                // Cancelling the member choice keeps the workshop and creates the
+                                // ticket without a member.
+                                if (result == DialogResult.OK)
+                                {
+                                    int clienteid = System.Convert.ToInt32(consultaMiembro.grdDetalle.ActiveRow.Cells["clienteid"].Value);
+
+                                    cliente = new Core.Lealtad.Clases.ClienteLealtad(psConnection);
+                                    if (cliente.RecuperarRegistro(clienteid)) ParametroBusqueda = cliente.Nombres + " " + cliente.Apellido1 + " " + cliente.Apellido2;
+                                }
+
+                            }
+
+                        }
                     }
 
                     if (TipoCodigoCliente == "Cliente No Registrado Ticket")
                     {
-                        Ticket.cliente_no_registrado_id = tNoRegistraId;
-                        Ticket.ClienteNoRegistrado = true;
-                    }
-
-                    if (TipoCodigoCliente == "Clientes Credito")
-                    {
-                        Ticket.cliente_credito_codigo = tCodigoCuentaCredito;
-                        Ticket.ClienteNoRegistrado = false;
-                    }
-
-                    if (TipoCodigoCliente == "Clientes Exclusivos")
-                    {
-                        Ticket.ClienteNoRegistrado = false;
-                        Ticket.ClienteExclusivo = tClienteExclusivo;
-                    }
-
-                    if (TipoCodigoCliente == "Clientes Expertos")
-                    {
-                        Ticket.ClienteNoRegistrado = false;
-                        Ticket.ClienteExperto = cliente;
-                    }
-
-                    // Built before the open-ticket checks but inserted only together with a new
-                    // ticket, so reusing an open ticket writes no search-log row.
-                    // ParametroBusqueda takes the raw search text; NombreCliente takes the
-                    // resolved name.
-                    BitacoraBusquedaTeleventas Bitacora = new BitacoraBusquedaTeleventas(psConnection);
-                    Bitacora.NombreCliente = ParametroBusqueda;
-                    Bitacora.ParametroBusqueda = Parametro_Busqueda_;
-                    Bitacora.CodigoVendedor = Vendedor.CodigoVendedor.Trim();
-                    Bitacora.FechaHoraBusqueda = Galnelin.Core.Tools.Now(psConnection);
-                    Bitacora.TipoCliente = TipoCodigoCliente;
-                    Bitacora.NumeroBusquedas = 1;
-
-
-                    //VALIDAR QUE EL CLIENTE NO TENGA TICKETS ABIERTOS, PARA NO PERMITIR QUE SE CREEN TICKETS MULTIPLES PARA EL MISMO CLIENTE
-                    if (!string.IsNullOrEmpty(Ticket.cliente_credito_codigo))
-                    {
-                        string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
-                        frmTicketsAbiertosActualmente TicketsAbiertos1 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 1, Ticket.cliente_credito_codigo.Trim());
-                        if (TicketsAbiertos1.CantidadRowsCargados() > 0)
+                        if (!string.IsNullOrEmpty(IdCliente))
                         {
-                            if (TicketsAbiertos1.ShowDialog() == DialogResult.OK)
+                            ClienteExpertoId = System.Convert.ToInt32(IdCliente);
+                            tNoRegistraId = ClienteExpertoId;
+                            NoRegistrado = new Galnelin.Core.Televentas.Cliente_No_Registrado(psConnection);
+                            if(NoRegistrado.Recuperar_Registro2(tNoRegistraId)) ParametroBusqueda = NoRegistrado.Nombre;
+                        }
+                    }
+
+                    if (TipoCodigoCliente.Trim() == "Clientes Exclusivos")
+                    {
+                        if (!string.IsNullOrEmpty(IdCliente))
+                        {
+                            IdClienteExclusivo = System.Convert.ToInt32(IdCliente);
+                            tClienteExclusivo = new Core.Lealtad.Clases.ClienteLealtad(psConnection);
+                            if (tClienteExclusivo.RecuperarRegistro(IdClienteExclusivo)) ParametroBusqueda = tClienteExclusivo.Nombres + " " + tClienteExclusivo.Apellido1 + " " + tClienteExclusivo.Apellido2;
+                        }
+                    }
+
+
+
+                    // Enter when at least one holder was filled: cliente, taller, an unregistered id
+                    // above 0, or a credit code. The exclusive-client id is OR'ed in separately
+                    // because the 'Clientes Exclusivos' branch fills none of the other four. Example:
+                    // a 'Clientes Credito' pick with no workshops found still passes on
+                    // tCodigoCuentaCredito alone.
+                    if (!(cliente == null && taller == null && tNoRegistraId <= 0 && string.IsNullOrEmpty(tCodigoCuentaCredito)) || IdClienteExclusivo > 0)
+                    {
+                        Ticket = new Galnelin.Core.Televentas.Ticket(psConnection);
+                        Ticket.CanalID = IdTipoLlamada;
+                        Ticket.tTipoLlamada = tTipollamada;
+                        Ticket.tOpcionEntrega = TeleventasTools.Opcion_Entrega.NINGUNA;
+                        Ticket.tTipoTicket = this.TipoTicket;
+                        Ticket.tEstadoTicket = TeleventasTools.Estado_ticket.NUEVO;
+                        Ticket.CodigoVendedor = Vendedor.CodigoVendedor.Trim();
+                        Ticket.Taller = taller;
+                        Ticket.SucursalPredeterminada = this.Sucursal;
+                        Ticket.RutaID = rutaid;
+                        Ticket.RuteroID = ruteroid;
+
+                        if (taller != null)
+                        {
+                            //por si se creo primero un ticket de ruta virtual
+                            if (TipoCodigoCliente != "Clientes Credito")
                             {
-                                if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos1.TicketSeleccionado))
+                                if (cliente != null)
                                 {
-                                    AbrirTicket(TicketsAbiertos1.TicketSeleccionado, false);
+                                    Ticket.ClienteIDExperto = cliente.ClienteID;
                                 }
-                                return;
+                            }
+
+                        }
+
+                        if (TipoCodigoCliente == "Cliente No Registrado Ticket")
+                        {
+                            Ticket.cliente_no_registrado_id = tNoRegistraId;
+                            Ticket.ClienteNoRegistrado = true;
+                        }
+
+                        if (TipoCodigoCliente == "Clientes Credito")
+                        {
+                            Ticket.cliente_credito_codigo = tCodigoCuentaCredito;
+                            Ticket.ClienteNoRegistrado = false;
+                        }
+
+                        if (TipoCodigoCliente == "Clientes Exclusivos")
+                        {
+                            Ticket.ClienteNoRegistrado = false;
+                            Ticket.ClienteExclusivo = tClienteExclusivo;
+                        }
+
+                        if (TipoCodigoCliente == "Clientes Expertos")
+                        {
+                            Ticket.ClienteNoRegistrado = false;
+                            Ticket.ClienteExperto = cliente;
+                        }
+
+                        // Built before the open-ticket checks but inserted only together with a new
+                        // ticket, so reusing an open ticket writes no search-log row.
+                        // ParametroBusqueda takes the raw search text; NombreCliente takes the
+                        // resolved name.
+                        BitacoraBusquedaTeleventas Bitacora = new BitacoraBusquedaTeleventas(psConnection);
+                        Bitacora.NombreCliente = ParametroBusqueda;
+                        Bitacora.ParametroBusqueda = Parametro_Busqueda_;
+                        Bitacora.CodigoVendedor = Vendedor.CodigoVendedor.Trim();
+                        Bitacora.FechaHoraBusqueda = Galnelin.Core.Tools.Now(psConnection);
+                        Bitacora.TipoCliente = TipoCodigoCliente;
+                        Bitacora.NumeroBusquedas = 1;
+
+
+                        //VALIDAR QUE EL CLIENTE NO TENGA TICKETS ABIERTOS, PARA NO PERMITIR QUE SE CREEN TICKETS MULTIPLES PARA EL MISMO CLIENTE
+                        if (!string.IsNullOrEmpty(Ticket.cliente_credito_codigo))
+                        {
+                            string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
+                            frmTicketsAbiertosActualmente TicketsAbiertos1 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 1, Ticket.cliente_credito_codigo.Trim());
+                            if (TicketsAbiertos1.CantidadRowsCargados() > 0)
+                            {
+                                if (TicketsAbiertos1.ShowDialog() == DialogResult.OK)
+                                {
+                                    if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos1.TicketSeleccionado))
+                                    {
+                                        AbrirTicket(TicketsAbiertos1.TicketSeleccionado, false);
+                                    }
+                                    return;
+                                }
                             }
                         }
-                    }
 
-                    if (Ticket.cliente_no_registrado_id > 0)
-                    {
-                        string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
-                        frmTicketsAbiertosActualmente TicketsAbiertos2 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 2, Ticket.cliente_no_registrado_id.ToString().Trim());
-                        if (TicketsAbiertos2.CantidadRowsCargados() > 0)
+                        if (Ticket.cliente_no_registrado_id > 0)
                         {
-                            if (TicketsAbiertos2.ShowDialog() == DialogResult.OK)
+                            string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
+                            frmTicketsAbiertosActualmente TicketsAbiertos2 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 2, Ticket.cliente_no_registrado_id.ToString().Trim());
+                            if (TicketsAbiertos2.CantidadRowsCargados() > 0)
                             {
-                                if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos2.TicketSeleccionado))
+                                if (TicketsAbiertos2.ShowDialog() == DialogResult.OK)
                                 {
-                                    AbrirTicket(TicketsAbiertos2.TicketSeleccionado, false);
+                                    if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos2.TicketSeleccionado))
+                                    {
+                                        AbrirTicket(TicketsAbiertos2.TicketSeleccionado, false);
+                                    }
+                                    return;
                                 }
-                                return;
                             }
                         }
-                    }
 
-                    if (Ticket.ClienteIDExperto > 0)
-                    {
-                        string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
-                        frmTicketsAbiertosActualmente TicketsAbiertos3 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 3, Ticket.ClienteIDExperto.ToString().Trim());
-                        if (TicketsAbiertos3.CantidadRowsCargados() > 0)
+                        if (Ticket.ClienteIDExperto > 0)
                         {
-                            if (TicketsAbiertos3.ShowDialog() == DialogResult.OK)
+                            string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
+                            frmTicketsAbiertosActualmente TicketsAbiertos3 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 3, Ticket.ClienteIDExperto.ToString().Trim());
+                            if (TicketsAbiertos3.CantidadRowsCargados() > 0)
                             {
-                                if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos3.TicketSeleccionado))
+                                if (TicketsAbiertos3.ShowDialog() == DialogResult.OK)
                                 {
-                                    AbrirTicket(TicketsAbiertos3.TicketSeleccionado, false);
+                                    if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos3.TicketSeleccionado))
+                                    {
+                                        AbrirTicket(TicketsAbiertos3.TicketSeleccionado, false);
+                                    }
+                                    return;
                                 }
-                                return;
                             }
                         }
-                    }
 
-                    if (Ticket.ClienteIDExclusivo > 0)
-                    {
-                        string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
-                        frmTicketsAbiertosActualmente TicketsAbiertos4 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 4, Ticket.ClienteIDExclusivo.ToString().Trim());
-                        if (TicketsAbiertos4.CantidadRowsCargados() > 0)
+                        if (Ticket.ClienteIDExclusivo > 0)
                         {
-                            if (TicketsAbiertos4.ShowDialog() == DialogResult.OK)
+                            string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
+                            frmTicketsAbiertosActualmente TicketsAbiertos4 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 4, Ticket.ClienteIDExclusivo.ToString().Trim());
+                            if (TicketsAbiertos4.CantidadRowsCargados() > 0)
                             {
-                                if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos4.TicketSeleccionado))
+                                if (TicketsAbiertos4.ShowDialog() == DialogResult.OK)
                                 {
-                                    AbrirTicket(TicketsAbiertos4.TicketSeleccionado, false);
+                                    if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos4.TicketSeleccionado))
+                                    {
+                                        AbrirTicket(TicketsAbiertos4.TicketSeleccionado, false);
+                                    }
+                                    return;
                                 }
-                                return;
                             }
                         }
-                    }
 
-                    if (Ticket.TallerID > 0)
-                    {
-                        string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
-                        frmTicketsAbiertosActualmente TicketsAbiertos5 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 5, Ticket.TallerID.ToString().Trim());
-                        if (TicketsAbiertos5.CantidadRowsCargados() > 0)
+                        if (Ticket.TallerID > 0)
                         {
-                            if (TicketsAbiertos5.ShowDialog() == DialogResult.OK)
+                            string CommandText = "select * from televentas.ft_tickets_abiertos_cliente (:p_tipo_cliente, :p_codigo_cliente);";
+                            frmTicketsAbiertosActualmente TicketsAbiertos5 = new frmTicketsAbiertosActualmente(psConnection, CommandText, 5, Ticket.TallerID.ToString().Trim());
+                            if (TicketsAbiertos5.CantidadRowsCargados() > 0)
                             {
-                                if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos5.TicketSeleccionado))
+                                if (TicketsAbiertos5.ShowDialog() == DialogResult.OK)
                                 {
-                                    AbrirTicket(TicketsAbiertos5.TicketSeleccionado, false);
+                                    if (UpdateVendedorATicket(Ticket.CodigoVendedor.Trim(), TicketsAbiertos5.TicketSeleccionado))
+                                    {
+                                        AbrirTicket(TicketsAbiertos5.TicketSeleccionado, false);
+                                    }
+                                    return;
                                 }
-                                return;
                             }
                         }
-                    }
 
-                    this.Cursor = Cursors.WaitCursor;
+                        this.Cursor = Cursors.WaitCursor;
 
-                    PgSqlTransaction Transaction;
-                    Transaction = psConnection.BeginTransaction();
-                    try
-                    {
-                        //GUardar el ticket
-                        Ticket.CrearNuevoTicket();
-                        //Guardar el Registro de Bitacora
-                        Bitacora.InsertarBitacora();
-
-                        //Commit a la transaccion, todos los procesos se completaron
-                        Transaction.Commit();
-                        AbrirTicket(Ticket.TicketID, false);
-                        this.Cursor = Cursors.Arrow;
-
-                        if (OnNuevoTicketCreado != null)
+                        PgSqlTransaction Transaction;
+                        Transaction = psConnection.BeginTransaction();
+                        try
                         {
-                            OnNuevoTicketCreado(this, new EventArgs());
-                        }
+                            //GUardar el ticket
+                            Ticket.CrearNuevoTicket();
+                            //Guardar el Registro de Bitacora
+                            Bitacora.InsertarBitacora();
 
+                            //Commit a la transaccion, todos los procesos se completaron
+                            Transaction.Commit();
+                            AbrirTicket(Ticket.TicketID, false);
+                            this.Cursor = Cursors.Arrow;
+
+                            if (OnNuevoTicketCreado != null)
+                            {
+                                OnNuevoTicketCreado(this, new EventArgs());
+                            }
+
+                        }
+                        catch (Exception ex)
+                        {
+                            //Cancelar todo
+                            Transaction.Rollback();
+                            this.Cursor = Cursors.Arrow;
+                            CajaDialogo.Error("No se pudo crear el ticket. " + ex.Message);
+                        }
                     }
-                    catch (Exception ex)
+                    else
                     {
-                        //Cancelar todo
-                        Transaction.Rollback();
-                        this.Cursor = Cursors.Arrow;
-                        CajaDialogo.Error("No se pudo crear el ticket. " + ex.Message);
+                        CajaDialogo.Error("No se selecciono ningun cliente..no puedo procesar el ticket");
                     }
                 }
-                else
+
+                if (OnTermineTrabajaTicket != null)
                 {
-                    CajaDialogo.Error("No se selecciono ningun cliente..no puedo procesar el ticket");
+                    pgConn.Close();
+                    OnTermineTrabajaTicket(sender, e);
                 }
             }
-
-            if (OnTermineTrabajaTicket != null)
+            finally
             {
+                // Closed and the cursor put back on every way out, early returns and errors too.
                 pgConn.Close();
-                OnTermineTrabajaTicket(sender, e);
+                this.Cursor = Cursors.Arrow;
             }
-
         }
 
         /// <summary>

@@ -238,6 +238,12 @@ namespace SistemaTeleventas.Tests
             int abierto = Ticket(c, 2, cliente, vendedor: "'V02'", dias: 1);
             Bd.Valor(c, "insert into televentas.documentos_ticket (tipo, numero, sucursal, total, ticketid) values ('Cotizacion', 'C-9', '1', 80, " + abierto + ")");
             cControlTicket t = Control(c);
+            // The search's own connection, unpooled, so that a connection left open stays on the server.
+            t.ConnectionString = c.ConnectionString.Replace("Pooling=True", "Pooling=False");
+            const string conexiones = "select count(*) from pg_stat_activity where datname = current_database() and backend_type = 'client backend'";
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            object antes = Leer(conexiones);
             using (Atender a = Dialogos(busqueda).Con<frmTicketsAbiertosActualmente>(f =>
             {
                 UltraGrid g = Ui.Control<UltraGrid>(f, "grDetalles");
@@ -252,6 +258,7 @@ namespace SistemaTeleventas.Tests
                 Assert.Equal(retomar ? 0L : 1L, Leer("select count(*) from televentas.bitacora_busquedas_call_center"));
                 Assert.Equal(retomar ? abierto : abierto + 1, a.TicketsVistos.Single());
             }
+            Assert.Equal(antes, Leer(conexiones));
         }
 
         [Fact]
