@@ -40,7 +40,7 @@ namespace SistemaTeleventas
 
         /// <summary>
         /// All three ticket controls share this same connection object. This form closes it in
-        /// FormClosing and in the finalizer.
+        /// FormClosing.
         /// </summary>
         public frmTickets(PgSqlConnection pConnection, string pSucursal, UsersLogin pUserActual)
         {
@@ -53,8 +53,6 @@ namespace SistemaTeleventas
             // makes Timer.Interval throw.
             this.TimerContadorBloqueoTiempo.Interval = SetIntervaloTiempo();
             this.TamanioActual = TamanioVentana.TamanioNormal;
-            // Turns off the cross-thread check because backgroundWorker1_DoWork calls Close from a
-            // worker thread, which otherwise throws when a debugger is attached.
             CheckForIllegalCrossThreadCalls = false;
             sSucursal_Login = pSucursal;
             UserActual = pUserActual;
@@ -65,13 +63,6 @@ namespace SistemaTeleventas
             this.cControlTicket1.User_Actual = UserActual;
             this.cControlTicket2.User_Actual = UserActual;
             this.cControlTicket3.User_Actual = UserActual;
-        }
-
-        ~frmTickets()
-        {
-            this.psConnection.Close();
-            this.psConnection.Dispose();
-            this.psConnection = null;
         }
 
         private Int32 SetIntervaloTiempo()
@@ -359,8 +350,8 @@ namespace SistemaTeleventas
         {
             System.Threading.Thread.Sleep(10);
             
-            // Cerrar aplicacion
-            this.Close(); 
+            // Cerrar aplicacion, on the form's own thread
+            this.Invoke(new MethodInvoker(this.Close)); 
 
         }
           

@@ -109,6 +109,22 @@ namespace SistemaTeleventas.Tests
         }
 
         [Fact]
+        public void Una_pantalla_que_nadie_cierra_deja_abierta_la_conexion_de_quien_la_creo()
+        {
+            PgSqlConnection conexion = Bd.Reiniciar();
+            Descartar(conexion);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(System.Data.ConnectionState.Open, conexion.State);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void Descartar(PgSqlConnection conexion)
+        {
+            new frmTickets(conexion, "1", new UsersLogin());
+        }
+
+        [Fact]
         public void Una_pantalla_desconocida_se_responde_con_la_lista_de_pantallas()
         {
             TextWriter antes = Console.Error;
