@@ -27,9 +27,9 @@ namespace SistemaTeleventas
             psConnection = pConnection;
             ticket = pTicket;
             this.lblNumeroTicket.Text = string.Format("{0:0}",ticket.TicketID);
-            // HH is the 24-hour hour and tt adds the AM/PM designator, so a time shows as 17:30
+            // hh is the 12-hour hour and tt adds the AM/PM designator, so a time shows as 05:30
             // p.m.
-            this.lblFechayHoraTicketCreado.Text = ticket.FechaHoraPosteo.ToString("d/MM/yyyy HH:mm tt");
+            this.lblFechayHoraTicketCreado.Text = ticket.FechaHoraPosteo.ToString("d/MM/yyyy hh:mm tt");
             lblEstado.Text = ticket.EstadoTicketDescripcion;
             DateTime fechaactual = Tools.Now(psConnection);
             cmbFecha.Value = fechaactual.Date;

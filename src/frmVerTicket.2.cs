@@ -45,7 +45,7 @@ namespace SistemaTeleventas
                     this.lblFormaPago.Text = "";
                 }
                 this.lblNumeroTicket.Text = string.Format("{0:0}", this.ticket.TicketID);
-                this.lblFechayHoraTicketCreado.Text = this.ticket.FechaHoraPosteo.ToString("d/MM/yyyy HH:mm tt");
+                this.lblFechayHoraTicketCreado.Text = this.ticket.FechaHoraPosteo.ToString("d/MM/yyyy hh:mm tt");
                 this.lblEstado.Text = this.ticket.EstadoTicketDescripcion;
                 this.lblSucursalTicket.Text = this.ticket.Sucursal.Descripcion;
                 this.lblTipoEntrega.Text = this.ticket.OpcionEntregaDescripcion;

@@ -144,6 +144,8 @@ namespace SistemaTeleventas
                         formulario.ShowDialog();
                         formulario.Dispose();
                         formulario = null;
+                        report1.Dispose();
+                        report1 = null;
                     }
                     catch (Exception exx)
                     {
