@@ -1416,6 +1416,7 @@ namespace SistemaTeleventas.Reportes
             frmMapa = new SistemaLealtad.Formas.frmDetectarCoordenadasEnMapav2(pLatitud, pLongitud, psConnection, tallerid);
             frmMapa.ShowDialog();
             gMap.Image = frmMapa.Imagen_Mapa;
+            frmMapa.Dispose();
         }
 
         /// <summary>
@@ -1458,14 +1459,16 @@ namespace SistemaTeleventas.Reportes
         }
 
         /// <summary>
-        /// Restores the per-row paid and change boxes for single payments. The currency symbols are
-        /// not re-shown here.
+        /// Restores the per-row paid and change boxes and their currency symbols for single
+        /// payments.
         /// </summary>
         private void show_pago_simple()
         {
             chkPagoMultiple.Visible = false;
             txtPagaDetalle.Visible = true;
             txtCambioDetalle.Visible = true;
+            txtsimbol1.Visible = true;
+            txtsimbol2.Visible = true;
             total_cambio = total_paga - total_general;
             txtCambio.Text = total_cambio.ToString();
         }
