@@ -79,7 +79,9 @@ namespace SistemaTeleventas.ContadorCanalEntrante
 
         internal void InicializarComponente(PgSqlConnection pConnection)
         {
-            // Clearing first keeps a repeated call from adding a second set of buttons.
+            // Clearing first keeps a repeated call from adding a second set of buttons; the old
+            // buttons are disposed, which also takes them out.
+            while (Controls.Count > 0) Controls[0].Dispose();
             Controls.Clear();
 
             psConnection = pConnection;

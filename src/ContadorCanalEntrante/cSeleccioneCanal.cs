@@ -26,6 +26,8 @@ namespace SistemaTeleventas.ContadorCanalEntrante
             Devart.Data.PostgreSql.PgSqlCommand pgCommand = new Devart.Data.PostgreSql.PgSqlCommand(sql, this.psConnection);
             Devart.Data.PostgreSql.PgSqlDataReader pgreader = pgCommand.ExecuteReader();
 
+            // The old items are disposed, which also takes them out of the panel.
+            while (panel.Controls.Count > 0) panel.Controls[0].Dispose();
             panel.Controls.Clear();
 
             // Items appear in the panel in the query's "orden" order.
