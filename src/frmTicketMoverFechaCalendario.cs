@@ -126,10 +126,12 @@ namespace SistemaTeleventas
                             if (res == DialogResult.Yes)
                             {
                                 PgSqlTransaction trBlock = psConnection.BeginTransaction();
+                                bool confirmado = false;
                                 try
                                 {
                                     ticket.InsertRegistroDeSeguimiento(ticket.TicketID, txtRecordatorio.Text.Trim(),dtFechaSelCalen);
                                     trBlock.Commit();
+                                    confirmado = true;
                                     // The reminder gets the save time and the ticket's seller
                                     // code, not the scheduled time.
                                     Clases.Recordatorio recordatrio = new Clases.Recordatorio(psConnection, dAhora, ticket.CodigoVendedor);
@@ -140,7 +142,8 @@ namespace SistemaTeleventas
                                 }
                                 catch(Exception ex)
                                 {
-                                    trBlock.Rollback();
+                                    // A committed transaction has nothing left to roll back.
+                                    if (!confirmado) trBlock.Rollback();
                                     CajaDialogo.Error("Error al cambiar fecha a ticket. " + ex.Message);
                                 }
                             }
