@@ -327,13 +327,19 @@ namespace SistemaTeleventas
 
             decimal decTotal = 0m;
             Devart.Data.PostgreSql.PgSqlDataReader objReader = objCommand.ExecuteReader();
-            if (objReader.Read())
+            try
             {
-                // Column index 1 is monto_total_facturas, and cantidad_facturas is read but not
-                // used. If the function returns no row, the total stays 0.
-                decTotal = objReader.GetDecimal(1);
+                if (objReader.Read())
+                {
+                    // Column index 1 is monto_total_facturas, and cantidad_facturas is read but not
+                    // used. If the function returns no row, the total stays 0.
+                    decTotal = objReader.GetDecimal(1);
+                }
             }
-            objReader.Close();
+            finally
+            {
+                objReader.Close();
+            }
             // Reloads the ticket so that delivery and payment fields saved by other forms are
             // shown, not the values loaded when this screen opened.
             this.ticket.RecuperarRegistro(this.ticket.TicketID);
