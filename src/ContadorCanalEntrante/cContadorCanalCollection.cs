@@ -30,37 +30,42 @@ namespace SistemaTeleventas.ContadorCanalEntrante
 
             PgSqlDataReader reader = psCommand.ExecuteReader();
 
-            while (reader.Read())
+            try
             {
-                cContadorCanalItem Item = new cContadorCanalItem();
-
-                int idCanal = reader.GetInt32(0);
-                string canal = reader.GetString(1);
-
-                Image image = null;
-                // A NULL image column comes back as DBNull, which "as" turns into null, leaving
-                // the item without an icon.
-                byte[] b = reader.GetValue(2) as byte[];
-                if (b != null)
+                while (reader.Read())
                 {
+                    cContadorCanalItem Item = new cContadorCanalItem();
 
-                    using (MemoryStream stream = new MemoryStream(b))
+                    int idCanal = reader.GetInt32(0);
+                    string canal = reader.GetString(1);
+
+                    Image image = null;
+                    // A NULL image column comes back as DBNull, which "as" turns into null, leaving
+                    // the item without an icon.
+                    byte[] b = reader.GetValue(2) as byte[];
+                    if (b != null)
                     {
-                        ImageConverter ic = new ImageConverter();
-                        image = ic.ConvertFrom(b) as Image;
+
+                        using (MemoryStream stream = new MemoryStream(b))
+                        {
+                            ImageConverter ic = new ImageConverter();
+                            image = ic.ConvertFrom(b) as Image;
+                        }
                     }
-                }
 
-                Item.ConfigurarItem(idCanal, canal, image);
+                    Item.ConfigurarItem(idCanal, canal, image);
                 
-                Item.OnClicCanalItem += new EventHandler(Item_OnClicCanalItem);
+                    Item.OnClicCanalItem += new EventHandler(Item_OnClicCanalItem);
             
-                // Items dock left, lining up side by side in the order read.
-                Item.Dock = DockStyle.Left;
-                Controls.Add(Item);
+                    // Items dock left, lining up side by side in the order read.
+                    Item.Dock = DockStyle.Left;
+                    Controls.Add(Item);
+                }
             }
-
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
 
             return true;
         }

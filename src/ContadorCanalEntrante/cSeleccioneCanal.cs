@@ -30,44 +30,50 @@ namespace SistemaTeleventas.ContadorCanalEntrante
             while (panel.Controls.Count > 0) panel.Controls[0].Dispose();
             panel.Controls.Clear();
 
-            // Items appear in the panel in the query's "orden" order.
-            while (pgreader.Read())
+            try
             {
-                cContadorCanalItem nuevoCanal = new cContadorCanalItem();
-                // The selector shows only the picture, not the count.
-                nuevoCanal.lblCantidad.Visible = false;
-                // Clicks and any key on an item raise OnItemSeleccionado with the item as sender.
-                // A key press carries KeyEventArgs.
-                nuevoCanal.OnClicCanalItem += new EventHandler(Item_OnClicCanalItem);
-                nuevoCanal.KeyDown += new KeyEventHandler(Item_KeyDown);
+                // Items appear in the panel in the query's "orden" order.
+                while (pgreader.Read())
+                {
+                    cContadorCanalItem nuevoCanal = new cContadorCanalItem();
+                    // The selector shows only the picture, not the count.
+                    nuevoCanal.lblCantidad.Visible = false;
+                    // Clicks and any key on an item raise OnItemSeleccionado with the item as sender.
+                    // A key press carries KeyEventArgs.
+                    nuevoCanal.OnClicCanalItem += new EventHandler(Item_OnClicCanalItem);
+                    nuevoCanal.KeyDown += new KeyEventHandler(Item_KeyDown);
 
-                int _factorReduccion = 1;
-                Size _sizeResult = new Size(nuevoCanal.Width * _factorReduccion, nuevoCanal.Height * _factorReduccion);
-                nuevoCanal.Size = _sizeResult;
+                    int _factorReduccion = 1;
+                    Size _sizeResult = new Size(nuevoCanal.Width * _factorReduccion, nuevoCanal.Height * _factorReduccion);
+                    nuevoCanal.Size = _sizeResult;
 
-               int canalID = pgreader.GetInt32(0);
+                   int canalID = pgreader.GetInt32(0);
 
-                // Rows with channel ID 0 get no item.
-                if (canalID != 0){                    
-                    string canal = pgreader.GetString(1);                    
-                    Image imagen = null;
-                    byte[] valor = pgreader.GetValue(2) as byte[];
+                    // Rows with channel ID 0 get no item.
+                    if (canalID != 0){                    
+                        string canal = pgreader.GetString(1);                    
+                        Image imagen = null;
+                        byte[] valor = pgreader.GetValue(2) as byte[];
 
-                    // A null or non-byte image column leaves the item without a picture.
-                    if (valor != null)
-                    {
-                        using (System.IO.MemoryStream ms = new System.IO.MemoryStream(valor))
+                        // A null or non-byte image column leaves the item without a picture.
+                        if (valor != null)
                         {
-                            ImageConverter ic = new ImageConverter();
-                            imagen = ic.ConvertFrom(valor) as Image;
+                            using (System.IO.MemoryStream ms = new System.IO.MemoryStream(valor))
+                            {
+                                ImageConverter ic = new ImageConverter();
+                                imagen = ic.ConvertFrom(valor) as Image;
+                            }
                         }
-                    }
 
-                    nuevoCanal.ConfigurarItem(canalID, canal, imagen);
-                    this.panel.Controls.Add(nuevoCanal);
+                        nuevoCanal.ConfigurarItem(canalID, canal, imagen);
+                        this.panel.Controls.Add(nuevoCanal);
+                    }
                 }
             }
-            pgreader.Close();
+            finally
+            {
+                pgreader.Close();
+            }
             return true;
         }
 
