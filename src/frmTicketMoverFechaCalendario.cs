@@ -27,9 +27,9 @@ namespace SistemaTeleventas
             psConnection = pConnection;
             ticket = pTicket;
             this.lblNumeroTicket.Text = string.Format("{0:0}",ticket.TicketID);
-            // HH is the 24-hour hour and tt adds the AM/PM designator, so a time shows as 17:30
+            // hh is the 12-hour hour and tt adds the AM/PM designator, so a time shows as 05:30
             // p.m.
-            this.lblFechayHoraTicketCreado.Text = ticket.FechaHoraPosteo.ToString("d/MM/yyyy HH:mm tt");
+            this.lblFechayHoraTicketCreado.Text = ticket.FechaHoraPosteo.ToString("d/MM/yyyy hh:mm tt");
             lblEstado.Text = ticket.EstadoTicketDescripcion;
             DateTime fechaactual = Tools.Now(psConnection);
             cmbFecha.Value = fechaactual.Date;
@@ -126,10 +126,12 @@ namespace SistemaTeleventas
                             if (res == DialogResult.Yes)
                             {
                                 PgSqlTransaction trBlock = psConnection.BeginTransaction();
+                                bool confirmado = false;
                                 try
                                 {
                                     ticket.InsertRegistroDeSeguimiento(ticket.TicketID, txtRecordatorio.Text.Trim(),dtFechaSelCalen);
                                     trBlock.Commit();
+                                    confirmado = true;
                                     // The reminder gets the save time and the ticket's seller
                                     // code, not the scheduled time.
                                     Clases.Recordatorio recordatrio = new Clases.Recordatorio(psConnection, dAhora, ticket.CodigoVendedor);
@@ -140,7 +142,8 @@ namespace SistemaTeleventas
                                 }
                                 catch(Exception ex)
                                 {
-                                    trBlock.Rollback();
+                                    // A committed transaction has nothing left to roll back.
+                                    if (!confirmado) trBlock.Rollback();
                                     CajaDialogo.Error("Error al cambiar fecha a ticket. " + ex.Message);
                                 }
                             }
