@@ -149,7 +149,8 @@ namespace SistemaTeleventas.Tests
 
             Assert.Equal("Mario Ruiz", leido);
             Npgsql.NpgsqlConnection.ClearAllPools();
-            Assert.Equal(antes, Bd.Valor(c, conexiones));
+            // Fewer is fine: what an earlier test left open may be let go meanwhile.
+            Assert.True(Convert.ToInt64(Bd.Valor(c, conexiones)) <= Convert.ToInt64(antes));
             Assert.Equal("Mario Ruiz Paz", Bd.Valor(c, "select nombre_rutero from televentas.ruteros where rutero_id = 1"));
             Assert.Equal(1L, N("select ruta_id_predeterminada from televentas.ruteros where rutero_id = 1"));
             Assert.Equal(new[] { "Ruta Noroeste 2" }, Col(G("grRutas"), "descripcion"));
