@@ -43,20 +43,20 @@ namespace SistemaTeleventas.Clases
                                     ruta_id_predeterminada,
                                     habilitado
                                 FROM televentas.ruteros    
-                                    where rutero_id = :ruterdoid;";
+                                    where rutero_id = :ruteroid;";
 
-                PgSqlCommand commandoSELECT = new PgSqlCommand(SelectStatement, this.psConnection);
+                PgSqlCommand comandoSELECT = new PgSqlCommand(SelectStatement, this.psConnection);
 
-                PgSqlParameter pgSqlParamterRuterodoID;
+                PgSqlParameter pgSqlParamRuteroID;
 
-                // The parameter name must match ":ruterdoid" in the query.
-                pgSqlParamterRuterodoID = commandoSELECT.Parameters.Add("ruterdoid", PgSqlType.Int);
+                // The parameter name must match ":ruteroid" in the query.
+                pgSqlParamRuteroID = comandoSELECT.Parameters.Add("ruteroid", PgSqlType.Int);
 
-                pgSqlParamterRuterodoID.Value = Rutero_Id;
+                pgSqlParamRuteroID.Value = Rutero_Id;
 
                 PgSqlDataReader Registro;
 
-                Registro = commandoSELECT.ExecuteReader();
+                Registro = comandoSELECT.ExecuteReader();
 
                 if (Registro.Read()) {
                     this.RuteroID = Registro.GetInt32(0);
@@ -81,7 +81,7 @@ namespace SistemaTeleventas.Clases
         }
 
         /// <summary>
-        /// Funcion que devuelve el ruterdoid sino existe da 0.
+        /// Funcion que devuelve el ruteroid sino existe da 0.
         /// </summary>
         public int TelefonoPerteneceARuteroID(string Telefono)
         {
@@ -107,7 +107,7 @@ namespace SistemaTeleventas.Clases
             return lRuteroID;
         }
         
-        public String DevuleveSucursalRutero(String CodigoEmpleado) {
+        public String DevuelveSucursalRutero(String CodigoEmpleado) {
             // Stays empty when the query fails.
             String sucursal = "";
             try
