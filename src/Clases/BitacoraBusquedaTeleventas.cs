@@ -62,18 +62,18 @@ namespace SistemaTeleventas.Clases
                                FROM televentas.bitacora_busquedas_call_center bbc
                                where bbc.id = :idbitacora;";
 
-                PgSqlCommand commandoSELECT = new PgSqlCommand(SelectStatement, psConnection);
+                PgSqlCommand comandoSELECT = new PgSqlCommand(SelectStatement, psConnection);
 
-                PgSqlParameter pgSqlParamCustomerID;
+                PgSqlParameter pgSqlParamBitacoraID;
 
                 // The parameter name must match ":idbitacora" in the query, without the colon.
-                pgSqlParamCustomerID = commandoSELECT.Parameters.Add("idbitacora", PgSqlType.Int);
+                pgSqlParamBitacoraID = comandoSELECT.Parameters.Add("idbitacora", PgSqlType.Int);
 
-                pgSqlParamCustomerID.Value = bitacoraID;
+                pgSqlParamBitacoraID.Value = bitacoraID;
 
                 PgSqlDataReader Registro;
 
-                Registro = commandoSELECT.ExecuteReader();
+                Registro = comandoSELECT.ExecuteReader();
 
                 // At most one row is read, because the id identifies a single log entry.
                 if (Registro.Read())
