@@ -22,7 +22,7 @@ namespace SistemaTeleventas.Clases
         /// Guards RecuperarDatos. It is set only by the constructor that takes a connection or by
         /// the pxConnection setter.
         /// </summary>
-        private bool DefinioObjDeConnexion;
+        private bool DefinioObjDeConexion;
         public bool RegistroLleno;
         /// <summary>
         /// This property is write-only. Assigning a connection also marks the object as ready to
@@ -31,13 +31,13 @@ namespace SistemaTeleventas.Clases
         public PgSqlConnection pxConnection {
             set {
                 this.psConnection = value;
-                this.DefinioObjDeConnexion = true;
+                this.DefinioObjDeConexion = true;
             }
         }
         #region Constructores
         public CoordenadasClienteCredito(PgSqlConnection pConnection) {
             this.psConnection = pConnection;
-            this.DefinioObjDeConnexion = true;
+            this.DefinioObjDeConexion = true;
         }
         /// <summary>
         /// Constructor si se quiere instanciar el objeto sin el connection.
@@ -45,7 +45,7 @@ namespace SistemaTeleventas.Clases
         /// </summary>
         public CoordenadasClienteCredito()
         {
-            DefinioObjDeConnexion = false;
+            DefinioObjDeConexion = false;
         }
         #endregion
 
@@ -62,7 +62,7 @@ namespace SistemaTeleventas.Clases
             // successful one.
             bool lResultado = false;
             RegistroLleno = lResultado;
-            if (DefinioObjDeConnexion)
+            if (DefinioObjDeConexion)
             {
                 try
                 {
