@@ -133,8 +133,7 @@ namespace SistemaTeleventas.Clases
                             if (hora_actual == hora_recordatorio && hora + ":" + minuto != hora_recordatorio)
                             {
                                 int ticket = ((RecordatorioDatos)o).TicketID;
-                                int num = ((RecordatorioDatos)o).RecordatorioID;
-                                Disparar_Recordatorio(ticket, num);
+                                Disparar_Recordatorio(ticket, recordatorioId);
                                 // The fired entry is removed, but the list is rebuilt from the
                                 // database right after this pass.
                                 Lista.Remove(o);
