@@ -1,6 +1,6 @@
 namespace SistemaTeleventas.Datasets.dsBitacoraTableAdapters {
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     [global::System.ComponentModel.ToolboxItem(true)]
-    public class dsBitacora : object {
+    public class dsBitacora {
     }
 }
