@@ -29,7 +29,7 @@ namespace SistemaTeleventas.Componente
         private enum RadioBotonActivo
         {
             TicketsCreadosHoy = 1,
-            TicketsRutaVirutal = 2,
+            TicketsRutaVirtual = 2,
             TicketsDiasAnteriores
         }
         /// <summary>
@@ -538,13 +538,13 @@ namespace SistemaTeleventas.Componente
                             else
                             {
                                 string sqltext = "select * from televentas.sp_devuelve_tallerid_miembro_experto(:p_cliente_experto_id)";
-                                PgSqlCommand cmd3 = new PgSqlCommand(sqltext, psConnection);
-                                cmd3.Parameters.Add("p_cliente_experto_id", PgSqlType.Int).Value = ClienteExpertoId;
+                                PgSqlCommand cmd = new PgSqlCommand(sqltext, psConnection);
+                                cmd.Parameters.Add("p_cliente_experto_id", PgSqlType.Int).Value = ClienteExpertoId;
                                 // An exception here only zeroes tTallerID; the flow continues and the
                                 // ticket can be created without a workshop.
                                 try
                                 {
-                                    int tallerid = System.Convert.ToInt32(cmd3.ExecuteScalar());
+                                    int tallerid = System.Convert.ToInt32(cmd.ExecuteScalar());
                                     taller = new Core.Lealtad.Clases.TallerClienteExperto(psConnection);
                                     taller.RecuperarRegistro(tallerid);
 
@@ -865,11 +865,11 @@ namespace SistemaTeleventas.Componente
         /// Looks up the credit account linked to an expert member. Convert.ToString turns a null or
         /// DBNull result into "".
         /// </summary>
-        private string Devuelve_CuentaCredito(int pcodigo_b)
+        private string Devuelve_CuentaCredito(int pClienteExpertoId)
         {
             string CommandText = "select * from lealtad.sp_devuelve_cuenta_credito_experto_ ( :cliente_experto_id ) ";
             PgSqlCommand cmd = new PgSqlCommand(CommandText, psConnection);
-            cmd.Parameters.Add("cliente_experto_id", PgSqlType.Int).Value = pcodigo_b;
+            cmd.Parameters.Add("cliente_experto_id", PgSqlType.Int).Value = pClienteExpertoId;
             string s1 = System.Convert.ToString(cmd.ExecuteScalar());
             return s1;
         }
@@ -902,7 +902,7 @@ namespace SistemaTeleventas.Componente
             switch (RadioButtonActivado)
             {
                 case RadioBotonActivo.TicketsCreadosHoy:
-                case RadioBotonActivo.TicketsRutaVirutal:
+                case RadioBotonActivo.TicketsRutaVirtual:
                     {
                         CommandText = "select * from televentas.v5_sp_devuelve_tickets(:tipo_ticket , :codigovendedor);";
                         cmd = new PgSqlCommand(CommandText, psConnection);
@@ -1189,8 +1189,8 @@ namespace SistemaTeleventas.Componente
 
                             if (PreguntarParaAbrirTicket) //Si viene de cargar los datos no hace falta preguntar que si quiere abrirlo...automatico abriendo
                             {
-                                DialogResult dgResuln = CajaDialogo.Question("¿Desea trabajar en el ticket #" + Ticket.TicketID + " ?");
-                                if (dgResuln != DialogResult.Yes)
+                                DialogResult dgResult = CajaDialogo.Question("¿Desea trabajar en el ticket #" + Ticket.TicketID + " ?");
+                                if (dgResult != DialogResult.Yes)
                                 {
                                     ExisteSeguimiento = false;
                                 }
@@ -1436,7 +1436,7 @@ namespace SistemaTeleventas.Componente
             
             if (this.rdLlamadasSalientesRutaVirtual.Checked)
             {
-                this.RadioButtonActivado = cControlTicket.RadioBotonActivo.TicketsRutaVirutal;
+                this.RadioButtonActivado = cControlTicket.RadioBotonActivo.TicketsRutaVirtual;
                 this.dsTickets1.ticket.Clear();
                 // The TipoTicket setter hides the add button for RUTA; the next two lines show it
                 // again.
@@ -1481,10 +1481,10 @@ namespace SistemaTeleventas.Componente
             if (BusquedaExpandida == false)
             {
                 ModificoGridSize = true;
-                int heigthAlturaAnchoGrid = this.Size.Height - 94;
+                int AltoGrid = this.Size.Height - 94;
                 int AnchoGrid = this.Size.Width - 6;
                                 
-                grdDetalle.Size = new System.Drawing.Size(AnchoGrid, heigthAlturaAnchoGrid);
+                grdDetalle.Size = new System.Drawing.Size(AnchoGrid, AltoGrid);
                 grdDetalle.Location = new System.Drawing.Point(4, 91);
 
                 BusquedaExpandida = true;
@@ -1493,9 +1493,9 @@ namespace SistemaTeleventas.Componente
             {
 
                 ModificoGridSize = true;
-                int heigthAlturaAnchoGrid = this.Size.Height - 44;
+                int AltoGrid = this.Size.Height - 44;
                 int AnchoGrid = this.Size.Width - 6;
-                grdDetalle.Size = new System.Drawing.Size(AnchoGrid, heigthAlturaAnchoGrid);
+                grdDetalle.Size = new System.Drawing.Size(AnchoGrid, AltoGrid);
                 grdDetalle.Location = new System.Drawing.Point(4, 41);
                 BusquedaExpandida = false;
             
