@@ -870,8 +870,7 @@ namespace SistemaTeleventas.Componente
             string CommandText = "select * from lealtad.sp_devuelve_cuenta_credito_experto_ ( :cliente_experto_id ) ";
             PgSqlCommand cmd = new PgSqlCommand(CommandText, psConnection);
             cmd.Parameters.Add("cliente_experto_id", PgSqlType.Int).Value = pClienteExpertoId;
-            string s1 = System.Convert.ToString(cmd.ExecuteScalar());
-            return s1;
+            return System.Convert.ToString(cmd.ExecuteScalar());
         }
 
 
@@ -1516,9 +1515,6 @@ namespace SistemaTeleventas.Componente
         private void cControlTicket_SizeChanged(object sender, EventArgs e)
         {
             int AnchoGrid = this.Size.Width - 6;
-            int HeigthGrid = 0;
-
-            HeigthGrid = this.Size.Height;
             grdDetalle.Size = new System.Drawing.Size(AnchoGrid, grdDetalle.Size.Height);
         }
 
