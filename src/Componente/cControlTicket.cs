@@ -966,7 +966,7 @@ namespace SistemaTeleventas.Componente
                     gRow.Cells["imagen"].Value = CNuevo.DescripcionCategoria;
                 switch (IdClasificacion)
                 {
-                    case 0:
+                    case (int)TipoSegmentoCliente.Ninguna:
                         {
                             gRow.Cells["imagen"].Appearance.ImageHAlign = Infragistics.Win.HAlign.Center;
                             gRow.Cells["imagen"].Appearance.ImageVAlign = Infragistics.Win.VAlign.Top;
@@ -975,7 +975,7 @@ namespace SistemaTeleventas.Componente
                             gRow.Cells["imagen"].Value = "Ninguna";
                             break;
                         }
-                    case 1:
+                    case (int)TipoSegmentoCliente.Bronce:
                         {
                             gRow.Cells["imagen"].Appearance.Image = SistemaTeleventas.Properties.Resources.Medal_Bronze_icon32px;
                             gRow.Cells["imagen"].Appearance.ImageHAlign = Infragistics.Win.HAlign.Center;
@@ -989,7 +989,7 @@ namespace SistemaTeleventas.Componente
                             gRow.Cells["imagen"].Value = "Bronce";
                             break;
                         }
-                    case 2:
+                    case (int)TipoSegmentoCliente.Plata:
                         {
                             gRow.Cells["imagen"].Appearance.Image = SistemaTeleventas.Properties.Resources.Medal_Silver_icon_32px;
                             gRow.Cells["imagen"].Appearance.ImageHAlign = Infragistics.Win.HAlign.Center;
@@ -1002,7 +1002,7 @@ namespace SistemaTeleventas.Componente
                             gRow.Cells["imagen"].Value = "Plata";
                             break;
                         }
-                    case 3:
+                    case (int)TipoSegmentoCliente.Oro:
                         {
                             gRow.Cells["imagen"].Appearance.Image = SistemaTeleventas.Properties.Resources.Medal_Gold_icon_32px;
                             gRow.Cells["imagen"].Appearance.ImageHAlign = Infragistics.Win.HAlign.Center;
