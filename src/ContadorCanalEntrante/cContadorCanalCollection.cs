@@ -125,14 +125,14 @@ namespace SistemaTeleventas.ContadorCanalEntrante
             reader.Close();
         }
 
-        bool Search_and_set(int pcanalid1, int pcantidad)
+        bool Search_and_set(int pcanalid, int pcantidad)
         {
             
             // Every child control is cast to cContadorCanalItem, so adding any other control type
             // here would throw.
             foreach (cContadorCanalItem c in Controls)
             {
-                if (c.CanalID == pcanalid1) 
+                if (c.CanalID == pcanalid) 
                 {
                     c.CantidadItems = pcantidad;
                     c.Repintar();

@@ -44,8 +44,7 @@ namespace SistemaTeleventas.ContadorCanalEntrante
                     nuevoCanal.KeyDown += new KeyEventHandler(Item_KeyDown);
 
                     int _factorReduccion = 1;
-                    Size _sizeResult = new Size(nuevoCanal.Width * _factorReduccion, nuevoCanal.Height * _factorReduccion);
-                    nuevoCanal.Size = _sizeResult;
+                    nuevoCanal.Size = new Size(nuevoCanal.Width * _factorReduccion, nuevoCanal.Height * _factorReduccion);
 
                    int canalID = pgreader.GetInt32(0);
 
