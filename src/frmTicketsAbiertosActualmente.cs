@@ -45,7 +45,7 @@ namespace SistemaTeleventas
                 // The query must use the parameters p_tipo_cliente and p_codigo_cliente and return
                 // the columns of tickets_abiertos_cliente.
                 PgSqlCommand psc = new PgSqlCommand( this.Sql, this.psConnection );
-                psc.Parameters.Add("p_tipo_cliente", PgSqlType.Int).Value = (int)this.TipoCliente;
+                psc.Parameters.Add("p_tipo_cliente", PgSqlType.Int).Value = this.TipoCliente;
                 // A null CodigoCliente throws here and ends in the error message below, leaving
                 // the table empty.
                 psc.Parameters.Add("p_codigo_cliente", PgSqlType.VarChar).Value = this.CodigoCliente.Trim();
