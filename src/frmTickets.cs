@@ -218,11 +218,11 @@ namespace SistemaTeleventas
 
                      #region copy event
 
-                     Planillass.frmIngresoTeleventas objeto_sql = new Planillass.frmIngresoTeleventas(psConnection, sSucursal_Login);
-                     DialogResult result = objeto_sql.ShowDialog();
+                     Planillass.frmIngresoTeleventas frmIngreso = new Planillass.frmIngresoTeleventas(psConnection, sSucursal_Login);
+                     DialogResult result = frmIngreso.ShowDialog();
                      if (result == DialogResult.OK)
                      {
-                         vendedorLogeado = objeto_sql.Vendedor;
+                         vendedorLogeado = frmIngreso.Vendedor;
 
                          cControlTicket1.Vendedor = vendedorLogeado;
                          cControlTicket2.Vendedor = vendedorLogeado;
@@ -266,11 +266,11 @@ namespace SistemaTeleventas
                       if (LockScreen & vendedorLogeado != null)
                       {
                           // Locked
-                          Planillass.frmIngresoTeleventas objeto_sql = new Planillass.frmIngresoTeleventas(psConnection, sSucursal_Login, vendedorLogeado.CodigoVendedor);
-                          DialogResult result = objeto_sql.ShowDialog();
+                          Planillass.frmIngresoTeleventas frmIngreso = new Planillass.frmIngresoTeleventas(psConnection, sSucursal_Login, vendedorLogeado.CodigoVendedor);
+                          DialogResult result = frmIngreso.ShowDialog();
                           if (result == DialogResult.OK)
                           {
-                              if (vendedorLogeado.CodigoVendedor.Trim() == objeto_sql.Vendedor.CodigoVendedor.Trim())
+                              if (vendedorLogeado.CodigoVendedor.Trim() == frmIngreso.Vendedor.CodigoVendedor.Trim())
                               {
                                   // Unlocking does not reload tickets or restart
                                   // TimerRefreshAutomatic. Both are already running from the first
