@@ -29,7 +29,7 @@ namespace SistemaTeleventas.Componente
         private enum RadioBotonActivo
         {
             TicketsCreadosHoy = 1,
-            TicketsRutaVirutal = 2,
+            TicketsRutaVirtual = 2,
             TicketsDiasAnteriores
         }
         /// <summary>
@@ -538,13 +538,13 @@ namespace SistemaTeleventas.Componente
                             else
                             {
                                 string sqltext = "select * from televentas.sp_devuelve_tallerid_miembro_experto(:p_cliente_experto_id)";
-                                PgSqlCommand cmd3 = new PgSqlCommand(sqltext, psConnection);
-                                cmd3.Parameters.Add("p_cliente_experto_id", PgSqlType.Int).Value = ClienteExpertoId;
+                                PgSqlCommand cmd = new PgSqlCommand(sqltext, psConnection);
+                                cmd.Parameters.Add("p_cliente_experto_id", PgSqlType.Int).Value = ClienteExpertoId;
                                 // An exception here only zeroes tTallerID; the flow continues and the
                                 // ticket can be created without a workshop.
                                 try
                                 {
-                                    int tallerid = System.Convert.ToInt32(cmd3.ExecuteScalar());
+                                    int tallerid = System.Convert.ToInt32(cmd.ExecuteScalar());
                                     taller = new Core.Lealtad.Clases.TallerClienteExperto(psConnection);
                                     taller.RecuperarRegistro(tallerid);
 
@@ -865,13 +865,12 @@ namespace SistemaTeleventas.Componente
         /// Looks up the credit account linked to an expert member. Convert.ToString turns a null or
         /// DBNull result into "".
         /// </summary>
-        private string Devuelve_CuentaCredito(int pcodigo_b)
+        private string Devuelve_CuentaCredito(int pClienteExpertoId)
         {
             string CommandText = "select * from lealtad.sp_devuelve_cuenta_credito_experto_ ( :cliente_experto_id ) ";
             PgSqlCommand cmd = new PgSqlCommand(CommandText, psConnection);
-            cmd.Parameters.Add("cliente_experto_id", PgSqlType.Int).Value = pcodigo_b;
-            string s1 = System.Convert.ToString(cmd.ExecuteScalar());
-            return s1;
+            cmd.Parameters.Add("cliente_experto_id", PgSqlType.Int).Value = pClienteExpertoId;
+            return System.Convert.ToString(cmd.ExecuteScalar());
         }
 
 
@@ -902,7 +901,7 @@ namespace SistemaTeleventas.Componente
             switch (RadioButtonActivado)
             {
                 case RadioBotonActivo.TicketsCreadosHoy:
-                case RadioBotonActivo.TicketsRutaVirutal:
+                case RadioBotonActivo.TicketsRutaVirtual:
                     {
                         CommandText = "select * from televentas.v5_sp_devuelve_tickets(:tipo_ticket , :codigovendedor);";
                         cmd = new PgSqlCommand(CommandText, psConnection);
@@ -967,7 +966,7 @@ namespace SistemaTeleventas.Componente
                     gRow.Cells["imagen"].Value = CNuevo.DescripcionCategoria;
                 switch (IdClasificacion)
                 {
-                    case 0:
+                    case (int)TipoSegmentoCliente.Ninguna:
                         {
                             gRow.Cells["imagen"].Appearance.ImageHAlign = Infragistics.Win.HAlign.Center;
                             gRow.Cells["imagen"].Appearance.ImageVAlign = Infragistics.Win.VAlign.Top;
@@ -976,7 +975,7 @@ namespace SistemaTeleventas.Componente
                             gRow.Cells["imagen"].Value = "Ninguna";
                             break;
                         }
-                    case 1:
+                    case (int)TipoSegmentoCliente.Bronce:
                         {
                             gRow.Cells["imagen"].Appearance.Image = SistemaTeleventas.Properties.Resources.Medal_Bronze_icon32px;
                             gRow.Cells["imagen"].Appearance.ImageHAlign = Infragistics.Win.HAlign.Center;
@@ -990,7 +989,7 @@ namespace SistemaTeleventas.Componente
                             gRow.Cells["imagen"].Value = "Bronce";
                             break;
                         }
-                    case 2:
+                    case (int)TipoSegmentoCliente.Plata:
                         {
                             gRow.Cells["imagen"].Appearance.Image = SistemaTeleventas.Properties.Resources.Medal_Silver_icon_32px;
                             gRow.Cells["imagen"].Appearance.ImageHAlign = Infragistics.Win.HAlign.Center;
@@ -1003,7 +1002,7 @@ namespace SistemaTeleventas.Componente
                             gRow.Cells["imagen"].Value = "Plata";
                             break;
                         }
-                    case 3:
+                    case (int)TipoSegmentoCliente.Oro:
                         {
                             gRow.Cells["imagen"].Appearance.Image = SistemaTeleventas.Properties.Resources.Medal_Gold_icon_32px;
                             gRow.Cells["imagen"].Appearance.ImageHAlign = Infragistics.Win.HAlign.Center;
@@ -1189,8 +1188,8 @@ namespace SistemaTeleventas.Componente
 
                             if (PreguntarParaAbrirTicket) //Si viene de cargar los datos no hace falta preguntar que si quiere abrirlo...automatico abriendo
                             {
-                                DialogResult dgResuln = CajaDialogo.Question("¿Desea trabajar en el ticket #" + Ticket.TicketID + " ?");
-                                if (dgResuln != DialogResult.Yes)
+                                DialogResult dgResult = CajaDialogo.Question("¿Desea trabajar en el ticket #" + Ticket.TicketID + " ?");
+                                if (dgResult != DialogResult.Yes)
                                 {
                                     ExisteSeguimiento = false;
                                 }
@@ -1436,7 +1435,7 @@ namespace SistemaTeleventas.Componente
             
             if (this.rdLlamadasSalientesRutaVirtual.Checked)
             {
-                this.RadioButtonActivado = cControlTicket.RadioBotonActivo.TicketsRutaVirutal;
+                this.RadioButtonActivado = cControlTicket.RadioBotonActivo.TicketsRutaVirtual;
                 this.dsTickets1.ticket.Clear();
                 // The TipoTicket setter hides the add button for RUTA; the next two lines show it
                 // again.
@@ -1481,10 +1480,10 @@ namespace SistemaTeleventas.Componente
             if (BusquedaExpandida == false)
             {
                 ModificoGridSize = true;
-                int heigthAlturaAnchoGrid = this.Size.Height - 94;
+                int AltoGrid = this.Size.Height - 94;
                 int AnchoGrid = this.Size.Width - 6;
                                 
-                grdDetalle.Size = new System.Drawing.Size(AnchoGrid, heigthAlturaAnchoGrid);
+                grdDetalle.Size = new System.Drawing.Size(AnchoGrid, AltoGrid);
                 grdDetalle.Location = new System.Drawing.Point(4, 91);
 
                 BusquedaExpandida = true;
@@ -1493,9 +1492,9 @@ namespace SistemaTeleventas.Componente
             {
 
                 ModificoGridSize = true;
-                int heigthAlturaAnchoGrid = this.Size.Height - 44;
+                int AltoGrid = this.Size.Height - 44;
                 int AnchoGrid = this.Size.Width - 6;
-                grdDetalle.Size = new System.Drawing.Size(AnchoGrid, heigthAlturaAnchoGrid);
+                grdDetalle.Size = new System.Drawing.Size(AnchoGrid, AltoGrid);
                 grdDetalle.Location = new System.Drawing.Point(4, 41);
                 BusquedaExpandida = false;
             
@@ -1516,9 +1515,6 @@ namespace SistemaTeleventas.Componente
         private void cControlTicket_SizeChanged(object sender, EventArgs e)
         {
             int AnchoGrid = this.Size.Width - 6;
-            int HeigthGrid = 0;
-
-            HeigthGrid = this.Size.Height;
             grdDetalle.Size = new System.Drawing.Size(AnchoGrid, grdDetalle.Size.Height);
         }
 
