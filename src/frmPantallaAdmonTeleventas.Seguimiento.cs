@@ -32,7 +32,6 @@ namespace SistemaTeleventas
                     PgSqlTransaction transaccion = psConnection.BeginTransaction();
                     try
                     {
-                        int i=0;
                         // For each ticket it walks the grid to the first selected row, inserts a
                         // ticket for that customer and deletes the row, so the next pass picks the
                         // next selected customer. Each ticket gets its own transaction, so a
@@ -50,21 +49,20 @@ namespace SistemaTeleventas
                                 // cbxfecha.
                                 String consulta = "select * from televentas.sp_inserta_tickets(  \r\n                                                      :p_sucursal_predeterminada_ticket,\r\n                                                      :p_codigovendedor,\r\n                                                      :p_tipo_ticket,\r\n                                                      :p_tallerid,\r\n                                                      :p_cliente_id_experto,\r\n                                                      :p_nombre_cliente,\r\n                                                      :p_numero_telefono_contacto,\r\n                                                      :p_tel_fijo,\r\n                                                      :p_fecha)";
 
-                                PgSqlCommand parent_id = new PgSqlCommand(consulta, psConnection);
+                                PgSqlCommand cmd = new PgSqlCommand(consulta, psConnection);
 
-                                parent_id.Parameters.Add("p_sucursal_predeterminada_ticket", PgSqlType.VarChar).Value = sSucursal;
-                                parent_id.Parameters.Add("p_codigovendedor", PgSqlType.VarChar).Value = vendedor.Trim();
-                                parent_id.Parameters.Add("p_tipo_ticket", PgSqlType.Integer).Value = 1; //Ticket de Compacta
-                                parent_id.Parameters.Add("p_tallerid", PgSqlType.Integer).Value = Convert.ToInt32(row.Cells["tallerid"].Value);
-                                parent_id.Parameters.Add("p_cliente_id_experto", PgSqlType.Integer).Value = Convert.ToInt32(row.Cells["clienteid"].Value);
-                                parent_id.Parameters.Add("p_nombre_cliente", PgSqlType.VarChar).Value = row.Cells["nombre"].Value.ToString();
-                                parent_id.Parameters.Add("p_numero_telefono_contacto", PgSqlType.VarChar).Value = row.Cells["celular"].Value.ToString();
-                                parent_id.Parameters.Add("p_tel_fijo", PgSqlType.VarChar).Value = row.Cells["fijo"].Value.ToString();
-                                parent_id.Parameters.Add("p_fecha", PgSqlType.Date).Value = Convert.ToDateTime(cbxfecha.Value);
+                                cmd.Parameters.Add("p_sucursal_predeterminada_ticket", PgSqlType.VarChar).Value = sSucursal;
+                                cmd.Parameters.Add("p_codigovendedor", PgSqlType.VarChar).Value = vendedor.Trim();
+                                cmd.Parameters.Add("p_tipo_ticket", PgSqlType.Integer).Value = 1; //Ticket de Compacta
+                                cmd.Parameters.Add("p_tallerid", PgSqlType.Integer).Value = Convert.ToInt32(row.Cells["tallerid"].Value);
+                                cmd.Parameters.Add("p_cliente_id_experto", PgSqlType.Integer).Value = Convert.ToInt32(row.Cells["clienteid"].Value);
+                                cmd.Parameters.Add("p_nombre_cliente", PgSqlType.VarChar).Value = row.Cells["nombre"].Value.ToString();
+                                cmd.Parameters.Add("p_numero_telefono_contacto", PgSqlType.VarChar).Value = row.Cells["celular"].Value.ToString();
+                                cmd.Parameters.Add("p_tel_fijo", PgSqlType.VarChar).Value = row.Cells["fijo"].Value.ToString();
+                                cmd.Parameters.Add("p_fecha", PgSqlType.Date).Value = Convert.ToDateTime(cbxfecha.Value);
 
-                                parent_id.ExecuteScalar();
-                                i = row.Index;
-                                grClientesAsignacion.Rows[i].Delete(false);
+                                cmd.ExecuteScalar();
+                                grClientesAsignacion.Rows[row.Index].Delete(false);
 
                                 // The break is needed because the row was just deleted from the
                                 // collection being enumerated; carrying on with the foreach after
@@ -108,7 +106,7 @@ namespace SistemaTeleventas
 
                     string consulta = "select * from televentas.sp_cambiar_orden_cliente_en_ruta(:p_anterior,\r\n                                                                                          :p_nuevo,\r\n                                                                                          :p_cliente_anterior,\r\n                                                                                          :p_cliente_nuevo)";
 
-                    PgSqlCommand parent_id = new PgSqlCommand(consulta, psConnection);
+                    PgSqlCommand cmd = new PgSqlCommand(consulta, psConnection);
 
 
                     // If several rows are selected, the last selected one wins; with none
@@ -133,7 +131,7 @@ namespace SistemaTeleventas
                     }
 
 
-                    int cliente_a, cliente_n, orden_a, orden_n, _i;
+                    int cliente_a, cliente_n, orden_a, orden_n;
 
                     cliente_a = 0;
                     cliente_n = 0;
@@ -160,35 +158,32 @@ namespace SistemaTeleventas
                         {
                             cliente_a = Convert.ToInt32(row.Cells["clienteid"].Value);
                             orden_a = Convert.ToInt32(row.Cells["orden"].Value);
-                            _i = row_selected;
                         }
                     }
 
 
-                    parent_id.Parameters.Add("p_anterior", PgSqlType.Integer).Value = orden_a;
-                    parent_id.Parameters.Add("p_nuevo", PgSqlType.Integer).Value = orden_n;
-                    parent_id.Parameters.Add("p_cliente_anterior", PgSqlType.Integer).Value = cliente_a;
-                    parent_id.Parameters.Add("p_cliente_nuevo", PgSqlType.Integer).Value = cliente_n;
+                    cmd.Parameters.Add("p_anterior", PgSqlType.Integer).Value = orden_a;
+                    cmd.Parameters.Add("p_nuevo", PgSqlType.Integer).Value = orden_n;
+                    cmd.Parameters.Add("p_cliente_anterior", PgSqlType.Integer).Value = cliente_a;
+                    cmd.Parameters.Add("p_cliente_nuevo", PgSqlType.Integer).Value = cliente_n;
 
 
-                    parent_id.ExecuteScalar();
+                    cmd.ExecuteScalar();
                     transaccion.Commit();
 
 
                     // The route id is read from the selected row in grRutas so the customer list
-                    // can be reloaded; if no route is selected, act stays 0.
-                    int act;
-
-                    act = 0;
+                    // can be reloaded; if no route is selected, act_rutaid stays 0.
+                    act_rutaid = 0;
                     foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in grRutas.Rows)
                     {
                         if (row.Selected)
                         {
-                            act = Convert.ToInt32(row.Cells["rutaid"].Value);
+                            act_rutaid = Convert.ToInt32(row.Cells["rutaid"].Value);
                         }
                     }
 
-                    cargar_clientes_ruta(act);
+                    cargar_clientes_ruta(act_rutaid);
                     // Resetting the active cell and row appearance clears the highlight left from
                     // before the reload, so only the new selection stands out.
                     grClientesEnRuta.DisplayLayout.Override.ActiveCellAppearance.Reset();
@@ -202,7 +197,7 @@ namespace SistemaTeleventas
                     {
                         if (row.Index == row_selected + 1)
                         {
-                            (row).Selected = true;
+                            row.Selected = true;
                             break;   
                         }
                     }
@@ -257,9 +252,9 @@ namespace SistemaTeleventas
             {
                 string consulta = "select * from televentas.sp_dev_estados_tickets()";
 
-                PgSqlCommand parent_id = new PgSqlCommand(consulta, psConnection);
+                PgSqlCommand cmd = new PgSqlCommand(consulta, psConnection);
 
-                PgSqlDataAdapter adapter = new PgSqlDataAdapter(parent_id);
+                PgSqlDataAdapter adapter = new PgSqlDataAdapter(cmd);
                 adapter.Fill(rutas1.estadostickets);
 
             }
@@ -287,7 +282,7 @@ namespace SistemaTeleventas
             try
             {
                 string consulta = "select * from televentas.sp_seguimiento_tickets (:p_estado, :p_vendedor, :p_fecha, :p_entre_fechas, :p_fecha_final)";
-                PgSqlCommand parent_id = new PgSqlCommand(consulta, psConnection);
+                PgSqlCommand cmd = new PgSqlCommand(consulta, psConnection);
 
                 int estado = 0;
                 string vend = "";
@@ -342,14 +337,14 @@ namespace SistemaTeleventas
                     if (tipo_filtro == 0)
                         return;
 
-                    parent_id.Parameters.Add("p_estado", PgSqlType.Integer).Value = estado;
-                    parent_id.Parameters.Add("p_vendedor", PgSqlType.VarChar).Value = vend.Trim();
-                    parent_id.Parameters.Add("p_fecha", PgSqlType.Date).Value = fecha_filtrar;
+                    cmd.Parameters.Add("p_estado", PgSqlType.Integer).Value = estado;
+                    cmd.Parameters.Add("p_vendedor", PgSqlType.VarChar).Value = vend.Trim();
+                    cmd.Parameters.Add("p_fecha", PgSqlType.Date).Value = fecha_filtrar;
                     // For a single date, p_entre_fechas is false and the same date goes in both as
                     // start and end.
-                    parent_id.Parameters.Add("p_entre_fechas", PgSqlType.Boolean).Value = false;
-                    parent_id.Parameters.Add("p_fecha_final", PgSqlType.Date).Value = fecha_filtrar;
-                    PgSqlDataAdapter adapter = new PgSqlDataAdapter(parent_id);
+                    cmd.Parameters.Add("p_entre_fechas", PgSqlType.Boolean).Value = false;
+                    cmd.Parameters.Add("p_fecha_final", PgSqlType.Date).Value = fecha_filtrar;
+                    PgSqlDataAdapter adapter = new PgSqlDataAdapter(cmd);
 
 
                     adapter.Fill(rutas1.seguimiento);
@@ -439,14 +434,14 @@ namespace SistemaTeleventas
                     if (tipo_filtro == 0)
                         return;
 
-                    parent_id.Parameters.Add("p_estado", PgSqlType.Integer).Value = estado;
-                    parent_id.Parameters.Add("p_vendedor", PgSqlType.VarChar).Value = vend.Trim();
-                    parent_id.Parameters.Add("p_fecha", PgSqlType.Date).Value = fecha_filtrar;
+                    cmd.Parameters.Add("p_estado", PgSqlType.Integer).Value = estado;
+                    cmd.Parameters.Add("p_vendedor", PgSqlType.VarChar).Value = vend.Trim();
+                    cmd.Parameters.Add("p_fecha", PgSqlType.Date).Value = fecha_filtrar;
                     // For a range, p_entre_fechas is true and both ends come from the two
                     // composite date pickers.
-                    parent_id.Parameters.Add("p_entre_fechas", PgSqlType.Boolean).Value = true;
-                    parent_id.Parameters.Add("p_fecha_final", PgSqlType.Date).Value = fecha_final_filtrar;
-                    PgSqlDataAdapter adapter = new PgSqlDataAdapter(parent_id);
+                    cmd.Parameters.Add("p_entre_fechas", PgSqlType.Boolean).Value = true;
+                    cmd.Parameters.Add("p_fecha_final", PgSqlType.Date).Value = fecha_final_filtrar;
+                    PgSqlDataAdapter adapter = new PgSqlDataAdapter(cmd);
 
                     adapter.Fill(rutas1.seguimiento);
                     lblCantidadResumen.Text = "0";
@@ -682,9 +677,9 @@ namespace SistemaTeleventas
             {
                 rutas1.monitortickets.Clear();
                 string consulta = "select * from  televentas.sp_devuelve_monitor_tickets(:p_fecha);";
-                PgSqlCommand parent_id = new PgSqlCommand(consulta, psConnection);
-                parent_id.Parameters.Add("p_fecha", PgSqlType.Date).Value = fecha;
-                PgSqlDataAdapter adapter = new PgSqlDataAdapter(parent_id);
+                PgSqlCommand cmd = new PgSqlCommand(consulta, psConnection);
+                cmd.Parameters.Add("p_fecha", PgSqlType.Date).Value = fecha;
+                PgSqlDataAdapter adapter = new PgSqlDataAdapter(cmd);
                 adapter.Fill(rutas1.monitortickets);
 
             }
