@@ -332,8 +332,8 @@ namespace SistemaTeleventas
                 }
             }
 
-            frmAgregarClienteARuta obj_agreagar_cliente = new frmAgregarClienteARuta(this.sSucursal, this.psConnection, this.sUser, id_ruta, descripcion);
-            obj_agreagar_cliente.ShowDialog();
+            frmAgregarClienteARuta obj_agregar_cliente = new frmAgregarClienteARuta(this.sSucursal, this.psConnection, this.sUser, id_ruta, descripcion);
+            obj_agregar_cliente.ShowDialog();
 
             // The reload only happens when a route row is selected; the fallback to the first
             // route used above does not trigger it.
@@ -399,7 +399,7 @@ namespace SistemaTeleventas
 
             int id_cliente_nuevo = 0; int id_cliente_anterior = 0; int orden_nuevo = 0; int orden_anterior = 0;
 
-            int cantidad = 0; int fila_select = 0; int id_ruta = 0;
+            int posicion = 0; int fila_select = 0; int id_ruta = 0;
 
             // With fewer than two customers there is nothing to swap, and no transaction is
             // opened.
@@ -447,7 +447,7 @@ namespace SistemaTeleventas
                             orden_anterior = Convert.ToInt32(fila.Cells["orden"].Value);
                             // The position is kept so that, after the reload, the moved customer
                             // can be selected again at index fila_select - 1.
-                            cantidad = fila_select;
+                            posicion = fila_select;
                         }
 
                     }
@@ -477,7 +477,7 @@ namespace SistemaTeleventas
 
                     foreach (UltraGridRow fila in grClientesEnRuta.Rows)
                     {
-                        if (fila.Index == (cantidad - 1))
+                        if (fila.Index == (posicion - 1))
                         {
                             fila.Selected = true;
                             break;
@@ -759,8 +759,8 @@ namespace SistemaTeleventas
             SistemaTeleventas.frmAsignarTicketAvanzado obj_form_avanzado = new frmAsignarTicketAvanzado(this.sSucursal, this.sUser, this.psConnection, this.total_row_seleccionados, Convert.ToDateTime(cbxfecha.Value));
             obj_form_avanzado.ShowDialog();
 
-            ArrayList cadena1 = new ArrayList();
-            ArrayList cadena2 = new ArrayList();
+            ArrayList codigos = new ArrayList();
+            ArrayList cantidades = new ArrayList();
 
             //////////////////////////////////////////////////////////////////////////////////////
             //limpio la lista compacta de vendedores y tickes que se dan a cada uno para empezar
@@ -769,8 +769,8 @@ namespace SistemaTeleventas
             Lista_compacta.Clear();
             /////////////////////////////////////////////////////////////////////////////////////
 
-            cadena1 = obj_form_avanzado.codigo_vendedor;
-            cadena2 = obj_form_avanzado.cantidad_vendedor;
+            codigos = obj_form_avanzado.codigo_vendedor;
+            cantidades = obj_form_avanzado.cantidad_vendedor;
             vendedor_cant_asignado vendedor;
 
             int contador1 = 0;
@@ -779,23 +779,21 @@ namespace SistemaTeleventas
             // The two lists from the form are parallel: the n-th quantity belongs to the n-th
             // agent code. The nested loop pairs entries by matching index, so if the lists differ
             // in length the extra entries are dropped.
-            foreach (object f1 in cadena2)
+            foreach (object cantidad in cantidades)
             {
                 contador1 = 0;
-                foreach (object f2 in cadena1)
+                foreach (object codigo in codigos)
                 {
                     if (contador2 == contador1)
                     {
                         vendedor = new vendedor_cant_asignado();
 
                         //primer dato de la tabla temporal vendedor codigo
-                        string str = f2.ToString();
-                        vendedor.vendedor_codigo = str;
+                        vendedor.vendedor_codigo = codigo.ToString();
 
                         //segundo dato de la tabla temporal tickets portller
-                        string str1 = f1.ToString();
                         // Throws if a quantity is not numeric, and nothing here catches it.
-                        vendedor.cantidad_tickets = Convert.ToInt32(str1);
+                        vendedor.cantidad_tickets = Convert.ToInt32(cantidad.ToString());
 
                         //aqui se agrega la tabla temporal a la lista compacta
                         Lista_compacta.Add(vendedor);
