@@ -112,7 +112,7 @@ namespace SistemaTeleventas
                 DateTime fecha;
                 try
                 {
-                    indice = Convert.ToInt32(e.Cell.Row.Index);
+                    indice = e.Cell.Row.Index;
                     vendedor = grMonitorTickets.Rows[indice].Cells["codigovendedor"].Value.ToString();
                     // The date always comes from the single-date picker, whichever date mode is
                     // selected.
@@ -139,23 +139,23 @@ namespace SistemaTeleventas
                     ada.Fill(rutas1.seguimiento_avanzado);
                     // Rows are recoloured after every fill. Clients flagged noregistrado are shown
                     // in salmon, and rows whose flag cannot be read fall back to white.
-                    foreach(UltraGridRow f in grDetalleSeguimientoAvanzado.Rows)
+                    foreach(UltraGridRow fila in grDetalleSeguimientoAvanzado.Rows)
                     {
                         try
                         {
-                            bool noRegistrado = Convert.ToBoolean(f.Cells["noregistrado"].Value);
+                            bool noRegistrado = Convert.ToBoolean(fila.Cells["noregistrado"].Value);
                             if(noRegistrado)
                             {
-                                f.CellAppearance.BackColor = Color.LightSalmon;
+                                fila.CellAppearance.BackColor = Color.LightSalmon;
                             }
                             else
                             {
-                                f.CellAppearance.BackColor = Color.White;
+                                fila.CellAppearance.BackColor = Color.White;
                             }
                         }
                         catch(Exception err)
                         {
-                            f.CellAppearance.BackColor = Color.White;
+                            fila.CellAppearance.BackColor = Color.White;
                         }
                     }
                 }
@@ -415,8 +415,8 @@ namespace SistemaTeleventas
 
         private void cmdActivaDesactivarCallCenterAsesores_Click(object sender, EventArgs e)
         {
-            frmMantenimientoVendedoresCallCenter years = new frmMantenimientoVendedoresCallCenter(psConnection,sSucursal);
-            years.ShowDialog();            
+            frmMantenimientoVendedoresCallCenter nuevo = new frmMantenimientoVendedoresCallCenter(psConnection,sSucursal);
+            nuevo.ShowDialog();            
             // The ticket counts are reloaded after the modal window closes, because it may have
             // activated or deactivated salespeople.
             cargar_tickets_por_vendedor();
@@ -683,9 +683,9 @@ namespace SistemaTeleventas
 
         private void button6_Click(object sender, EventArgs e)
         {
-            ReporteClientesNoSePudieronContactar.frmImprimirReporteClientesNoContactados t = new ReporteClientesNoSePudieronContactar.frmImprimirReporteClientesNoContactados(this.psConnection, this.sSucursal);
-            t.MdiParent = this.MdiParent;
-            t.Show();
+            ReporteClientesNoSePudieronContactar.frmImprimirReporteClientesNoContactados nuevo = new ReporteClientesNoSePudieronContactar.frmImprimirReporteClientesNoContactados(this.psConnection, this.sSucursal);
+            nuevo.MdiParent = this.MdiParent;
+            nuevo.Show();
         }
 
 
