@@ -68,16 +68,16 @@ namespace SistemaTeleventas
 
         private void InitializeComponent()
         {
-            Infragistics.Win.Appearance Apariencia = new Infragistics.Win.Appearance();
-            UltraGridBand Camada = new UltraGridBand("Llamadas", -1);
-            UltraGridColumn Columna = new UltraGridColumn("descripcion_llamada");
-            UltraGridColumn UltraGridColumn2 = new UltraGridColumn("cantidad_llamadas");
-            Infragistics.Win.Appearance Appearance2 = new Infragistics.Win.Appearance();
-            UltraGridColumn UltraGridColumn3 = new UltraGridColumn("tipo_llamada");
-            UltraGridColumn UltraGridColumn4 = new UltraGridColumn("duracion_llamada");
-            Infragistics.Win.Appearance Appearance3 = new Infragistics.Win.Appearance();
-            Infragistics.Win.Appearance Appearance4 = new Infragistics.Win.Appearance();
-            Infragistics.Win.Appearance Appearance5 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            UltraGridBand ultraGridBand1 = new UltraGridBand("Llamadas", -1);
+            UltraGridColumn ultraGridColumn1 = new UltraGridColumn("descripcion_llamada");
+            UltraGridColumn ultraGridColumn2 = new UltraGridColumn("cantidad_llamadas");
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            UltraGridColumn ultraGridColumn3 = new UltraGridColumn("tipo_llamada");
+            UltraGridColumn ultraGridColumn4 = new UltraGridColumn("duracion_llamada");
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
             this.ultraGrid1 = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.dsLlamadas1 = new SistemaTeleventas.Datasets.dsLlamadas();
             this.cmdRefrescar = new Infragistics.Win.Misc.UltraButton();
@@ -87,47 +87,47 @@ namespace SistemaTeleventas
             this.ultraGrid1.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
             this.ultraGrid1.DataMember = "Llamadas";
             this.ultraGrid1.DataSource = this.dsLlamadas1;
-            Apariencia.ImageAlpha = Alpha.Transparent;
-            Apariencia.ImageBackground = Properties.Resources.smartphone_calls_record_icon__1_;
-            Apariencia.ImageBackgroundStyle = ImageBackgroundStyle.Stretched;
-            this.ultraGrid1.DisplayLayout.Appearance = Apariencia;
-            Columna.Header.Caption = "Descripción";
-            Columna.Header.VisiblePosition = 0;
-            Columna.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(249, 0);
-            Columna.Width = 140;
-            Appearance2.TextHAlignAsString = "Right";
-            UltraGridColumn2.CellAppearance = Appearance2;
-            UltraGridColumn2.Header.Caption = "Cant. Llamadas";
-            UltraGridColumn2.Header.VisiblePosition = 1;
-            UltraGridColumn2.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(83, 0);
-            UltraGridColumn3.Header.Caption = "Tipo Llamada";
-            UltraGridColumn3.Header.VisiblePosition = 2;
-            UltraGridColumn3.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(86, 0);
-            UltraGridColumn4.Header.Caption = "Tiempo en Llamada";
-            UltraGridColumn4.Header.VisiblePosition = 3;
-            UltraGridColumn4.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(111, 0);
-            Camada.Columns.AddRange(new object[]
+            appearance1.ImageAlpha = Alpha.Transparent;
+            appearance1.ImageBackground = Properties.Resources.smartphone_calls_record_icon__1_;
+            appearance1.ImageBackgroundStyle = ImageBackgroundStyle.Stretched;
+            this.ultraGrid1.DisplayLayout.Appearance = appearance1;
+            ultraGridColumn1.Header.Caption = "Descripción";
+            ultraGridColumn1.Header.VisiblePosition = 0;
+            ultraGridColumn1.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(249, 0);
+            ultraGridColumn1.Width = 140;
+            appearance2.TextHAlignAsString = "Right";
+            ultraGridColumn2.CellAppearance = appearance2;
+            ultraGridColumn2.Header.Caption = "Cant. Llamadas";
+            ultraGridColumn2.Header.VisiblePosition = 1;
+            ultraGridColumn2.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(83, 0);
+            ultraGridColumn3.Header.Caption = "Tipo Llamada";
+            ultraGridColumn3.Header.VisiblePosition = 2;
+            ultraGridColumn3.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(86, 0);
+            ultraGridColumn4.Header.Caption = "Tiempo en Llamada";
+            ultraGridColumn4.Header.VisiblePosition = 3;
+            ultraGridColumn4.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(111, 0);
+            ultraGridBand1.Columns.AddRange(new object[]
             {
-                Columna,
-                UltraGridColumn2,
-                UltraGridColumn3,
-                UltraGridColumn4
+                ultraGridColumn1,
+                ultraGridColumn2,
+                ultraGridColumn3,
+                ultraGridColumn4
             });
-            Camada.RowLayoutStyle = RowLayoutStyle.ColumnLayout;
-            this.ultraGrid1.DisplayLayout.BandsSerializer.Add(Camada);
+            ultraGridBand1.RowLayoutStyle = RowLayoutStyle.ColumnLayout;
+            this.ultraGrid1.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
             this.ultraGrid1.DisplayLayout.Override.AllowAddNew = AllowAddNew.No;
             this.ultraGrid1.DisplayLayout.Override.AllowDelete = DefaultableBoolean.False;
             this.ultraGrid1.DisplayLayout.Override.AllowUpdate = DefaultableBoolean.False;
             this.ultraGrid1.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
             this.ultraGrid1.DisplayLayout.Override.HeaderClickAction = HeaderClickAction.SortMulti;
-            Appearance3.BackColor = Color.White;
-            Appearance3.BackColor2 = Color.FromArgb(255, 192, 192);
-            Appearance3.BackGradientStyle = GradientStyle.Vertical;
-            this.ultraGrid1.DisplayLayout.Override.SummaryFooterAppearance = Appearance3;
-            Appearance4.BackColor = Color.White;
-            Appearance4.BackColor2 = Color.FromArgb(255, 255, 192);
-            Appearance4.BackGradientStyle = GradientStyle.Vertical;
-            this.ultraGrid1.DisplayLayout.Override.SummaryValueAppearance = Appearance4;
+            appearance3.BackColor = Color.White;
+            appearance3.BackColor2 = Color.FromArgb(255, 192, 192);
+            appearance3.BackGradientStyle = GradientStyle.Vertical;
+            this.ultraGrid1.DisplayLayout.Override.SummaryFooterAppearance = appearance3;
+            appearance4.BackColor = Color.White;
+            appearance4.BackColor2 = Color.FromArgb(255, 255, 192);
+            appearance4.BackGradientStyle = GradientStyle.Vertical;
+            this.ultraGrid1.DisplayLayout.Override.SummaryValueAppearance = appearance4;
             this.ultraGrid1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.ultraGrid1.Location = new Point(7, 38);
             this.ultraGrid1.Name = "ultraGrid1";
@@ -136,8 +136,8 @@ namespace SistemaTeleventas
             this.ultraGrid1.Text = "Detalle";
             this.dsLlamadas1.DataSetName = "dsLlamadas";
             this.dsLlamadas1.SchemaSerializationMode = SchemaSerializationMode.IncludeSchema;
-            Appearance5.Image = Properties.Resources.arrow_refresh;
-            this.cmdRefrescar.Appearance = Appearance5;
+            appearance5.Image = Properties.Resources.arrow_refresh;
+            this.cmdRefrescar.Appearance = appearance5;
             this.cmdRefrescar.Location = new Point(504, 9);
             this.cmdRefrescar.Name = "cmdRefrescar";
             this.cmdRefrescar.Size = new Size(89, 23);

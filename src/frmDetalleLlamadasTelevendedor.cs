@@ -71,15 +71,15 @@ namespace SistemaTeleventas
 
         private void InitializeComponent()
         {
-            Infragistics.Win.Appearance Appearance = new Infragistics.Win.Appearance();
-            UltraGridBand Banda = new UltraGridBand("detalle_llamadas", -1);
-            UltraGridColumn Columna = new UltraGridColumn("ticket");
-            UltraGridColumn UltraGridColumn2 = new UltraGridColumn("fecha_ini");
-            UltraGridColumn UltraGridColumn3 = new UltraGridColumn("fecha_fin");
-            UltraGridColumn UltraGridColumn4 = new UltraGridColumn("total");
-            Infragistics.Win.Appearance Appearance2 = new Infragistics.Win.Appearance();
-            UltraGridColumn UltraGridColumn5 = new UltraGridColumn("tipo");
-            Infragistics.Win.Appearance Appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            UltraGridBand ultraGridBand1 = new UltraGridBand("detalle_llamadas", -1);
+            UltraGridColumn ultraGridColumn1 = new UltraGridColumn("ticket");
+            UltraGridColumn ultraGridColumn2 = new UltraGridColumn("fecha_ini");
+            UltraGridColumn ultraGridColumn3 = new UltraGridColumn("fecha_fin");
+            UltraGridColumn ultraGridColumn4 = new UltraGridColumn("total");
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            UltraGridColumn ultraGridColumn5 = new UltraGridColumn("tipo");
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
             this.grDetalleLlamadas = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.dsMonitoreo1 = new SistemaTeleventas.Datasets.dsMonitoreo();
             ((ISupportInitialize)this.grDetalleLlamadas).BeginInit();
@@ -88,44 +88,44 @@ namespace SistemaTeleventas
             this.grDetalleLlamadas.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.grDetalleLlamadas.DataMember = "detalle_llamadas";
             this.grDetalleLlamadas.DataSource = this.dsMonitoreo1;
-            Appearance.BackColor = Color.White;
-            Appearance.BackColor2 = SystemColors.Control;
-            Appearance.BackGradientStyle = GradientStyle.Vertical;
-            Appearance.ImageBackground = Properties.Resources.Phone_icon__1_;
-            this.grDetalleLlamadas.DisplayLayout.Appearance = Appearance;
-            Columna.CellActivation = Activation.NoEdit;
-            Columna.Header.VisiblePosition = 0;
-            Columna.Hidden = true;
-            UltraGridColumn2.CellActivation = Activation.NoEdit;
-            UltraGridColumn2.Format = "dd/MM/yyyy hh:mm:ss tt";
-            UltraGridColumn2.Header.Caption = "Fecha y Hora de la Llamada";
-            UltraGridColumn2.Header.VisiblePosition = 1;
-            UltraGridColumn2.Width = 150;
-            UltraGridColumn3.Header.VisiblePosition = 2;
-            UltraGridColumn3.Hidden = true;
-            UltraGridColumn4.CellActivation = Activation.NoEdit;
-            Appearance2.TextHAlignAsString = "Right";
-            UltraGridColumn4.CellAppearance = Appearance2;
-            UltraGridColumn4.Header.Caption = "Tiempo de la Llamada";
-            UltraGridColumn4.Header.VisiblePosition = 3;
-            UltraGridColumn4.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(163, 0);
-            UltraGridColumn4.Width = 208;
-            Appearance3.TextHAlignAsString = "Center";
-            UltraGridColumn5.CellAppearance = Appearance3;
-            UltraGridColumn5.Header.Caption = "Tipo";
-            UltraGridColumn5.Header.VisiblePosition = 4;
-            UltraGridColumn5.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(112, 0);
-            UltraGridColumn5.Width = 94;
-            Banda.Columns.AddRange(new object[]
+            appearance1.BackColor = Color.White;
+            appearance1.BackColor2 = SystemColors.Control;
+            appearance1.BackGradientStyle = GradientStyle.Vertical;
+            appearance1.ImageBackground = Properties.Resources.Phone_icon__1_;
+            this.grDetalleLlamadas.DisplayLayout.Appearance = appearance1;
+            ultraGridColumn1.CellActivation = Activation.NoEdit;
+            ultraGridColumn1.Header.VisiblePosition = 0;
+            ultraGridColumn1.Hidden = true;
+            ultraGridColumn2.CellActivation = Activation.NoEdit;
+            ultraGridColumn2.Format = "dd/MM/yyyy hh:mm:ss tt";
+            ultraGridColumn2.Header.Caption = "Fecha y Hora de la Llamada";
+            ultraGridColumn2.Header.VisiblePosition = 1;
+            ultraGridColumn2.Width = 150;
+            ultraGridColumn3.Header.VisiblePosition = 2;
+            ultraGridColumn3.Hidden = true;
+            ultraGridColumn4.CellActivation = Activation.NoEdit;
+            appearance2.TextHAlignAsString = "Right";
+            ultraGridColumn4.CellAppearance = appearance2;
+            ultraGridColumn4.Header.Caption = "Tiempo de la Llamada";
+            ultraGridColumn4.Header.VisiblePosition = 3;
+            ultraGridColumn4.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(163, 0);
+            ultraGridColumn4.Width = 208;
+            appearance3.TextHAlignAsString = "Center";
+            ultraGridColumn5.CellAppearance = appearance3;
+            ultraGridColumn5.Header.Caption = "Tipo";
+            ultraGridColumn5.Header.VisiblePosition = 4;
+            ultraGridColumn5.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(112, 0);
+            ultraGridColumn5.Width = 94;
+            ultraGridBand1.Columns.AddRange(new object[]
             {
-                Columna,
-                UltraGridColumn2,
-                UltraGridColumn3,
-                UltraGridColumn4,
-                UltraGridColumn5
+                ultraGridColumn1,
+                ultraGridColumn2,
+                ultraGridColumn3,
+                ultraGridColumn4,
+                ultraGridColumn5
             });
-            Banda.RowLayoutStyle = RowLayoutStyle.ColumnLayout;
-            this.grDetalleLlamadas.DisplayLayout.BandsSerializer.Add(Banda);
+            ultraGridBand1.RowLayoutStyle = RowLayoutStyle.ColumnLayout;
+            this.grDetalleLlamadas.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
             this.grDetalleLlamadas.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
             this.grDetalleLlamadas.DisplayLayout.Override.HeaderClickAction = HeaderClickAction.SortSingle;
             this.grDetalleLlamadas.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
