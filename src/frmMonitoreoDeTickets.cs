@@ -13,8 +13,6 @@ using Infragistics.Shared;
 using Devart.Data.PostgreSql;
 using Core;
 
-using DataSetTelevetas = SistemaTeleventas.Datasets.dsMonitoreo;
-
 namespace SistemaTeleventas
 {
 	/// <summary>
@@ -22,7 +20,7 @@ namespace SistemaTeleventas
 	/// </summary>
 	public class frmMonitoreoDeTickets : System.Windows.Forms.Form
 	{
-        private DataSetTelevetas dsMonitoreo1;
+        private SistemaTeleventas.Datasets.dsMonitoreo dsMonitoreo1;
         System.Windows.Forms.Button cmdCargar;
         System.Windows.Forms.DateTimePicker dtpHasta;
         System.Windows.Forms.DateTimePicker dtpDesde;
