@@ -175,9 +175,9 @@ namespace SistemaTeleventas
                     break; // proceso solo la primera fila
                 }
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                MessageBox.Show("Ocurrió un error al cargar los televendedores" + f.Source + f.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Ocurrió un error al cargar los televendedores" + ex.Source + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
