@@ -256,7 +256,7 @@ namespace SistemaTeleventas
                 case "tiempo_total_llamada_saliente":
                     if (!String.IsNullOrEmpty(e.Cell.Text))
                     {
-                        frmDetalleLlamadasTelevendedor sfrmDetalleLlamadasTelevendedor = new frmDetalleLlamadasTelevendedor(psConnection, iTicketId, 2);
+                        frmDetalleLlamadasTelevendedor sfrmDetalleLlamadasTelevendedor = new frmDetalleLlamadasTelevendedor(psConnection, iTicketId, (int)TeleventasTools.Tipo_Llamada.Saliente);
                         sfrmDetalleLlamadasTelevendedor.MdiParent = this.MdiParent;
                         sfrmDetalleLlamadasTelevendedor.Show();
                     }
@@ -266,7 +266,7 @@ namespace SistemaTeleventas
                 case "tiempo_total_llamada_entrante":
                     if (!String.IsNullOrEmpty(e.Cell.Text))
                     {
-                        frmDetalleLlamadasTelevendedor sfrmDetalleLlamadasTelevendedor = new frmDetalleLlamadasTelevendedor(psConnection, iTicketId, 1);
+                        frmDetalleLlamadasTelevendedor sfrmDetalleLlamadasTelevendedor = new frmDetalleLlamadasTelevendedor(psConnection, iTicketId, (int)TeleventasTools.Tipo_Llamada.Entrante);
                         sfrmDetalleLlamadasTelevendedor.MdiParent = this.MdiParent;
                         sfrmDetalleLlamadasTelevendedor.Show();
                     }
@@ -291,7 +291,7 @@ namespace SistemaTeleventas
 
                     if (oTicket.RecuperarRegistro(iTicketId))
                     {
-                        if (oTicket.EstadoTicket == 0) // Esto indica que esta cerrado el ticket.
+                        if (oTicket.EstadoTicket == (int)TeleventasTools.Estado_ticket.Cerrado) // Esto indica que esta cerrado el ticket.
                         {
                             frmConsultaMotivoCierreTicket objfrmConsultaMotivoCierreTickets = new frmConsultaMotivoCierreTicket(this.psConnection, iTicketId);
                             objfrmConsultaMotivoCierreTickets.MdiParent = this.MdiParent;

@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using Galnelin.Core;
+using Galnelin.Core.Televentas;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
@@ -79,27 +80,27 @@ namespace SistemaTeleventas
                 switch (e.Cell.Column.Key)
                 {
                     case "cerrados":
-                        estado = 0;
+                        estado = (int)TeleventasTools.Estado_ticket.Cerrado;
                         break;
                     case "nuevos":
-                        estado = 1;
+                        estado = (int)TeleventasTools.Estado_ticket.Nuevo;
                         break;
                     case "abiertos":
-                        estado = 2;
+                        estado = (int)TeleventasTools.Estado_ticket.Abierto;
                         break;
                     case "proceso":
-                        estado = 3;
+                        estado = (int)TeleventasTools.Estado_ticket.Pendiente;
                         break;
                     case "cotizado":
-                        estado = 4;
+                        estado = (int)TeleventasTools.Estado_ticket.Cotizado;
                         break;
                     case "facturado":
-                        estado = 5;
+                        estado = (int)TeleventasTools.Estado_ticket.Facturado;
                         break;
                     case "seguimiento":
                         // Each column key maps to a fixed status id from 0 to 6, and that id is
                         // passed as p_estado_id.
-                        estado = 6; // Senal para ticket en estado Seguimiento
+                        estado = (int)TeleventasTools.Estado_ticket.Seguimiento; // Senal para ticket en estado Seguimiento
                         break;
                     default:
                         estado = -1;

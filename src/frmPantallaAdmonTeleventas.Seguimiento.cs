@@ -53,7 +53,7 @@ namespace SistemaTeleventas
 
                                 cmd.Parameters.Add("p_sucursal_predeterminada_ticket", PgSqlType.VarChar).Value = sSucursal;
                                 cmd.Parameters.Add("p_codigovendedor", PgSqlType.VarChar).Value = vendedor.Trim();
-                                cmd.Parameters.Add("p_tipo_ticket", PgSqlType.Integer).Value = 1; //Ticket de Compacta
+                                cmd.Parameters.Add("p_tipo_ticket", PgSqlType.Integer).Value = (int)Galnelin.Core.Televentas.TeleventasTools.Tipo_Ticket.RutaVirtual; //Ticket de Compacta
                                 cmd.Parameters.Add("p_tallerid", PgSqlType.Integer).Value = Convert.ToInt32(row.Cells["tallerid"].Value);
                                 cmd.Parameters.Add("p_cliente_id_experto", PgSqlType.Integer).Value = Convert.ToInt32(row.Cells["clienteid"].Value);
                                 cmd.Parameters.Add("p_nombre_cliente", PgSqlType.VarChar).Value = row.Cells["nombre"].Value.ToString();

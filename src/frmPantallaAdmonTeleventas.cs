@@ -530,7 +530,7 @@ namespace SistemaTeleventas
                 // Total_tickets is counted before the insert loop, so the message reports how many
                 // rows were selected, not how many inserts returned a result.
                 Total_tickets = grClientesAsignacion.Selected.Rows.Count;
-                tipoticket = 1;
+                tipoticket = (int)Galnelin.Core.Televentas.TeleventasTools.Tipo_Ticket.RutaVirtual;
 
                 // The transaction is begun before the loop, so every ticket for the selected rows
                 // is committed together or, on any failure, none are; rows are removed from the
