@@ -535,7 +535,7 @@ namespace SistemaTeleventas
                 // The transaction is begun before the loop, so every ticket for the selected rows
                 // is committed together or, on any failure, none are; rows are removed from the
                 // grid only after the commit succeeds.
-                PgSqlTransaction NpgSqlTransaction = psConnection.BeginTransaction();
+                PgSqlTransaction transaccion = psConnection.BeginTransaction();
 
                 try
                 {
@@ -571,7 +571,7 @@ namespace SistemaTeleventas
                         }
                     }
 
-                    NpgSqlTransaction.Commit();
+                    transaccion.Commit();
 
                     bool continuar = true;
                     bool seleccionar_row = false;
@@ -632,7 +632,7 @@ namespace SistemaTeleventas
                 }
                 catch (Exception ex)
                 {
-                    NpgSqlTransaction.Rollback();
+                    transaccion.Rollback();
                     MessageBox.Show("Ocurrió un error" + ex.Message + ex.Source, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
