@@ -657,7 +657,7 @@ namespace SistemaTeleventas
 
         }
 
-        private void ultraButton3_Click(object sender, EventArgs e)
+        private void cmdTipoEntrega_Click(object sender, EventArgs e)
         {
             // Each toggle resets the combo to the ticket's saved delivery option, so an unsaved
             // selection is discarded when the combo is hidden.

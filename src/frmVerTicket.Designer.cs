@@ -541,7 +541,7 @@ namespace SistemaTeleventas
             this.cmdTipoEntrega.Name = "cmdTipoEntrega";
             this.cmdTipoEntrega.Size = new System.Drawing.Size(20, 20);
             this.cmdTipoEntrega.TabIndex = 32;
-            this.cmdTipoEntrega.Click += new System.EventHandler(this.ultraButton3_Click);
+            this.cmdTipoEntrega.Click += new System.EventHandler(this.cmdTipoEntrega_Click);
             // 
             // cmdCambiarSucursal
             // 

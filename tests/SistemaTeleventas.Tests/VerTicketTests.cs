@@ -164,7 +164,7 @@ namespace SistemaTeleventas.Tests
         {
             int id = Ticket("direccion_entrega = 'Colonia Trejo', pagara_con = 500");
             frmVerTicket f = Abrir(id);
-            Ui.Invocar(f, "ultraButton3_Click");
+            Ui.Invocar(f, "cmdTipoEntrega_Click");
             Ui.Control<UltraCombo>(f, "cmbTipoEntrega").Value = opcion;
             Assert.Equal(opcion, Convert.ToInt32(Valor("select tipo_entrega from televentas.tickets where ticketid = " + id)));
             Assert.Equal(descripcion, Texto(f, "lblTipoEntrega"));
