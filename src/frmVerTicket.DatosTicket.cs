@@ -78,7 +78,6 @@ namespace SistemaTeleventas
                         this.lblVecesContacto.Text = "Ticket " + this.ticket.Veces_Contactado + "...Último contacto " + this.ticket.Fecha_Ultimo_Contacto.ToShortDateString();
                     }
                 }
-                TimeSpan tiempoAtencion = new TimeSpan();
 
                 // Lifetime and birthday checks use the database clock, not the workstation clock.
                 // This value also seeds the per-second timer.
@@ -88,24 +87,22 @@ namespace SistemaTeleventas
                 // open and close times. The timer is not started, so the label does not change.
                 if (this.ticket.EstadoTicket == 0)
                 {
-                    TimeSpan TiempoTicketCerrado = new TimeSpan();
-
                     DateTime d_F_H_AbrioTicket = this.ticket.Fecha_Hora_Abrio_ticket(this.ticket.TicketID);
                     DateTime d_F_H_CerroTicket = this.ticket.Fecha_Hora_Cerro_Ticket(this.ticket.TicketID);
 
-                    TiempoTicketCerrado = d_F_H_CerroTicket - d_F_H_AbrioTicket;
+                    TimeSpan TiempoTicketCerrado = d_F_H_CerroTicket - d_F_H_AbrioTicket;
 
                     // The last field uses the same tenths-of-a-second division as Segundera_Tick:
                     // 480 ms shows as 4.
                     this.lblTiempoDeVida.Text = String.Format("{0} dias {1} hrs. {2} min. {3} sec. {4} ms ",
                         TiempoTicketCerrado.Days, TiempoTicketCerrado.Hours, TiempoTicketCerrado.Minutes, TiempoTicketCerrado.Seconds,
-                        Convert.ToInt32(TiempoTicketCerrado.Milliseconds / 100));
+                        TiempoTicketCerrado.Milliseconds / 100);
                 }
                 else
                 {
                     // For any other state the lifetime is counted from posting time, and Segundera
                     // keeps it running.
-                    tiempoAtencion = FechaHoraServidor - this.ticket.FechaHoraPosteo;
+                    TimeSpan tiempoAtencion = FechaHoraServidor - this.ticket.FechaHoraPosteo;
                     this.lblTiempoDeVida.Text = String.Format("{0} dias {1} hrs. {2} min. {3} sec. {4} ms ", tiempoAtencion.Days, tiempoAtencion.Hours, tiempoAtencion.Minutes, tiempoAtencion.Seconds, tiempoAtencion.Milliseconds);
                     Segundera.Start();
                 }
@@ -157,8 +154,7 @@ namespace SistemaTeleventas
                     this.txtPuntosAcumulados.Value = 0;
                     if (this.ticket.ClienteNoRegistrado == true)
                     {
-                        bool result = cliente_no_registrado_.Recuperar_Registro(this.ticket.cliente_no_registrado_id);
-                        if(result == true)
+                        if(cliente_no_registrado_.Recuperar_Registro(this.ticket.cliente_no_registrado_id))
                         {
                             this.txtNombreCliente.Text = cliente_no_registrado_.Nombre;
                             this.lblNombreCliente.Text = cliente_no_registrado_.Nombre;
@@ -184,8 +180,7 @@ namespace SistemaTeleventas
                         if (ticket.cliente_credito_codigo != "")
                         {
                             ClienteCredito cliente = new ClienteCredito(psConnection);
-                            bool result = cliente.RecuperarRegistro(ticket.cliente_credito_codigo.Trim(), sSucursal);
-                            if (result == true)
+                            if (cliente.RecuperarRegistro(ticket.cliente_credito_codigo.Trim(), sSucursal))
                             {
                                 this.txtNombreCliente.Text = cliente.Nombre;
                                 this.lblNombreCliente.Text = cliente.Nombre;
@@ -550,11 +545,10 @@ namespace SistemaTeleventas
             // fecha_hora_ticket_abierto, which is set in frmVerTicket_Load, and not from
             // FechaHoraPosteo, which the first label text in LoadTicketData uses.
             this.FechaHoraServidor = this.FechaHoraServidor.AddMilliseconds(Segundera.Interval);
-            TimeSpan tTiempoAtencion = new TimeSpan();
-            tTiempoAtencion = FechaHoraServidor - this.fecha_hora_ticket_abierto;
+            TimeSpan tTiempoAtencion = FechaHoraServidor - this.fecha_hora_ticket_abierto;
             // Integer division turns milliseconds into tenths of a second before formatting. For
             // example, 750 ms / 100 gives 7.
-            this.lblTiempoDeVida.Text = String.Format("{0} dias {1} hrs. {2} min. {3} sec. {4} ms ", tTiempoAtencion.Days, tTiempoAtencion.Hours, tTiempoAtencion.Minutes, tTiempoAtencion.Seconds, Convert.ToInt32(tTiempoAtencion.Milliseconds / 100));
+            this.lblTiempoDeVida.Text = String.Format("{0} dias {1} hrs. {2} min. {3} sec. {4} ms ", tTiempoAtencion.Days, tTiempoAtencion.Hours, tTiempoAtencion.Minutes, tTiempoAtencion.Seconds, tTiempoAtencion.Milliseconds / 100);
         }
 
 

@@ -34,9 +34,7 @@ namespace SistemaTeleventas
                         Galnelin.Core.Cotizacion cotizacion = new Galnelin.Core.Cotizacion(ref psConnection);
                         cotizacion.RecuperarRegistro(NumeroCotizacion);
 
-                        GrapeCity.ActiveReports.SectionReport report1 = new GrapeCity.ActiveReports.SectionReport();
-
-                        report1 = new Galnelin.Reportes.rptCotizacion1_copia1(psConnection, NumeroCotizacion, cotizacion.Sucursal);
+                        GrapeCity.ActiveReports.SectionReport report1 = new Galnelin.Reportes.rptCotizacion1_copia1(psConnection, NumeroCotizacion, cotizacion.Sucursal);
                         report1.PageSettings.DefaultPaperSize = true;
 
                         try
@@ -61,8 +59,7 @@ namespace SistemaTeleventas
 
                         // The billing form gets its own connection, built from this form's string
                         // and password. It is closed as soon as that dialog returns.
-                        PgSqlConnection conexion;
-                        conexion = new PgSqlConnection(psConnection.ConnectionString);
+                        PgSqlConnection conexion = new PgSqlConnection(psConnection.ConnectionString);
                         conexion.Password = psConnection.Password;
                         conexion.Open();
 
@@ -123,7 +120,7 @@ namespace SistemaTeleventas
                     // The document number for every row type is read from the "numerocotizacion"
                     // column.
                     factura.RecuperarRegistro(e.Cell.Row.Cells["numerocotizacion"].Value.ToString());
-                    GrapeCity.ActiveReports.SectionReport report1 = new GrapeCity.ActiveReports.SectionReport();
+                    GrapeCity.ActiveReports.SectionReport report1;
 
                     // TipoFactura 1 prints the contado report. Any other value prints the credito
                     // report.
@@ -326,7 +323,6 @@ namespace SistemaTeleventas
                     Reportes.rptTicket_de_Entrega_con_Delivery report = new Reportes.rptTicket_de_Entrega_con_Delivery(psConnection, ticket.TicketID, efectivo.CoordClienteCredito);
                     // The slip's printer name comes from the "impresora_cotizaciones" app setting.
                     // The report is run before the viewer gets it.
-                    string impresora = System.Configuration.ConfigurationSettings.AppSettings["impresora_cotizaciones"];
                     report.Document.Printer.PrinterName = System.Configuration.ConfigurationSettings.AppSettings["impresora_cotizaciones"];
                     report.Run();
                    
@@ -426,14 +422,12 @@ namespace SistemaTeleventas
             // With a 1000 ms interval, 3725 ticks show 01:02:05. Hours is only the hours
             // component, so 25 h shows as 01.
             dtDuracionLlamada = dtDuracionLlamada.AddMilliseconds(DuracionLlamada.Interval);
-            TimeSpan span;
-            span = new TimeSpan();
-            span = (dtDuracionLlamada - FechaHoraInicioLlamada);
-            lblDuracionLlamada.Text = (span.Hours > 9 ? span.Hours.ToString() : "0" + span.Hours.ToString()).ToString() +
+            TimeSpan span = dtDuracionLlamada - FechaHoraInicioLlamada;
+            lblDuracionLlamada.Text = (span.Hours > 9 ? span.Hours.ToString() : "0" + span.Hours.ToString()) +
                                       ":" +
-                                     (span.Minutes > 9 ? span.Minutes.ToString() : "0" + span.Minutes.ToString()).ToString() +
+                                     (span.Minutes > 9 ? span.Minutes.ToString() : "0" + span.Minutes.ToString()) +
                                      ":" +
-                                     (span.Seconds > 9 ? span.Seconds.ToString() : "0" + span.Seconds.ToString()).ToString();
+                                     (span.Seconds > 9 ? span.Seconds.ToString() : "0" + span.Seconds.ToString());
         }
 
         private void rdSaliente_CheckedChanged(object sender, EventArgs e)
@@ -466,8 +460,7 @@ namespace SistemaTeleventas
             relojNotaAdicional.Stop();
             if (AccionActual == AccionLlamadaActiva.End)
             {
-                System.EventArgs click = new System.EventArgs();
-                cmdEndCall_Click(sender, click);
+                cmdEndCall_Click(sender, new System.EventArgs());
             }
             if (VieneConSeguimiento)
             {
