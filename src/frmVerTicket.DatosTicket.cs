@@ -422,12 +422,12 @@ namespace SistemaTeleventas
                     dsTickets1.detalletelefonos.Clear();
 
                     string query = "select * from televentas.sp_cargar_telefonos_cliente_no_registrado(:p_id_cliente);";
-                    Devart.Data.PostgreSql.PgSqlCommand objcommand = new Devart.Data.PostgreSql.PgSqlCommand(query, this.psConnection);
-                    objcommand.Parameters.Add("p_id_cliente", Devart.Data.PostgreSql.PgSqlType.Int).Value = ticket.cliente_no_registrado_id;
-                    Devart.Data.PostgreSql.PgSqlDataAdapter objDataadapter = new Devart.Data.PostgreSql.PgSqlDataAdapter(objcommand);
-                    objDataadapter.Fill(dsTickets1.detalletelefonos);
-                    objcommand.Dispose();
-                    objcommand = null;
+                    Devart.Data.PostgreSql.PgSqlCommand objCommandNoRegistrado = new Devart.Data.PostgreSql.PgSqlCommand(query, this.psConnection);
+                    objCommandNoRegistrado.Parameters.Add("p_id_cliente", Devart.Data.PostgreSql.PgSqlType.Int).Value = ticket.cliente_no_registrado_id;
+                    Devart.Data.PostgreSql.PgSqlDataAdapter objDataAdapterNoRegistrado = new Devart.Data.PostgreSql.PgSqlDataAdapter(objCommandNoRegistrado);
+                    objDataAdapterNoRegistrado.Fill(dsTickets1.detalletelefonos);
+                    objCommandNoRegistrado.Dispose();
+                    objCommandNoRegistrado = null;
                 }
                 catch (Exception ex)
                 {
@@ -444,10 +444,10 @@ namespace SistemaTeleventas
             {
                 dsTickets1.detalletelefonos.Clear();
                 string query = "select * from public.ft_carga_detalle_telefonos_consulta_cuenta_credito(:p_codigo_cliente_credito)";
-                Devart.Data.PostgreSql.PgSqlCommand objCommand22 = new Devart.Data.PostgreSql.PgSqlCommand(query, this.psConnection);
-                objCommand22.Parameters.Add("p_codigo_cliente_credito", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = ticket.cliente_credito_codigo;
-                Devart.Data.PostgreSql.PgSqlDataAdapter objDataAdapter22 = new Devart.Data.PostgreSql.PgSqlDataAdapter(objCommand22);
-                objDataAdapter22.Fill(dsTickets1.detalletelefonos);
+                Devart.Data.PostgreSql.PgSqlCommand objCommandCredito = new Devart.Data.PostgreSql.PgSqlCommand(query, this.psConnection);
+                objCommandCredito.Parameters.Add("p_codigo_cliente_credito", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = ticket.cliente_credito_codigo;
+                Devart.Data.PostgreSql.PgSqlDataAdapter objDataAdapterCredito = new Devart.Data.PostgreSql.PgSqlDataAdapter(objCommandCredito);
+                objDataAdapterCredito.Fill(dsTickets1.detalletelefonos);
             }
         }
 
