@@ -33,7 +33,7 @@ namespace SistemaTeleventas
             {
                 // An EstadoTicket of 1 is switched to Abierto before the labels are filled, so
                 // lblEstado shows the new description.
-                if (this.ticket.EstadoTicket == 1)
+                if (this.ticket.EstadoTicket == (int)TeleventasTools.Estado_ticket.Nuevo)
                 {
                     this.ticket.CambiarEstadoTicket(TeleventasTools.Estado_ticket.Abierto);
                 }
@@ -85,7 +85,7 @@ namespace SistemaTeleventas
 
                 // For an EstadoTicket of 0 the lifetime is the fixed span between the recorded
                 // open and close times. The timer is not started, so the label does not change.
-                if (this.ticket.EstadoTicket == 0)
+                if (this.ticket.EstadoTicket == (int)TeleventasTools.Estado_ticket.Cerrado)
                 {
                     DateTime d_F_H_AbrioTicket = this.ticket.Fecha_Hora_Abrio_ticket(this.ticket.TicketID);
                     DateTime d_F_H_CerroTicket = this.ticket.Fecha_Hora_Cerro_Ticket(this.ticket.TicketID);
