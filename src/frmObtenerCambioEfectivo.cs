@@ -188,16 +188,16 @@ namespace SistemaTeleventas
         /// <summary>
         /// Realiza la consulta que recupera las direcciones de envio y del cliente segun la cuenta de credito posee.
         /// </summary>
-        /// <param name="pCuentaCreditoD">Codigo cte_credito</param>
+        /// <param name="pCuentaCredito">Codigo cte_credito</param>
 
-        private void CargarDireccionesDeEnvio(string pCuentaCreditoD)
+        private void CargarDireccionesDeEnvio(string pCuentaCredito)
         {
 
                 try
                 {
                     string query = "select * from televentas.ft_detale_direcciones_cuenta_credito(:p_cuenta_credito);";
                     PgSqlCommand psCmd = new PgSqlCommand(query, this.psConnection);
-                    psCmd.Parameters.Add("p_cuenta_credito",PgSqlType.VarChar).Value = pCuentaCreditoD.Trim();
+                    psCmd.Parameters.Add("p_cuenta_credito",PgSqlType.VarChar).Value = pCuentaCredito.Trim();
                     // The table is cleared first, so refilling does not duplicate addresses. If
                     // the query fails, an error is shown and the table stays empty.
                     dsTickets1.direcciones_envio.Clear();
@@ -253,11 +253,11 @@ namespace SistemaTeleventas
             psCmd = new PgSqlCommand(query, this.psConnection);
             psCmd.Parameters.Add("ticketid", PgSqlType.Int).Value = ticket.TicketID;
 
-            PgSqlDataAdapter rs1 = new PgSqlDataAdapter(psCmd);
+            PgSqlDataAdapter da = new PgSqlDataAdapter(psCmd);
 
             // The table is cleared first, so reloading does not duplicate invoice rows.
             dsTickets1.formapago.Clear();
-            rs1.Fill(dsTickets1.formapago);
+            da.Fill(dsTickets1.formapago);
         }
 
         private void CargarFormaPago()
