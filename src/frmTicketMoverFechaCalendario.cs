@@ -134,8 +134,8 @@ namespace SistemaTeleventas
                                     confirmado = true;
                                     // The reminder gets the save time and the ticket's seller
                                     // code, not the scheduled time.
-                                    Clases.Recordatorio recordatrio = new Clases.Recordatorio(psConnection, dAhora, ticket.CodigoVendedor);
-                                    recordatrio.start();
+                                    Clases.Recordatorio recordatorio = new Clases.Recordatorio(psConnection, dAhora, ticket.CodigoVendedor);
+                                    recordatorio.start();
                                     // DialogResult is set last, so if the insert or commit fails,
                                     // the form stays open for another try.
                                     DialogResult = DialogResult.OK;
