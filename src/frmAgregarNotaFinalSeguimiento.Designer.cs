@@ -122,7 +122,7 @@ namespace SistemaTeleventas
             this.ultraPanel1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             appearance3.BackColor = System.Drawing.Color.White;
             appearance3.BackColor2 = System.Drawing.Color.Gainsboro;
-            appearance3.BackGradientStyle = ((Infragistics.Win.GradientStyle)(13));
+            appearance3.BackGradientStyle = Infragistics.Win.GradientStyle.GlassTop37;
             this.ultraPanel1.Appearance = appearance3;
             // 
             // ultraPanel1.ClientArea
@@ -200,7 +200,7 @@ namespace SistemaTeleventas
             // 
             this.ultraPictureBox1.BackColor = System.Drawing.Color.White;
             this.ultraPictureBox1.BorderShadowColor = System.Drawing.Color.Empty;
-            this.ultraPictureBox1.BorderStyle = ((Infragistics.Win.UIElementBorderStyle)(13));
+            this.ultraPictureBox1.BorderStyle = Infragistics.Win.UIElementBorderStyle.Rounded4Thick;
             this.ultraPictureBox1.Image = resources.GetObject("ultraPictureBox1.Image");
             this.ultraPictureBox1.Location = new System.Drawing.Point(1, 1);
             this.ultraPictureBox1.Name = "ultraPictureBox1";
