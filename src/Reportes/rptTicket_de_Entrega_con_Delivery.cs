@@ -1223,7 +1223,7 @@ namespace SistemaTeleventas.Reportes
         private string sUser;
         private Devart.Data.PostgreSql.PgSqlConnection psConnection;
         private string sPersona_entrega;
-        private int ticket;
+        private int ticketid;
         /// <summary>
         /// Map centre coordinates passed to the map form. They may be overwritten by
         /// capturar_croquis.
@@ -1249,7 +1249,7 @@ namespace SistemaTeleventas.Reportes
         {
             InitializeComponent();
             psConnection = pscConnection;
-            ticket = ticket_id;
+            ticketid = ticket_id;
             cargar_encabezado();
             txtFecha.Text = Galnelin.Core.Tools.Now(psConnection).ToString();
             tk = new Galnelin.Core.Televentas.Ticket(psConnection);
@@ -1281,7 +1281,7 @@ namespace SistemaTeleventas.Reportes
         {
             InitializeComponent();
             psConnection = pscConnection;
-            ticket = ticket_id;
+            ticketid = ticket_id;
             cargar_encabezado();
             txtFecha.Text = Galnelin.Core.Tools.Now(psConnection).ToString();
             tk = new Galnelin.Core.Televentas.Ticket(psConnection);
@@ -1430,7 +1430,7 @@ namespace SistemaTeleventas.Reportes
                 string sql = "select * from televentas.sp_devuelve_reporte_ticket_delivery(:p_ticket_id);";
                 Devart.Data.PostgreSql.PgSqlDataAdapter adapter = new Devart.Data.PostgreSql.PgSqlDataAdapter();
                 adapter.SelectCommand = new Devart.Data.PostgreSql.PgSqlCommand(sql, psConnection);
-                adapter.SelectCommand.Parameters.Add("p_ticket_id", Devart.Data.PostgreSql.PgSqlType.Int).Value = ticket;
+                adapter.SelectCommand.Parameters.Add("p_ticket_id", Devart.Data.PostgreSql.PgSqlType.Int).Value = ticketid;
                 System.Data.DataSet datos = new System.Data.DataSet("Datos");
                 adapter.Fill(datos);
                 this.DataSource = datos.Tables[0];
