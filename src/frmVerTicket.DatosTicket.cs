@@ -33,7 +33,7 @@ namespace SistemaTeleventas
             {
                 // An EstadoTicket of 1 is switched to Abierto before the labels are filled, so
                 // lblEstado shows the new description.
-                if (this.ticket.EstadoTicket == 1)
+                if (this.ticket.EstadoTicket == (int)TeleventasTools.Estado_ticket.Nuevo)
                 {
                     this.ticket.CambiarEstadoTicket(TeleventasTools.Estado_ticket.Abierto);
                 }
@@ -78,7 +78,6 @@ namespace SistemaTeleventas
                         this.lblVecesContacto.Text = "Ticket " + this.ticket.Veces_Contactado + "...Último contacto " + this.ticket.Fecha_Ultimo_Contacto.ToShortDateString();
                     }
                 }
-                TimeSpan tiempoAtencion = new TimeSpan();
 
                 // Lifetime and birthday checks use the database clock, not the workstation clock.
                 // This value also seeds the per-second timer.
@@ -86,26 +85,24 @@ namespace SistemaTeleventas
 
                 // For an EstadoTicket of 0 the lifetime is the fixed span between the recorded
                 // open and close times. The timer is not started, so the label does not change.
-                if (this.ticket.EstadoTicket == 0)
+                if (this.ticket.EstadoTicket == (int)TeleventasTools.Estado_ticket.Cerrado)
                 {
-                    TimeSpan TiempoTicketCerrado = new TimeSpan();
-
                     DateTime d_F_H_AbrioTicket = this.ticket.Fecha_Hora_Abrio_ticket(this.ticket.TicketID);
                     DateTime d_F_H_CerroTicket = this.ticket.Fecha_Hora_Cerro_Ticket(this.ticket.TicketID);
 
-                    TiempoTicketCerrado = d_F_H_CerroTicket - d_F_H_AbrioTicket;
+                    TimeSpan TiempoTicketCerrado = d_F_H_CerroTicket - d_F_H_AbrioTicket;
 
                     // The last field uses the same tenths-of-a-second division as Segundera_Tick:
                     // 480 ms shows as 4.
                     this.lblTiempoDeVida.Text = String.Format("{0} dias {1} hrs. {2} min. {3} sec. {4} ms ",
                         TiempoTicketCerrado.Days, TiempoTicketCerrado.Hours, TiempoTicketCerrado.Minutes, TiempoTicketCerrado.Seconds,
-                        Convert.ToInt32(TiempoTicketCerrado.Milliseconds / 100));
+                        TiempoTicketCerrado.Milliseconds / 100);
                 }
                 else
                 {
                     // For any other state the lifetime is counted from posting time, and Segundera
                     // keeps it running.
-                    tiempoAtencion = FechaHoraServidor - this.ticket.FechaHoraPosteo;
+                    TimeSpan tiempoAtencion = FechaHoraServidor - this.ticket.FechaHoraPosteo;
                     this.lblTiempoDeVida.Text = String.Format("{0} dias {1} hrs. {2} min. {3} sec. {4} ms ", tiempoAtencion.Days, tiempoAtencion.Hours, tiempoAtencion.Minutes, tiempoAtencion.Seconds, tiempoAtencion.Milliseconds);
                     Segundera.Start();
                 }
@@ -157,8 +154,7 @@ namespace SistemaTeleventas
                     this.txtPuntosAcumulados.Value = 0;
                     if (this.ticket.ClienteNoRegistrado == true)
                     {
-                        bool result = cliente_no_registrado_.Recuperar_Registro(this.ticket.cliente_no_registrado_id);
-                        if(result == true)
+                        if(cliente_no_registrado_.Recuperar_Registro(this.ticket.cliente_no_registrado_id))
                         {
                             this.txtNombreCliente.Text = cliente_no_registrado_.Nombre;
                             this.lblNombreCliente.Text = cliente_no_registrado_.Nombre;
@@ -184,8 +180,7 @@ namespace SistemaTeleventas
                         if (ticket.cliente_credito_codigo != "")
                         {
                             ClienteCredito cliente = new ClienteCredito(psConnection);
-                            bool result = cliente.RecuperarRegistro(ticket.cliente_credito_codigo.Trim(), sSucursal);
-                            if (result == true)
+                            if (cliente.RecuperarRegistro(ticket.cliente_credito_codigo.Trim(), sSucursal))
                             {
                                 this.txtNombreCliente.Text = cliente.Nombre;
                                 this.lblNombreCliente.Text = cliente.Nombre;
@@ -427,12 +422,12 @@ namespace SistemaTeleventas
                     dsTickets1.detalletelefonos.Clear();
 
                     string query = "select * from televentas.sp_cargar_telefonos_cliente_no_registrado(:p_id_cliente);";
-                    Devart.Data.PostgreSql.PgSqlCommand objcommand = new Devart.Data.PostgreSql.PgSqlCommand(query, this.psConnection);
-                    objcommand.Parameters.Add("p_id_cliente", Devart.Data.PostgreSql.PgSqlType.Int).Value = ticket.cliente_no_registrado_id;
-                    Devart.Data.PostgreSql.PgSqlDataAdapter objDataadapter = new Devart.Data.PostgreSql.PgSqlDataAdapter(objcommand);
-                    objDataadapter.Fill(dsTickets1.detalletelefonos);
-                    objcommand.Dispose();
-                    objcommand = null;
+                    Devart.Data.PostgreSql.PgSqlCommand objCommandNoRegistrado = new Devart.Data.PostgreSql.PgSqlCommand(query, this.psConnection);
+                    objCommandNoRegistrado.Parameters.Add("p_id_cliente", Devart.Data.PostgreSql.PgSqlType.Int).Value = ticket.cliente_no_registrado_id;
+                    Devart.Data.PostgreSql.PgSqlDataAdapter objDataAdapterNoRegistrado = new Devart.Data.PostgreSql.PgSqlDataAdapter(objCommandNoRegistrado);
+                    objDataAdapterNoRegistrado.Fill(dsTickets1.detalletelefonos);
+                    objCommandNoRegistrado.Dispose();
+                    objCommandNoRegistrado = null;
                 }
                 catch (Exception ex)
                 {
@@ -449,10 +444,10 @@ namespace SistemaTeleventas
             {
                 dsTickets1.detalletelefonos.Clear();
                 string query = "select * from public.ft_carga_detalle_telefonos_consulta_cuenta_credito(:p_codigo_cliente_credito)";
-                Devart.Data.PostgreSql.PgSqlCommand objCommand22 = new Devart.Data.PostgreSql.PgSqlCommand(query, this.psConnection);
-                objCommand22.Parameters.Add("p_codigo_cliente_credito", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = ticket.cliente_credito_codigo;
-                Devart.Data.PostgreSql.PgSqlDataAdapter objDataAdapter22 = new Devart.Data.PostgreSql.PgSqlDataAdapter(objCommand22);
-                objDataAdapter22.Fill(dsTickets1.detalletelefonos);
+                Devart.Data.PostgreSql.PgSqlCommand objCommandCredito = new Devart.Data.PostgreSql.PgSqlCommand(query, this.psConnection);
+                objCommandCredito.Parameters.Add("p_codigo_cliente_credito", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = ticket.cliente_credito_codigo;
+                Devart.Data.PostgreSql.PgSqlDataAdapter objDataAdapterCredito = new Devart.Data.PostgreSql.PgSqlDataAdapter(objCommandCredito);
+                objDataAdapterCredito.Fill(dsTickets1.detalletelefonos);
             }
         }
 
@@ -550,11 +545,10 @@ namespace SistemaTeleventas
             // fecha_hora_ticket_abierto, which is set in frmVerTicket_Load, and not from
             // FechaHoraPosteo, which the first label text in LoadTicketData uses.
             this.FechaHoraServidor = this.FechaHoraServidor.AddMilliseconds(Segundera.Interval);
-            TimeSpan tTiempoAtencion = new TimeSpan();
-            tTiempoAtencion = FechaHoraServidor - this.fecha_hora_ticket_abierto;
+            TimeSpan tTiempoAtencion = FechaHoraServidor - this.fecha_hora_ticket_abierto;
             // Integer division turns milliseconds into tenths of a second before formatting. For
             // example, 750 ms / 100 gives 7.
-            this.lblTiempoDeVida.Text = String.Format("{0} dias {1} hrs. {2} min. {3} sec. {4} ms ", tTiempoAtencion.Days, tTiempoAtencion.Hours, tTiempoAtencion.Minutes, tTiempoAtencion.Seconds, Convert.ToInt32(tTiempoAtencion.Milliseconds / 100));
+            this.lblTiempoDeVida.Text = String.Format("{0} dias {1} hrs. {2} min. {3} sec. {4} ms ", tTiempoAtencion.Days, tTiempoAtencion.Hours, tTiempoAtencion.Minutes, tTiempoAtencion.Seconds, tTiempoAtencion.Milliseconds / 100);
         }
 
 
@@ -657,7 +651,7 @@ namespace SistemaTeleventas
 
         }
 
-        private void ultraButton3_Click(object sender, EventArgs e)
+        private void cmdTipoEntrega_Click(object sender, EventArgs e)
         {
             // Each toggle resets the combo to the ticket's saved delivery option, so an unsaved
             // selection is discarded when the combo is hidden.
