@@ -41,7 +41,7 @@ namespace SistemaTeleventas
         {
             TicketAbiertosDiasAnteriores = 1,
             TicketCreadosHoy = 2,
-            TicketRutaVirutal = 3,
+            TicketRutaVirtual = 3,
             TicketTotalCotizado = 4,
             TicketTotalFacturado = 5,
             TicketTotalFacturado_Mostrador = 6,

@@ -205,7 +205,7 @@ namespace SistemaTeleventas
                         // Both virtual-route columns open the same detail type.
                         case "tickets_tarea_virtual_hoy":
                         case "tickets_produccion_ruta_virtual":
-                            lTipoMonitoreo = frmDetalleTicketsTrabajados.TipoTicketsVer.TicketRutaVirutal;
+                            lTipoMonitoreo = frmDetalleTicketsTrabajados.TipoTicketsVer.TicketRutaVirtual;
                             break;
                         case "tickets_creados_hoy":
                             lTipoMonitoreo = frmDetalleTicketsTrabajados.TipoTicketsVer.TicketCreadosHoy;
