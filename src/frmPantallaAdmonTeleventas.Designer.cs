@@ -2,7 +2,7 @@ namespace SistemaTeleventas
 {
     partial class frmPantallaAdmonTeleventas
     {
-        // The control fields, components and Dispose(bool) are in frmPantallaAdmonTeleventas.cs and .4.cs;
+        // The control fields, components and Dispose(bool) are in frmPantallaAdmonTeleventas.cs and .MonitorYTareas.cs;
         // button6 (customers that could not be contacted) has no field there.
         private System.Windows.Forms.Button button6;
 
