@@ -120,34 +120,9 @@ namespace SistemaTeleventas
             }
             else
             {
-                // Same check and writes as Guardar, in one transaction.
-                if (cmbEstados.Value == null || cmbEstados.Value == System.DBNull.Value)
-                {
-                    MessageBox.Show("¡Debe ingresar una nota final para cerrar el seguimiento!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    cmbEstados.Focus();
-                    return;
-                }
-
-                PgSqlTransaction t = psConnection.BeginTransaction();
-                try
-                {
-                    if (ticket.RecordatorioInfo.RecuperarRegistro(ticket.RecuperarSeguimientoMasCercanoID(ticket.TicketID)) == true)
-                    {
-                        ticket.RecordatorioInfo.AgregarNotaFinalARecordatorio(ticket.RecordatorioInfo.RecordatorioID, txtRecordatorio.Text.ToUpper().Trim(), Convert.ToInt32(cmbEstados.Value));
-
-                        ticket.RecordatorioInfo.UpdateSeguimientoAEstadoCerrado(ticket.RecordatorioInfo.RecordatorioID, true);
-                    }
-                    t.Commit();
-                }
-                catch (Exception ex)
-                {
-                    t.Rollback();
-                    MessageBox.Show("Error al registrar nota: " + ex.Message);
-                    return;
-                }
+                // Guardar's checks and writes, which close the dialog once they are saved.
+                cmdGuardar_Click(sender, e);
             }
-
-            this.Close();
         }
 
         private void frmAgregarNotaFinalSeguimiento_Load(object sender, EventArgs e)
