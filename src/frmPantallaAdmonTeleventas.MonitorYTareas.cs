@@ -466,9 +466,8 @@ namespace SistemaTeleventas
 
                         foreach (UltraGridRow row in grClientesEnRuta.Rows)
                         {
-                            // This pass reads every row again. A null or DBNull flag counts as
-                            // unmarked.
-                            if (row.Cells["seleccionada"].Value != System.DBNull.Value && Convert.ToBoolean(row.Cells["seleccionada"].Value))
+                            // This pass reads every row again.
+                            if (ClienteMarcado(row))
                             {
                                 int cliente = Convert.ToInt32(row.Cells["clienteid"].Value);
 
@@ -636,8 +635,7 @@ namespace SistemaTeleventas
 
                         foreach (UltraGridRow row in grClientesEnRuta.Rows)
                         {
-                            // A DBNull flag counts as unmarked, as in the posting pass.
-                            if (row.Cells["seleccionada"].Value != System.DBNull.Value && Convert.ToBoolean(row.Cells["seleccionada"].Value))
+                            if (ClienteMarcado(row))
                             {
                                 int cliente = Convert.ToInt32(row.Cells["clienteid"].Value);
 

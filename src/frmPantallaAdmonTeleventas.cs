@@ -375,6 +375,12 @@ namespace SistemaTeleventas
             }
         }
 
+        /// <summary>A route customer's mark; a never-set (null or DBNull) mark counts as unmarked.</summary>
+        private static bool ClienteMarcado(UltraGridRow row)
+        {
+            return row.Cells["seleccionada"].Value != System.DBNull.Value && Convert.ToBoolean(row.Cells["seleccionada"].Value);
+        }
+
         private void grRutas_ClickCell(object sender, ClickCellEventArgs e)
         {
             if (grRutas.ActiveRow != null)
@@ -399,8 +405,7 @@ namespace SistemaTeleventas
                     // white, so the colour of every row is reset on each route click.
                     foreach (UltraGridRow row in grClientesEnRuta.Rows)
                     {
-                        // A DBNull flag counts as unmarked.
-                        bool seleccionada = row.Cells["seleccionada"].Value != System.DBNull.Value && Convert.ToBoolean(row.Cells["seleccionada"].Value);
+                        bool seleccionada = ClienteMarcado(row);
                         if (seleccionada==true)
                             row.CellAppearance.BackColor = System.Drawing.Color.LightSkyBlue;
                         else
